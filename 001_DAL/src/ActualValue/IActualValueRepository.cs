@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+using GarvoTo.PARAM;
+
+namespace DAL.ActualValue
+{
+    public interface IActualValueRepository
+    {
+        /// <summary>
+        /// Returns current measured values for fileDT as ActualNodeStructure items.
+        /// </summary>
+        List<ActualNodeStructure> GetActualValues(string fileDT);
+    }
+}

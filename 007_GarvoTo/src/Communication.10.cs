@@ -1,0 +1,787 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using System.IO;
+using System.IO.Ports;
+using System.Windows.Forms;
+using System.ComponentModel;
+using System.Globalization;
+using System.Data;
+using System.Runtime.InteropServices;
+
+namespace GarvoTo
+{
+	/// <summary>
+	/// Třída pro komunikaci s přístroji
+	/// </summary>
+	public partial class Communication: IDisposable
+	{
+		/// <summary>
+		/// Funkce pro nastavení časové zóny
+		/// </summary>
+		/// <param name="intOffsetCesaRSTMin">Časová zóna</param>
+		/// <param name="streamDataSWSCADA">informace o SW protokolu</param>
+		/// <returns>true - funkce ok</returns>
+		private bool CmdSetTimeZone(byte intOffsetCesaRSTMin, MemoryStream streamDataSWSCADA)
+		{
+			ii[0] = 2;
+			ii[1] = intOffsetCesaRSTMin;
+			ii[2] = 0;
+			ii[3] = 0x37;	// 55
+			ii[4] = 0x09;	// 9
+			ii[5] = 0x84;	// 132
+
+			bool bRet = kh(33921, ii, 6, null);
+
+			return bRet;
+
+		}
+		private bool CmdSWSCADADataDownload(UInt16 crcSWSCADA, byte rodVypoctuCRC, byte[] bufparam, MemoryStream streamDataSWSCADA)
+		{
+			return true;
+		}
+		/// <summary>
+		/// Funkce pro download archivu dat
+		/// </summary>
+		/// <param name="typrodvypoctucrc"></param>
+		/// <param name="datumZacatkuCasu"></param>
+		/// <param name="pocetZaznamu"></param>
+		/// <param name="streamDataSWSCADA"></param>
+		/// <returns></returns>
+		private bool CmdDataDownload(Int32 typrodvypoctucrc, UInt64 datumZacatkuCasu, UInt16 pocetZaznamu, MemoryStream streamDataSWSCADA)
+		{
+			ii[0] = (byte)typrodvypoctucrc;
+			Buffer.BlockCopy(BitConverter.GetBytes(datumZacatkuCasu), 0, ii, 1, Marshal.SizeOf(datumZacatkuCasu));
+			Buffer.BlockCopy(BitConverter.GetBytes(pocetZaznamu), 0, ii, 5, Marshal.SizeOf(pocetZaznamu));
+
+			bool bRet = kh(33929, ii, 7, null);
+
+			return bRet;
+		}
+		/// <summary>
+		/// Funkce pro download informací o záznamech
+		/// </summary>
+		/// <param name="typrodvypoctucrc"></param>
+		/// <param name="datumZacatkuCasu"></param>
+		/// <param name="infoZaznamu"></param>
+		/// <param name="pocetZaznamu"></param>
+		/// <returns></returns>
+		private bool CmdDataDownload(Int32 typrodvypoctucrc, UInt64 datumZacatkuCasu, byte[] infoZaznamu, UInt16 pocetZaznamu)
+		{
+			ii[0] = (byte)typrodvypoctucrc;
+			Buffer.BlockCopy(BitConverter.GetBytes(datumZacatkuCasu), 0, ii, 1, Marshal.SizeOf(datumZacatkuCasu));
+			Buffer.BlockCopy(BitConverter.GetBytes(pocetZaznamu), 0, ii, 5, Marshal.SizeOf(pocetZaznamu));
+			// infoZaznamu must hold at least pocetZaznamu bytes and ii at least 7 + pocetZaznamu,
+			// or BlockCopy throws.
+			Buffer.BlockCopy(infoZaznamu, 0, ii, 7, pocetZaznamu);
+
+			bool bRet = kh(33930, ii, (UInt16)(7 + pocetZaznamu), null);
+
+			return bRet;
+		}
+		/// <summary>
+		/// Funkce pro identifikaci přístroje
+		/// </summary>
+		private bool CmdStationInfo(MemoryStream streamDataSWSCADA)
+		{
+			bool bRet = CmdStationInfo(streamDataSWSCADA, null);
+			return bRet;
+		}
+		/// <summary>
+		/// Funkce pro identifikaci přístroje
+		/// </summary>
+		private bool CmdStationInfo(MemoryStream streamDataSWSCADA, PARAM.TreeStructure TreeStructure)
+		{
+			hr = PARAM.resourceManager.GetString("mi_104");
+			byte c;
+			// ja is cleared before the request. Afterwards it is used as the length of the reply
+			// in ij.
+			ja = 0;
+
+			bool bRet = kh(33894, ii, 0, TreeStructure);
+
+			if (bRet)
+			{
+				DataKonst = new PARAM.SYSTEMDATAKONST(ij);
+
+				#region Test podporovaných přístrojů
+				c = DataKonst.Typ;
+				switch (c)
+				{
+					case 20:
+						iy = 777;
+						break;
+					case 21:
+						iy = 775;
+						break;
+					case 22:
+						iy = 776;
+						break;
+					case 23:
+						iy = 779;
+						break;
+					case 24:
+						iy = 783;
+						break;
+					case 25:
+						iy = 778;
+						break;
+					case 106:
+						switch (DataKonst.VariantaPristroje)
+						{
+							case 1:
+								iy = 785;
+								break;
+							case 2:
+								iy = 786;
+								break;
+							default:
+								iy = 780;
+								break;
+						}
+						break;
+					case 111:
+						iy = 781;
+						break;
+					case 115:
+						switch (DataKonst.VariantaPristroje)
+						{
+							case 1:
+								iy = 787;
+								break;
+							case 2:
+								iy = 788;
+								break;
+							case 3:
+								iy = 789;
+								break;
+							default:
+								iy = 782;
+								break;
+						}
+						break;
+					case 119:
+						switch (DataKonst.VariantaPristroje)
+						{
+							case 1:
+								iy = 790;
+								break;
+							default:
+								iy = 783;
+								break;
+						}
+						break;
+					case 122:
+					case 144:
+						iy = 784;
+						break;
+					case 139:
+						iy = 791;
+						break;
+					case 130:
+						iy = 792;
+						break;
+					case 133:
+						iy = 793;
+						break;
+					case 136:
+						iy = 794;
+						break;
+					// An unknown device type returns false at once, without setting
+					// TypChybyKomunikace or writing anything to the stream.
+					default:
+						return false;
+				}
+
+				#endregion
+
+				#region test podporovaného SW
+				if (PARAM.DejTypSW(DataKonst) == -1)
+				{
+					TypChybyKomunikace = TYPEERRORCOMMUNICATION.DEVICE_DOESNT_SUPPORT;
+					bRet = false;
+				}
+				// -1 is tested first so that it is never used as an index into MaxVerzeSW.
+				if (bRet && PARAM.GetVersionFW(DataKonst) > PARAM.KONST.MaxVerzeSW[PARAM.DejTypSW(DataKonst)])
+				{
+					TypChybyKomunikace = TYPEERRORCOMMUNICATION.DEVICE_TOO_NEW;
+					bRet = false;
+				}
+				#endregion
+
+				#region Pridani informace o přístroji
+				// This is written only into an empty stream, so a repeated identification adds no
+				// second header.
+				if (streamDataSWSCADA != null && streamDataSWSCADA.Length == 0)
+				{
+					Buffer.BlockCopy(BitConverter.GetBytes(iy), 0, ix, 0, Marshal.SizeOf(iy));
+					streamDataSWSCADA.Write(ix, 0, Marshal.SizeOf(iy));
+					Buffer.BlockCopy(BitConverter.GetBytes((UInt16)1), 0, ix, 0, Marshal.SizeOf((UInt16)1));
+					streamDataSWSCADA.Write(ix, 0, Marshal.SizeOf((UInt16)1));
+					// The record length is the reply length plus 5 for the 4-byte length field and
+					// the tag byte. For example, 100 reply bytes give 105.
+					iz = (UInt32)(ja + 5);
+					Buffer.BlockCopy(BitConverter.GetBytes(iz), 0, ix, 0, Marshal.SizeOf(iz));
+					streamDataSWSCADA.Write(ix, 0, Marshal.SizeOf(iz));
+					Buffer.BlockCopy(BitConverter.GetBytes((UInt16)1), 0, ix, 0, Marshal.SizeOf((UInt16)1));	
+					ix[0] = 102;
+					streamDataSWSCADA.Write(ix, 0, 1);
+					streamDataSWSCADA.Write(ij, 0, ja);
+				}
+
+				#endregion
+				bool bgo = false;
+				int I;
+				// bgo marks a serial number inside any range of TableVcPakistan. A number below
+				// 800000000 counts only for type 111, and one from 800000000 up counts for any
+				// type.
+				for (I = 0; I < PARAM.KONST.TableVcPakistan.GetLength(0); I++)
+				{
+					if ((DataKonst.VyrobniCisloPristroje >= PARAM.KONST.TableVcPakistan[I, 0] && 
+						DataKonst.VyrobniCisloPristroje <= PARAM.KONST.TableVcPakistan[I, 1] && DataKonst.VyrobniCisloPristroje < 800000000 && 
+						DataKonst.Typ == 111) || (DataKonst.VyrobniCisloPristroje >= PARAM.KONST.TableVcPakistan[I, 0] && 
+						DataKonst.VyrobniCisloPristroje <= PARAM.KONST.TableVcPakistan[I, 1] && DataKonst.VyrobniCisloPristroje >= 800000000))
+					{
+						bgo = true;
+						break;
+					}
+				}
+				// The device's oem is compared after adding 1. A rejected device gets a yes/no
+				// prompt and false is returned whatever the answer.
+				if (Parameters.oem_Version != 7 && Parameters.oem_Version != 8 && (int)PARAM.HaspInfo.VariantaSW < 4 && (DataKonst.oem + 1 == 7 || DataKonst.oem + 1 == 8 || bgo))
+				{
+					BackgroundUserRequest(backgroundWorker1, 10, new PARAM.MyProgressChangedEventArgs(TYPEMESSAGE.ERROR_YES_NO, 
+						TYPEERRORCOMMUNICATION.DEVICE_DOESNT_SUPPORT, null, PARAM.GetStringCommError(TYPEERRORCOMMUNICATION.DEVICE_DOESNT_SUPPORT), false));
+
+					bRet = false;
+				}
+				// This runs for every received identification, also when the checks above rejected
+				// the device.
+				jv(DataKonst.VyrobniCisloPristroje);
+
+			}
+			return bRet;
+		}
+
+		/// <summary>
+		/// Funkce pro download parametrů
+		/// </summary>
+		/// <param name="streamDataSWSCADA"></param>
+		/// <returns></returns>
+		private bool CmdParamDownloadOld(MemoryStream streamDataSWSCADA)
+		{
+			bool bRet = CmdParamDownloadOld(streamDataSWSCADA, null);
+			return bRet;
+		}
+
+		/// <summary>
+		/// Funkce pro download parametrů
+		/// </summary>
+		/// <param name="streamDataSWSCADA"></param>
+		/// <param name="TreeStructure"></param>
+		/// <returns></returns>
+		private bool CmdParamDownloadOld(MemoryStream streamDataSWSCADA, PARAM.TreeStructure TreeStructure)
+		{
+			bool bRet = true;
+			int intLength = 0;
+			byte[] bufParameters;
+			// This is the number of 40-byte records one reply may carry after 15 bytes of
+			// overhead. For example, MaxPaket 255 gives 6.
+			UInt16 intMaxPacketForReceive = (UInt16)((Parameters.MaxPaket - 15) / 40);
+			// 800 bytes hold 20 records of 40, which matches the loop limit.
+			bufParameters = new byte[800];
+
+			// Extended mode needs more than 37 feature bits and bit 5 (value 32) of feature byte
+			// 4. It widens the record index in the request from 2 to 4 bytes and uses a different
+			// command.
+			bool bExtended = DataKonst != null && DataKonst.PocetBituVlastnostiPristroje > 37 && (DataKonst.VlastnostiPristroje[4] & 32) > 0;
+			int intHeader = bExtended ? 5 : 3;
+
+			while (intLength < 20)
+			{
+				ii[0] = 252;
+				Buffer.BlockCopy(BitConverter.GetBytes(intLength), 0, ii, 1, intHeader - 1);
+				Buffer.BlockCopy(BitConverter.GetBytes(intMaxPacketForReceive), 0, ii, intHeader, 2);
+
+				// A reply counts only if it echoes tag 252 and the requested record index, read as
+				// 2 bytes in both modes.
+				if (bExtended)
+					bRet = kh(33916, ii, (UInt16)(intHeader + 2), null) && ij[0] == 252 && intLength == BitConverter.ToUInt16(ij, 1);
+				else
+					bRet = kh(33896, ii, (UInt16)(intHeader + 2), null) && ij[0] == 252 && intLength == BitConverter.ToUInt16(ij, 1);
+
+				if (bRet && ja - intHeader > 0)
+				{
+					// The copy is clipped to the space left in bufParameters. The index advances
+					// by whole records only, so a trailing partial record is overwritten by the
+					// next reply.
+					int intCopy = Math.Min(ja - intHeader, bufParameters.Length - intLength * 40);
+					Buffer.BlockCopy(ij, intHeader, bufParameters, intLength * 40, intCopy);
+					intLength += (UInt16)(intCopy / 40);
+				}
+				else
+					break;
+			}
+
+			if (bRet && streamDataSWSCADA != null)
+			{
+				// The record length is 810: a 4-byte length, the tag byte, 252, a 4-byte buffer
+				// length and the 800-byte buffer. All 800 bytes are written even if fewer records
+				// arrived.
+				Buffer.BlockCopy(BitConverter.GetBytes((UInt32)(bufParameters.Length + 5 + 5)), 0, ix, 0, 4);
+				streamDataSWSCADA.Write(ix, 0, 4);
+
+				ix[0] = (byte)(bExtended ? 124 : 104);
+				streamDataSWSCADA.Write(ix, 0, 1);
+
+				ix[0] = 252;
+				streamDataSWSCADA.Write(ix, 0, 1);
+				Buffer.BlockCopy(BitConverter.GetBytes(bufParameters.Length), 0, ix, 0, 4);
+				streamDataSWSCADA.Write(ix, 0, 4);
+
+				streamDataSWSCADA.Write(bufParameters, 0, bufParameters.Length);
+			}
+
+			return bRet;
+		}
+
+		/// <summary>
+		/// Funkce pro download parametrů
+		/// </summary>
+		/// <param name="streamDataSWSCADA"></param>
+		/// <returns></returns>
+		private bool CmdParamDownload(MemoryStream streamDataSWSCADA)
+		{
+			bool bRet = CmdParamDownload(streamDataSWSCADA, null);
+			return bRet;
+		}
+        
+		/// <summary>
+		/// Funkce pro download parametrů
+		/// </summary>
+		/// <param name="streamDataSWSCADA"></param>
+		/// <param name="TreeStructure"></param>
+		/// <returns></returns>
+		private bool CmdParamDownload(MemoryStream streamDataSWSCADA, PARAM.TreeStructure TreeStructure)
+		{
+            hr = PARAM.resourceManager.GetString("mi_111");
+			hs = 0;
+			bool bRet = true;
+			PARAM.SYSTEMDATAKONST DataKonstInPC = null;
+
+			UInt32 intRecLength = 0;
+            bool bParameUpdateOrCompare = false;
+
+			Array.Clear(ii, 0, ii.Length);
+			Buffer.BlockCopy(BitConverter.GetBytes((UInt32)0), 0, ii, 0, 4);
+			Buffer.BlockCopy(BitConverter.GetBytes((UInt16)(Parameters.MaxPaket - 32)), 0, ii, 4, 2);
+
+			if (Parameters.UseParametersDatabase)
+			{
+				/* pokud se používá databáze parametrů se nejprve musí aktualizovat její struktura, pokud je potřeba
+				 * Zkusím si přečíst informace o typu, výrobním číslu a crc parametrů z připojené stanice. 
+				 * Následně zkusím v databázi vyhledat konstantní parametry odpovídající výrobnímu číslu a pokud je nevyhledám 
+				 * nebo se jedná o jiné CRC parametrů přistoupím ke stažení celých parametrů. */
+				Functions.CreatSDFDatabasePARAMETERS();
+				if (StreamDat == null)
+					DataKonstInPC = DataKonst;
+				else
+					DataKonstInPC = PARAM.CreateConstParametersFromDT(StreamDat);
+
+				T_DB_PARAMETERSEntities db = new T_DB_PARAMETERSEntities();
+				string sn = DataKonstInPC.VyrobniCisloPristroje.ToString();
+				var sql = from item in db.STATIONS_PARAMETERS
+				          where item.SerialNumber == sn
+				          	&& item.DeviceType == DataKonstInPC.Typ
+				          	&& item.CRC == DataKonstInPC.CRCPARAMETRU
+				          select item;
+				// Cached parameters are used only if serial number, device type and parameter CRC
+				// all match, the stored blob has at least 200 bytes, and the copied block passes
+				// its own CRC check. Otherwise the loop below downloads everything.
+				if (sql.Count() > 0 && sql.First().Parameters != null && sql.First().Parameters.Length >= 200)
+				{
+					byte[] arr = PARAM.CreateArrayParametersFromStreamDT(new MemoryStream(sql.First().Parameters, 0, sql.First().Parameters.Length));
+					// The first two bytes of the parameter block hold its length, and exactly that
+					// many bytes are copied, so iq must be at least that long.
+					Buffer.BlockCopy(arr, 0, iq, 0, BitConverter.ToUInt16(arr, 0));
+
+					if (PARAM.IsOkParametersCRCFromArray(iq))
+					{
+						bParameUpdateOrCompare = true;
+					}
+				}
+			}
+			while (bRet && bParameUpdateOrCompare == false)
+			{
+				ja = 0;
+				bRet = kh(33888, ii, 6, TreeStructure);
+
+				if (bRet)
+				{
+					if (BitConverter.ToUInt32(ij, 0) == 0 && BitConverter.ToUInt16(ij, 4) == 0)
+						break;
+					else
+					{
+						// Only the reply at offset 0 carries the block's total length, in the
+						// block's first two bytes (ij bytes 6–7).
+						if (BitConverter.ToUInt32(ij, 0) == 0)
+							intRecLength = BitConverter.ToUInt16(ij, 6);
+
+						UInt32 offsetRx = BitConverter.ToUInt32(ij, 0);
+						UInt16 lengthRx = BitConverter.ToUInt16(ij, 4);
+						// This is checked before copying. A reply whose offset or length would run
+						// past ij or iq ends the download with ERROR_SHORT_BUFFER_FOR_PACKET
+						// instead of an exception from BlockCopy.
+						if (6 + lengthRx > ij.Length || offsetRx > iq.Length || lengthRx > iq.Length - offsetRx)
+						{
+							TypChybyKomunikace = TYPEERRORCOMMUNICATION.ERROR_SHORT_BUFFER_FOR_PACKET;
+							bRet = false;
+							break;
+						}
+
+						Buffer.BlockCopy(ij, 6, iq,
+						                 (int)(BitConverter.ToUInt32(ij, 0)),
+						                 BitConverter.ToUInt16(ij, 4));
+						// The next request starts where this reply ended. Reaching intRecLength
+						// breaks out before the progress line, so an intRecLength of 0 is never
+						// divided by.
+						if (BitConverter.ToUInt32(ij, 0) + BitConverter.ToUInt16(ij, 4) < intRecLength)
+						{
+							Array.Clear(ii, 0, ii.Length);
+							Buffer.BlockCopy(BitConverter.GetBytes(BitConverter.ToUInt32(ij, 0) + BitConverter.ToUInt16(ij, 4)), 0, ii, 0, 4);
+							if (intRecLength - (BitConverter.ToUInt32(ij, 0) + BitConverter.ToUInt16(ij, 4)) < Parameters.MaxPaket - 32)
+								Buffer.BlockCopy(BitConverter.GetBytes((UInt16)(Parameters.MaxPaket - 32)), 0, ii, 4, 2);
+							else
+								Buffer.BlockCopy(BitConverter.GetBytes((UInt16)((intRecLength - (BitConverter.ToUInt32(ij, 0) + BitConverter.ToUInt16(ij, 4))) % (Parameters.MaxPaket - 32))), 0, ii, 4, 2);
+						}
+						else
+							break;
+						// Progress runs from 5 to 100. For example, 500 of 1000 bytes gives 5 +
+						// 47.5, truncated to 52.
+						hs = (int)(5.0 + (double)(BitConverter.ToUInt32(ij, 0) + BitConverter.ToUInt16(ij, 4)) * 95.0 / (double)intRecLength);
+					}
+				}
+				else
+					break;
+
+			}
+			if (bRet)
+			{
+				// The length again comes from the block's first two bytes. The record length adds
+				// 5 for the 4-byte length field and the tag byte.
+				iz = BitConverter.ToUInt16(iq, 0);
+				Buffer.BlockCopy(BitConverter.GetBytes(iz + 5), 0, ix, 0, 4);
+				StreamDat.Write(ix, 0, 4);
+
+				ix[0] = 96;
+				StreamDat.Write(ix, 0, 1);
+
+				if (streamDataSWSCADA != null)
+					streamDataSWSCADA.Write(iq, 0, (int)iz);
+
+				if ((bRet = PARAM.IsOkParametersCRCFromArray(iq)) == false)
+					TypChybyKomunikace = TYPEERRORCOMMUNICATION.ERROR_CRC_PARAMETERS;
+
+				if (bRet)
+				{
+					int intPos2 = 0;
+					PARAM.STRKTPARAMETRU STRKTPARAMETRU = new PARAM.STRKTPARAMETRU(iq, ref intPos2, false);
+					PARAM.SYSTEMDATAKONST DataKonstParam = new PARAM.SYSTEMDATAKONST(StreamDat);
+					PARAM.SYSTEMDATA SystemData = new PARAM.SYSTEMDATA(iq, DataKonstParam, STRKTPARAMETRU);
+					NameStation = BuffToString(SystemData.NazevStanice, 0, SystemData.NazevStanice.Length);
+					int i = 0;
+					// These are record lengths per archive, most with 10 bytes added, and feature
+					// 42 adds 2 more. The sequence fills indexes 0 to 11, index 13 is set
+					// directly, and index 12 keeps its previous value.
+					ji[i++] = SystemData.DelkaZaznamuArchivuExtrem;
+					ji[i++] = (UInt16)(SystemData.DelkaZaznamuArchivuDat + 10);
+					ji[i++] = (UInt16)(STRKTPARAMETRU.OperaceSBinarnimArchivem.DelkaByteBinaruSetpointuVBin + STRKTPARAMETRU.OperaceSBinarnimArchivem.DelkaByteChybVBin + STRKTPARAMETRU.OperaceSBinarnimArchivem.DelkaByteKoduVstupu + 10 + (PARAM.Umi_Vlastnost(DataKonstParam, 42) ? 2 : 0));
+					ji[i++] = (UInt16)(SystemData.DelkaZaznamuArchivuDen + 10);
+					ji[i++] = (UInt16)(SystemData.DelkaZaznamuArchivuMesic + 10);
+					ji[i++] = 1;
+					ji[i++] = 650;
+					ji[i++] = 650;
+					ji[i++] = (UInt16)(SystemData.DelkaZaznamuArchivuStatusu + 10);
+					ji[i++] = (UInt16)(SystemData.DelkaZaznamuArchivuFakturacni + 10);
+					ji[i++] = (UInt16)(SystemData.DelkaZaznamuArchivuStatusu + 88 + 10);
+					ji[i++] = (UInt16)(100 + (PARAM.Umi_Vlastnost(DataKonstParam, 42) ? 2 : 0));
+					ji[13] = (UInt16)(18 + (PARAM.Umi_Vlastnost(DataKonstParam, 42) ? 2 : 0));
+					jj = PARAM.GetVersionFW(DataKonst);
+					BackgroundUserRequest(backgroundWorker1, 10, new PARAM.MyProgressChangedEventArgs(TYPEMESSAGE.SAVE_INFO_TO_DATABASE,
+						TYPEERRORCOMMUNICATION.PARAMETERS_INFO_STATION, StreamDat, NameStation));
+				}
+
+			}
+			// The database is written only after a real download. Parameters taken from the cache
+			// are not stored again.
+			if (bRet && Parameters.UseParametersDatabase && !bParameUpdateOrCompare)
+			{
+				Functions.CreatSDFDatabasePARAMETERS();
+				mm();
+			}
+			// StreamDat is left at its end so that later records are appended.
+			StreamDat.Position = StreamDat.Length;
+
+			return bRet;
+		}
+		/// <summary>
+		/// Funkce pro update parametrů
+		/// </summary>
+		/// <param name="Data"></param>
+		/// <param name="intLength"></param>
+		/// <param name="TreeStructure"></param>
+		/// <param name="_featureOfData"></param>
+		/// <returns></returns>
+		private bool CmdParamUpdate(byte[] Data, uint intLength, PARAM.TreeStructure TreeStructure, uint _featureOfData)
+		{
+			hr = PARAM.resourceManager.GetString("mi_113");
+			hs = 0;
+			bool bRet = true;
+
+			uint intPositionSend = 0;
+			uint intDataLength = 0;
+			bool bGo;
+
+			//test na konci parametru nebo celého zápisu
+			bGo = PARAM.Umi_ELCOR3(TreeStructure.KonstParametry.Typ) || (PARAM.GetVersionFW(TreeStructure.KonstParametry) < 2 && !PARAM.Umi_Vlastnost(TreeStructure.KonstParametry, 25)) || (_featureOfData & 131074u) == 0 ||
+			      (DataKonst.Typ != 21 && DataKonst.Typ != 106 && DataKonst.Typ != 115 && DataKonst.Typ != 119 && DataKonst.Typ != 122 && DataKonst.Typ != 144);
+			if (!bGo)
+			{
+				Buffer.BlockCopy(BitConverter.GetBytes(_featureOfData & 131074u), 0,
+				    ii, 0, 4);
+				bRet = mb();
+			}
+
+			while (bRet && intPositionSend < intLength)
+			{
+				Array.Clear(ii, 0, ii.Length);
+				Buffer.BlockCopy(BitConverter.GetBytes(intPositionSend), 0, ii, 0, 4);
+				// Data goes out in chunks of at most MaxPaket - 32 bytes, each behind a 6-byte
+				// offset and length header. For example, 1000 bytes with MaxPaket 256 go as four
+				// 224-byte packets and one of 104.
+				if (((intLength - intPositionSend) < Parameters.MaxPaket - 32))
+				    intDataLength = intLength - intPositionSend;
+				else
+				    intDataLength = (uint)(Parameters.MaxPaket - 32);
+				Buffer.BlockCopy(BitConverter.GetBytes((UInt16)intDataLength), 0, ii, 4, 2);
+				Buffer.BlockCopy(Data, (int)intPositionSend, ii, 6, (int)intDataLength);
+
+				bRet = kh(33889, ii, (UInt16)(intDataLength + 6), null); 
+
+				if (!bRet)
+					break;
+				else
+					intPositionSend += intDataLength;
+				// Upload progress stops at 85, and the closing commands raise it to 95.
+				hs = (int)(5.0 + intPositionSend * 80.0 / intLength);
+
+			}
+            if (bRet)
+            {
+                bGo = !(PARAM.GetVersionFW(TreeStructure.KonstParametry) < 2) || PARAM.Umi_Vlastnost(TreeStructure.KonstParametry, 25) ||
+                        PARAM.Umi_ELCOR3(TreeStructure.KonstParametry.Typ);
+                if (!bGo)
+                {
+                    Buffer.BlockCopy(BitConverter.GetBytes(74u | _featureOfData), 0, ii, 0, 4);
+                }
+                else
+                {
+                    bGo = PARAM.Umi_ELCOR3(TreeStructure.KonstParametry.Typ);
+                    if (bGo)
+                    {
+                        Buffer.BlockCopy(BitConverter.GetBytes(72u | _featureOfData), 0, ii, 0, 4);
+                    }
+                    else
+                    {
+                        // & binds tighter than |, so this is 72 | (feature & 4294836221). The mask
+                        // is ~131074, so it clears exactly bits 1 and 17, which the leading and
+                        // closing steps send on their own.
+                        Buffer.BlockCopy(BitConverter.GetBytes(72u | _featureOfData & 4294836221), 0, ii, 0, 4);
+                    }
+                }
+                bRet = mb();
+                hs = (int)(5.0 + intPositionSend * 85.0 / intLength);
+
+                // This is the same condition as before the upload, and a failed final command also
+                // skips it. When it holds, the masked bits are sent again after the data.
+                bGo = !bRet || PARAM.Umi_ELCOR3(TreeStructure.KonstParametry.Typ) ||
+                        (PARAM.GetVersionFW(TreeStructure.KonstParametry) < 2 && !PARAM.Umi_Vlastnost(TreeStructure.KonstParametry, 25)) ||
+                        (_featureOfData & 131074u) == 0 ||
+                        (DataKonst.Typ != 21 && DataKonst.Typ != 106 && DataKonst.Typ != 115 && DataKonst.Typ != 119 && DataKonst.Typ != 122 && DataKonst.Typ != 144);
+                if (!bGo)
+                {
+                    Buffer.BlockCopy(BitConverter.GetBytes(_featureOfData & 131074u), 0, ii, 0, 4);
+                    // If the protocol in Parameters.DataObject differs from the uploaded tree's,
+                    // Parameters.Protokol is switched before the closing command. A default target
+                    // address is replaced by the default for the new protocol, and a user-set
+                    // address is kept.
+                    if (((PARAM.SYSTEMDATA)((PARAM.TreeStructure)Parameters.DataObject).Nodes[0].Tag).Protokol != ((PARAM.SYSTEMDATA)TreeStructure.Nodes[0].Tag).Protokol)
+                    {
+                        if (PARAM.JeDefaultAdresa(Parameters.Protokol, Parameters.AdresaCile, Parameters.PortCile))
+                        {
+                            PARAM.NastavDefaultAdresu(((PARAM.SYSTEMDATA)((PARAM.TreeStructure)Parameters.DataObject).Nodes[0].Tag).Protokol, ref Parameters.AdresaCile, ref Parameters.PortCile);
+                        }
+                        Parameters.Protokol = ((PARAM.SYSTEMDATA)((PARAM.TreeStructure)Parameters.DataObject).Nodes[0].Tag).Protokol;
+                    }
+                    bRet = mb();
+                    // A successful command that still left an error type set is shown to the user
+                    // as a yes/no notice.
+                    if (bRet && TypChybyKomunikace != TYPEERRORCOMMUNICATION.NONE)
+                    {
+                        BackgroundUserRequest(backgroundWorker1, -1, new PARAM.MyProgressChangedEventArgs(TYPEMESSAGE.INFORMATION_YES_NO,
+                            TypChybyKomunikace, null, PARAM.GetStringCommError(TypChybyKomunikace), false));
+                    }
+                }
+
+                hs = (int)(5.0 + intPositionSend * 95.0 / intLength);
+            }
+			return bRet;
+		}
+		/// <summary>
+		/// Funkce pro download textové informace
+		/// </summary>
+		/// <param name="position"></param>
+		/// <param name="lengthRecord"></param>
+		/// <returns></returns>
+		private bool CmdBufferDownload(UInt32 position, UInt16 lengthRecord)
+		{
+			hr = "";
+			hs = 0;
+
+			bool bRet = true;
+			List<byte> lstBuffView = new List<byte>();
+
+			int pos = 0;
+			UInt16 aa;
+			while (bRet && pos < lengthRecord)
+			{
+				Array.Clear(ii, 0, ii.Length);
+				// Each request asks for the rest of the range, up to MaxPaket - 32 bytes.
+				Buffer.BlockCopy(BitConverter.GetBytes((UInt32)(position + pos)), 0, ii, 0, 4);
+				if (lengthRecord - pos < Parameters.MaxPaket - 32)
+					Buffer.BlockCopy(BitConverter.GetBytes((UInt16)(lengthRecord - pos)), 0, ii, 4, 2);
+				else
+					Buffer.BlockCopy(BitConverter.GetBytes((UInt16)(Parameters.MaxPaket - 32)), 0, ii, 4, 2);
+
+				if (bRet = kg(33795, ii, 6))
+				{
+					for (aa = 0; aa < ja; aa++)
+						lstBuffView.Add(ij[aa]);
+					pos += ja;
+				}
+			}
+			// Whatever arrived is written, even after a failed read, and bRet reports the failure.
+			if (StreamDat != null)
+			{
+				iz = (UInt32)lstBuffView.Count();
+				// The record length is the data plus 9: a 4-byte length, tag byte 254 and the
+				// 4-byte start position. For example, 300 bytes give 309.
+				Buffer.BlockCopy(BitConverter.GetBytes(iz + 5 + 4), 0, ix, 0, 4);
+				StreamDat.Write(ix, 0, 4);
+                ix[0] = 254;
+				StreamDat.Write(ix, 0, 1);
+				StreamDat.Write(BitConverter.GetBytes(position), 0, 4);
+				StreamDat.Write(lstBuffView.ToArray(), 0, (int)iz);
+			}
+
+			return bRet;
+		}
+		/// <summary>
+		/// Funkce pro download nemaskovaného jména
+		/// </summary>
+		/// <param name="streamDataSWSCADA"></param>
+		/// <returns></returns>
+		private bool CmdNameDownload(MemoryStream streamDataSWSCADA)
+		{
+            hr = PARAM.resourceManager.GetString("mi_120");
+			hs = 0;
+            byte[] buferData = new byte[16384];
+			bool bRet = true;
+			  
+            Int32 position = 0;
+            int intLengthBufer=0;
+			do
+			{
+				Array.Clear(ii, 0, ii.Length);
+
+				Buffer.BlockCopy(BitConverter.GetBytes((UInt16)position), 0, ii, 0, 2);
+				Buffer.BlockCopy(BitConverter.GetBytes((UInt16)(Parameters.MaxPaket - 32)), 0, ii, 2, 2);
+
+				ja = 0;
+				// The reply holds a 2-byte echoed position, a 2-byte data length, one flag byte
+				// that is 1 on the last packet, and data from byte 5.
+				if (bRet = kh(33904, ii, 4, null))
+				{
+				    // A reply for another position is ignored and the same request is sent again,
+				    // because continue goes to the while test with bRet still true.
+				    if (BitConverter.ToUInt16(ij, 0) != position)
+				        continue;
+				    else if (BitConverter.ToUInt16(ij, 2) == 0 && ij[4] == 0)    //chyba CRC/komunikace
+				    {
+				        TypChybyKomunikace = TYPEERRORCOMMUNICATION.ERROR_SHORT_BUFFER_FOR_PACKET;
+				        bRet = false;
+				    }
+				    else if (ja < 5 || intLengthBufer + (ja - 5) + 7 > buferData.Length)
+				    {
+				        TypChybyKomunikace = TYPEERRORCOMMUNICATION.ERROR_SHORT_BUFFER_FOR_PACKET;
+				        bRet = false;
+				    }
+				    else
+				    {
+				        Buffer.BlockCopy(ij, 5, buferData, intLengthBufer, ja - 5);
+				        intLengthBufer += ja - 5;
+				        position += BitConverter.ToUInt16(ij, 2);
+
+				        // This progress value wraps at 101 instead of being scaled.
+				        hs = (5 + position) % 101;
+				        if (ij[4] == 1)
+				        {
+				            // The fixed offsets in the block are read only when its byte 2 is 0.
+				            if (buferData[2] == 0x00)
+				            {
+				                ji[0] = 1;
+				                ji[1] = BitConverter.ToUInt16(buferData, 139);
+				                ji[2] = BitConverter.ToUInt16(buferData, 141);
+				                ji[3] = BitConverter.ToUInt16(buferData, 143);
+				                ji[4] = BitConverter.ToUInt16(buferData, 145);
+				                ji[5] = 1;
+				                ji[6] = 640;
+				                ji[7] = 640;
+				                ji[8] = BitConverter.ToUInt16(buferData, 191);
+				                ji[9] = BitConverter.ToUInt16(buferData, 231);
+				                ji[10] = (UInt16)(BitConverter.ToUInt16(buferData, 191) + 88);
+				                ji[11] = 100;
+				                ji[13] = 18;
+				                NameStation = BuffToString(buferData, 15, 17);
+				                jj = Convert.ToDouble(System.Text.Encoding.Default.GetString(buferData, 8, 5), new CultureInfo(string.Empty));
+				            }
+				            Buffer.BlockCopy(buferData, 0, buferData, 7, intLengthBufer);
+				            // The header is a 4-byte length that includes the 7 header bytes, tag
+				            // 112 and the 2-byte final position. For example, 1000 name bytes give
+				            // a length of 1007.
+				            Buffer.BlockCopy(BitConverter.GetBytes(intLengthBufer + 7), 0, buferData, 0, 4);
+				            buferData[4] = 112;
+				            Buffer.BlockCopy(BitConverter.GetBytes(position), 0, buferData, 5, 2);
+				            streamDataSWSCADA.Write(buferData, 0, intLengthBufer + 7);
+				            return bRet;
+				        }
+				    }
+				}
+			} while (bRet);
+
+		return false;
+
+		}
+	/// <summary>
+	/// Funkce pro download alarmů
+	/// </summary>
+	/// <param name="streamDataSWSCADA"></param>
+	/// <returns></returns>
+	private bool CmdAlarmInfoDownload(MemoryStream streamDataSWSCADA)
+	{
+		bool bRet = nd(streamDataSWSCADA, null);
+		return bRet;
+	}
+	}
+}
