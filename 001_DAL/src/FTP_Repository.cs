@@ -1,5 +1,5 @@
 using System;
-using GarvoTo.PARAM;
+using static GarvoTo.PARAM;
 using Core.Common;
 using Entity;
 

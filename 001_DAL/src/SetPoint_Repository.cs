@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using GarvoTo.PARAM;
+using static GarvoTo.PARAM;
 using Entity;
 using Core.Common;
 

@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using GarvoTo;
-using GarvoTo.PARAM;
+using static GarvoTo.PARAM;
 using GarvoTo.Properties;
 using Core.Common;
 using Telemetry.UserControls;

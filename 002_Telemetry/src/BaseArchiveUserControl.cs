@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using GarvoTo.Communication;
+using static GarvoTo.Communication;
 using System.Runtime.InteropServices;
 
 namespace Telemetry

@@ -2,13 +2,11 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using GarvoTo;
-using GarvoTo.PARAM;
+using static GarvoTo.PARAM;
 using GarvoTo.Properties;
 using Core.Common;
-using DAL.ConfigurationParameter;
 using BSE.Windows.Forms;
 using DAL;
-using DAL.IPAddress;
 
 namespace Telemetry
 {

@@ -7,14 +7,9 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using GarvoTo;
-using GarvoTo.PARAM;
-using BSE.Windows.Forms.Extensions;
-using ClassLibrary1.DTO;
+using static GarvoTo.PARAM;
 using Core.Common;
-using DAL.Models;
 using NLog;
-using ProtocolBuffer.Protokoly;
-using Telemetry.Enums;
 using Telemetry.Properties;
 
 #endregion

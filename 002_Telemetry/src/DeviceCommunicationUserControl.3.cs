@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Entity;
 using GarvoTo;
-using GarvoTo.AppCommPanel;
 using Core.Common;
 using Telemetry.Properties;
 using ZedGraph;

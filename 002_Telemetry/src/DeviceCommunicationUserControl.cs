@@ -6,7 +6,6 @@ using System.Drawing;
 using System.IO.Ports;
 using System.Text;
 using System.Windows.Forms;
-using BLL.Repositories;
 using Genghis.Windows.Forms;
 using System.Text.RegularExpressions;
 using NLog;

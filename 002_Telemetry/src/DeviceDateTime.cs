@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 using System.Globalization;
 using GarvoTo.Properties;
-using GarvoTo.PARAM;
+using static GarvoTo.PARAM;
 using Glass;
 using System.Collections.Generic;
 
@@ -13,7 +13,7 @@ namespace Telemetry
     /// Wizard page that shows the computer clock and an estimate of the device clock, and writes a
     /// chosen time to the device.
     /// </summary>
-    public class DeviceDateTime : BaseParametersUserControl
+    public partial class DeviceDateTime : BaseParametersUserControl
     {
         #region Properties
 

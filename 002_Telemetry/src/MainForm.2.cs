@@ -7,18 +7,13 @@ using System.Xml.Serialization;
 using GarvoTo;
 using JalnoNor;
 using BLL;
-using ClassLibrary1;
 using Core.Common;
 using Telemetry.Classes;
-using Telemetry.Classes.Report_Generator;
 using Timer = System.Threading.Timer;
-using GarvoTo.DAO;
-using BLL.TableAdapters;
 using System.IO;
 using ProgressTest;
 using System.Threading;
 using System.Net.NetworkInformation;
-using Telemetry.DatabaseUpgrade;
 using NLog;
 using System.Windows.Forms.Integration;
 using System.Windows;
@@ -33,19 +28,8 @@ namespace Telemetry
     public partial class MainForm : Form
     {
         #region PreMultiThreading
-        private SplitContainer splitContainer2;
-        private PCConfiguration pcConfiguration1;
-        private Welcome welcome1;
-        private ActualValueUserControl actualValues1;
-        private AllArchives allArchives1;
-        private AllToDT allToDTFile1;
 
 
-        private DeviceAction _actionType;
-        private DoWorkEventArgs _doWorkEventArgs;
-        private GarvoTo.Communication _newCommunication;
-        private PARAM.TreeStructure _treeStruct1;
-        private DeviceCommandParameter _commandParameters;
 
         private void readDataFromDeviceTabStripButton_Click(object sender, EventArgs e)
         {
@@ -135,9 +119,7 @@ namespace Telemetry
         #endregion
         #region ImplementingDoWork Method
 
-        private ProgressFormOld _progressFormOld;
 
-        private ProgressForm _progressSender;
 
         private void form_DoWork(ProgressForm sender, DoWorkEventArgs e)
         {

@@ -7,17 +7,10 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using GarvoTo;
-using BLL.ViewModels.Archives;
 using Core.Common;
-using Embedded_system;
 using Messir.Windows.Forms;
-using Telemetry.ViewModels;
 using BSE.Windows.Forms;
 using DAL;
-using DAL.Models;
-using BLL.Read;
-using BLL.Read.View;
-using BLL.ViewModels.DeviceSetting;
 using Telemetry.Properties;
 using System.Reflection;
 using System.Windows.Forms.Integration;
@@ -27,7 +20,6 @@ namespace Telemetry
     public partial class MainForm : Form
     {
         #region --- инициализация.Id136 ---
-        private IContainer components = null;
         public static string AssemblyName
         {
             get

@@ -1,5 +1,5 @@
 using System;
-using GarvoTo.Communication;
+using static GarvoTo.Communication;
 
 namespace Telemetry
 {

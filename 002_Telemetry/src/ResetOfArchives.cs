@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using Telemetry;
 using Core.Common;
-using Core.Common.Incidents;
-using Core.Common.Managements;
 
 
 namespace Telemetry

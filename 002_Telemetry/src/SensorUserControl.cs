@@ -1,8 +1,8 @@
 using System;
 using System.Windows.Forms;
-using GarvoTo.Communication;
+using static GarvoTo.Communication;
 using System.Linq;
-using GarvoTo.PARAM;
+using static GarvoTo.PARAM;
 using Entity;
 
 namespace Telemetry

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using GarvoTo;
-using GarvoTo.PARAM;
+using static GarvoTo.PARAM;
 using GarvoTo.Properties;
 using Core.Common;
 

@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using GarvoTo.Properties;
-using GarvoTo.PARAM;
+using static GarvoTo.PARAM;
 
 namespace Entity
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using GarvoTo.PARAM;
+using static GarvoTo.PARAM;
 using Core.Common;
 
 namespace Entity

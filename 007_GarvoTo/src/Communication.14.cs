@@ -7,7 +7,6 @@ using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using PHZ;
 
 namespace GarvoTo
 {
@@ -135,46 +134,8 @@ namespace GarvoTo
             TWO_POINT_ADJUST = 502,
         }
 
-        public class INFORMACEDOWNLOADU
+        public partial class INFORMACEDOWNLOADU
         {
-            public int AdresaDownloadu;                 //PT
-            public int MaxPocetPrenasenychBloku;        //PT
-            public bool RemoteLoader;                   //PT
-            public bool PrehratParametry;               //PT
-            public bool NulovatArchivy;
-            public bool NulovatStatusovyArchiv;
-            public int TypLoaderu;                      //PT
-            public int MaximalniAdresaBloku;            //PT
-            public int MinimalniAdresaBloku;            //PT
-            public int MaximalniAdresaMetrolog;         //PT
-            public int MinimalniAdresaMetrolog;         //PT
-            public int MaximalniAdresaAplikacni;        //PT
-            public int MinimalniAdresaAplikacni;        //PT
-            public DateTime KdyAktivovat;
-            public bool FWproPicoELCOR;
-            public bool NahravamMetrologicky;
-            public bool JeMetrologSW;
-            public int TypSWAplikacniNovy;              //PT
-            public double VerzeFWAplikacniNovy;         //PT
-            public ushort CRCAplikacniNovy;             //PT
-            public int TypSWAplikacniStary;             //PT
-            public bool JeAplikacniSW;                  //PT
-            public int TypSWMetrologNovy;               //PT
-            public double VerzeFWMetrologNovy;          //PT
-            public ushort CRCMetrologNovy;              //PT
-            public int TypSWMetrologStary;
-            public double VerzeFWMetrologStary;         //PT
-            public double VerzeFWLoaderStary;           //PT
-            public double DolniMezSWLoader;             //PT
-            public double HorniMezSWLoader;             //PT
-            public double DolniMezSWMetrolog;           //PT
-            public double HorniMezSWMetrolog;           //PT
-            public ulong BuildSWNovy;
-            public ulong BuildMetrologNovy;
-            public byte[] KonstantniParametry;
-            public byte[] PromenneParametry;
-            public byte[] ProgramBuffer;
-
             /// <summary>
             /// Writes a fixed 144-byte header followed by the three byte arrays, with no padding
             /// and no length prefixes, so the reader must take the array lengths from elsewhere.

@@ -8,7 +8,6 @@ using System.Security.Cryptography;
 using System.Windows;
 using System.Data.SqlServerCe;
 using System.Data;
-using ClassLibrary1;
 
 
 

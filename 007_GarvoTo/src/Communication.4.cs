@@ -2,10 +2,8 @@ using System;
 using System.Windows.Forms;
 using System.Net;
 using System.Net.Sockets;
-using ToolsCommon;
 using System.Data;
 using System.IO.Ports;
-using ClassLibrary1;
 
 namespace GarvoTo
 {

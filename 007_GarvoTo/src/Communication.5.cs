@@ -3,7 +3,6 @@ using System.Text;
 using System.Security.Cryptography;
 using System.IO;
 using System.Windows.Forms;
-using ClassLibrary1;
 
 namespace GarvoTo
 {

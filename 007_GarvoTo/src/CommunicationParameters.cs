@@ -1,7 +1,6 @@
 using GarvoTo.Properties;
-using ArcKMNet;
 using hasp_net_api;
-using PARAM;
+using static GarvoTo.PARAM;
 using System;
 using System.Linq;
 using System.Text;

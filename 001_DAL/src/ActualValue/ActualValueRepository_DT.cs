@@ -3,7 +3,7 @@ namespace DAL.ActualValue
     using System.Collections.Generic;
     using System.Windows.Forms;
     using GarvoTo;
-    using GarvoTo.PARAM;
+    using static GarvoTo.PARAM;
     using Core.Common;
     using System.Data.SqlServerCe;
     using System;

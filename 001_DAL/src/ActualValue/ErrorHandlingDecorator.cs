@@ -1,6 +1,6 @@
 using System.Collections.Generic;
-using GarvoTo.PARAM;
-using DAL.ExceptionHandling;
+using static GarvoTo.PARAM;
+using ExceptionHandling;
 using System;
 
 namespace DAL.ActualValue

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using GarvoTo.PARAM;
+using static GarvoTo.PARAM;
 
 namespace DAL.ActualValue
 {

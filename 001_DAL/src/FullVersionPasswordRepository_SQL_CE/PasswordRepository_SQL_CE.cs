@@ -1,6 +1,5 @@
 using System.Linq;
 using Entity;
-using TT_DB2_ModelContext;
 
 namespace DAL.FullVersionPasswordRepository_SQL_CE
 {

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Text;
-using GarvoTo.PARAM;
+using static GarvoTo.PARAM;
 using System.Data;
 using System.ComponentModel;
 using Core.Common;

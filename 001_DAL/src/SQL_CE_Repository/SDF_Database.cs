@@ -4,7 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Configuration;
 using Core.Common;
-using DAL.ExceptionHandling;
+using ExceptionHandling;
 
 namespace DAL.SQL_CE_Repository
 {

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using GarvoTo.Communication;
+using static GarvoTo.Communication;
 
 namespace BLL
 {

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using GarvoTo.PARAM;
+using static GarvoTo.PARAM;
 using DAL;
 
 namespace BLL

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Data;
-using GarvoTo.PARAM;
+using static GarvoTo.PARAM;
 using JalnoNor;
 using Core.Common;
 

@@ -2,7 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Text;
-using GarvoTo.PARAM;
+using static GarvoTo.PARAM;
 using GarvoTo.Properties;
 
 namespace Telemetry.Classes

@@ -3,12 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Telemetry.GarvoTo.PARAM;
-using Telemetry.GarvoTo.Properties;
-using Telemetry.BLL;
-using Telemetry.Core.Common;
-using Telemetry.DAL;
-using Telemetry.Entity;
 
 namespace Telemetry.UserControls.Parameters {
     public partial class ModemUserControl : UserControl {

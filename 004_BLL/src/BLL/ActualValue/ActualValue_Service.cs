@@ -1,5 +1,5 @@
 using System.Globalization;
-using GarvoTo.PARAM;
+using static GarvoTo.PARAM;
 using DAL.ActualValue;
 
 namespace BLL.ActualValue

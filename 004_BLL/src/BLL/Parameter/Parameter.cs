@@ -1,4 +1,4 @@
-using GarvoTo.PARAM;
+using static GarvoTo.PARAM;
 
 namespace BLL.Parameter
 {
