@@ -3,6 +3,12 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using static GarvoTo.PARAM;
+using GarvoTo.Properties;
+using BLL;
+using Core.Common;
+using DAL;
+using Entity;
 
 namespace Telemetry.UserControls.Parameters {
     public partial class ModemUserControl : UserControl {
