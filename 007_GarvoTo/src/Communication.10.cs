@@ -32,7 +32,7 @@ namespace GarvoTo
 			ii[4] = 0x09;	// 9
 			ii[5] = 0x84;	// 132
 
-			bool bRet = kh(33921, ii, 6, null);
+			bool bRet = SendCommand(33921, ii, 6, null);
 
 			return bRet;
 
@@ -55,7 +55,7 @@ namespace GarvoTo
 			Buffer.BlockCopy(BitConverter.GetBytes(datumZacatkuCasu), 0, ii, 1, Marshal.SizeOf(datumZacatkuCasu));
 			Buffer.BlockCopy(BitConverter.GetBytes(pocetZaznamu), 0, ii, 5, Marshal.SizeOf(pocetZaznamu));
 
-			bool bRet = kh(33929, ii, 7, null);
+			bool bRet = SendCommand(33929, ii, 7, null);
 
 			return bRet;
 		}
@@ -76,7 +76,7 @@ namespace GarvoTo
 			// or BlockCopy throws.
 			Buffer.BlockCopy(infoZaznamu, 0, ii, 7, pocetZaznamu);
 
-			bool bRet = kh(33930, ii, (UInt16)(7 + pocetZaznamu), null);
+			bool bRet = SendCommand(33930, ii, (UInt16)(7 + pocetZaznamu), null);
 
 			return bRet;
 		}
@@ -99,7 +99,7 @@ namespace GarvoTo
 			// in ij.
 			ja = 0;
 
-			bool bRet = kh(33894, ii, 0, TreeStructure);
+			bool bRet = SendCommand(33894, ii, 0, TreeStructure);
 
 			if (bRet)
 			{
@@ -258,7 +258,7 @@ namespace GarvoTo
 				}
 				// This runs for every received identification, also when the checks above rejected
 				// the device.
-				jv(DataKonst.VyrobniCisloPristroje);
+				GetDebugFileStream(DataKonst.VyrobniCisloPristroje);
 
 			}
 			return bRet;
@@ -307,9 +307,9 @@ namespace GarvoTo
 				// A reply counts only if it echoes tag 252 and the requested record index, read as
 				// 2 bytes in both modes.
 				if (bExtended)
-					bRet = kh(33916, ii, (UInt16)(intHeader + 2), null) && ij[0] == 252 && intLength == BitConverter.ToUInt16(ij, 1);
+					bRet = SendCommand(33916, ii, (UInt16)(intHeader + 2), null) && ij[0] == 252 && intLength == BitConverter.ToUInt16(ij, 1);
 				else
-					bRet = kh(33896, ii, (UInt16)(intHeader + 2), null) && ij[0] == 252 && intLength == BitConverter.ToUInt16(ij, 1);
+					bRet = SendCommand(33896, ii, (UInt16)(intHeader + 2), null) && ij[0] == 252 && intLength == BitConverter.ToUInt16(ij, 1);
 
 				if (bRet && ja - intHeader > 0)
 				{
@@ -415,7 +415,7 @@ namespace GarvoTo
 			while (bRet && bParameUpdateOrCompare == false)
 			{
 				ja = 0;
-				bRet = kh(33888, ii, 6, TreeStructure);
+				bRet = SendCommand(33888, ii, 6, TreeStructure);
 
 				if (bRet)
 				{
@@ -518,7 +518,7 @@ namespace GarvoTo
 			if (bRet && Parameters.UseParametersDatabase && !bParameUpdateOrCompare)
 			{
 				Functions.CreatSDFDatabasePARAMETERS();
-				mm();
+				ConfigurationStore();
 			}
 			// StreamDat is left at its end so that later records are appended.
 			StreamDat.Position = StreamDat.Length;
@@ -550,7 +550,7 @@ namespace GarvoTo
 			{
 				Buffer.BlockCopy(BitConverter.GetBytes(_featureOfData & 131074u), 0,
 				    ii, 0, 4);
-				bRet = mb();
+				bRet = SendCellCommand();
 			}
 
 			while (bRet && intPositionSend < intLength)
@@ -567,7 +567,7 @@ namespace GarvoTo
 				Buffer.BlockCopy(BitConverter.GetBytes((UInt16)intDataLength), 0, ii, 4, 2);
 				Buffer.BlockCopy(Data, (int)intPositionSend, ii, 6, (int)intDataLength);
 
-				bRet = kh(33889, ii, (UInt16)(intDataLength + 6), null); 
+				bRet = SendCommand(33889, ii, (UInt16)(intDataLength + 6), null); 
 
 				if (!bRet)
 					break;
@@ -600,7 +600,7 @@ namespace GarvoTo
                         Buffer.BlockCopy(BitConverter.GetBytes(72u | _featureOfData & 4294836221), 0, ii, 0, 4);
                     }
                 }
-                bRet = mb();
+                bRet = SendCellCommand();
                 hs = (int)(5.0 + intPositionSend * 85.0 / intLength);
 
                 // This is the same condition as before the upload, and a failed final command also
@@ -624,7 +624,7 @@ namespace GarvoTo
                         }
                         Parameters.Protokol = ((PARAM.SYSTEMDATA)((PARAM.TreeStructure)Parameters.DataObject).Nodes[0].Tag).Protokol;
                     }
-                    bRet = mb();
+                    bRet = SendCellCommand();
                     // A successful command that still left an error type set is shown to the user
                     // as a yes/no notice.
                     if (bRet && TypChybyKomunikace != TYPEERRORCOMMUNICATION.NONE)
@@ -664,7 +664,7 @@ namespace GarvoTo
 				else
 					Buffer.BlockCopy(BitConverter.GetBytes((UInt16)(Parameters.MaxPaket - 32)), 0, ii, 4, 2);
 
-				if (bRet = kg(33795, ii, 6))
+				if (bRet = SendCommand(33795, ii, 6))
 				{
 					for (aa = 0; aa < ja; aa++)
 						lstBuffView.Add(ij[aa]);
@@ -711,7 +711,7 @@ namespace GarvoTo
 				ja = 0;
 				// The reply holds a 2-byte echoed position, a 2-byte data length, one flag byte
 				// that is 1 on the last packet, and data from byte 5.
-				if (bRet = kh(33904, ii, 4, null))
+				if (bRet = SendCommand(33904, ii, 4, null))
 				{
 				    // A reply for another position is ignored and the same request is sent again,
 				    // because continue goes to the while test with bRet still true.
@@ -780,7 +780,7 @@ namespace GarvoTo
 	/// <returns></returns>
 	private bool CmdAlarmInfoDownload(MemoryStream streamDataSWSCADA)
 	{
-		bool bRet = nd(streamDataSWSCADA, null);
+		bool bRet = ReadTime(streamDataSWSCADA, null);
 		return bRet;
 	}
 	}

@@ -33,11 +33,11 @@ namespace GarvoTo
 
             ja = 0;
 
-            Vysledek = kh(0x846C, ii, 0, STruktura);
+            Vysledek = SendCommand(0x846C, ii, 0, STruktura);
 
             if (Vysledek)
             {
-                hz = lr(ref hx, ij, 0);
+                hz = LoadDateTimeFromArray(ref hx, ij, 0);
 
                 // převod
                 byte RokHex = PARAM.BcdToHex(hx.Year);
@@ -57,7 +57,7 @@ namespace GarvoTo
                 }
 
                 // sekundy z času čtečky od 0r
-                uint SekundyPoctaniNacteneCasuCTECKY = kd(hx);
+                uint SekundyPoctaniNacteneCasuCTECKY = ToDeviceSeconds(hx);
 
                 // When bit 0x80 of hz is set, one hour (3600 s) is taken off the seconds count.
                 if ((hz & 0x80) != 0)
@@ -132,10 +132,10 @@ namespace GarvoTo
 
             hs = 0;
 
-            lq(ii, 0, dtLocalNow, hz);
+            PackDateTimeToArray(ii, 0, dtLocalNow, hz);
 
             // Six bytes of ii are sent, starting at offset 0.
-            bool Vysledek = kh(0x8469, ii, 6, null);
+            bool Vysledek = SendCommand(0x8469, ii, 6, null);
 
             // hw is reset after every attempt, whether or not the write succeeded.
             hw = PARAM.KONST.MinTimeValue;
@@ -167,7 +167,7 @@ namespace GarvoTo
         private bool ReloadConfiguration(MemoryStream ms)
         {
             // No payload bytes are sent, and the record is logged whatever the result.
-            bool Vysledek = kh(0x846B, ii, 0, null);
+            bool Vysledek = SendCommand(0x846B, ii, 0, null);
 
             if (ms != null)
             {
@@ -195,7 +195,7 @@ namespace GarvoTo
         /// <returns>Úspěch operace</returns>
         private bool SetPcTime(DateTime dtPcTime, bool WeatherNowMode)
         {
-            lq(ii, 0, dtPcTime, hz);
+            PackDateTimeToArray(ii, 0, dtPcTime, hz);
 
             // nastavení příznaku letního času
             if (WeatherNowMode)
@@ -205,7 +205,7 @@ namespace GarvoTo
                 ii[2] = (byte)(ii[2] | 0x80);
             }
 
-            bool Vysledek = kh(0x8478, ii, 6, null);
+            bool Vysledek = SendCommand(0x8478, ii, 6, null);
 
             return Vysledek;
         }
@@ -231,7 +231,7 @@ namespace GarvoTo
                 // type returns false without calling kh.
                 if (FuelTypeValue == 0)
                 {
-                    Vysledek = kh(0x8472, ii, 0, null);
+                    Vysledek = SendCommand(0x8472, ii, 0, null);
                 }
             }
             else
@@ -242,7 +242,7 @@ namespace GarvoTo
                     case 2:
                         ii[0] = FuelTypeValue;
                         ii[1] = AfterCallStartValue;
-                        Vysledek = kh(0x8472, ii, 2, null);
+                        Vysledek = SendCommand(0x8472, ii, 2, null);
                         break;
 
                     // For types 3, 4 and 5, the payload bytes of ii are sent as they stand, so
@@ -250,16 +250,16 @@ namespace GarvoTo
                     // bytes.
                     case 3:
                     case 5:
-                        Vysledek = kh(0x8472, ii, 15, null);
+                        Vysledek = SendCommand(0x8472, ii, 15, null);
                         break;
 
                     case 4:
-                        Vysledek = kh(0x8472, ii, 36, null);
+                        Vysledek = SendCommand(0x8472, ii, 36, null);
                         break;
 
                     default:
                         ii[0] = FuelTypeValue;
-                        Vysledek = kh(0x8472, ii, 1, null);
+                        Vysledek = SendCommand(0x8472, ii, 1, null);
                         break;
                 }
             }
@@ -293,7 +293,7 @@ namespace GarvoTo
         {
             // The address is copied and logged only after mt succeeds; otherwise false is
             // returned.
-            bool Vysledek = mt(null);
+            bool Vysledek = CmdStationInfo(null);
 
             if (Vysledek)
             {
@@ -302,7 +302,7 @@ namespace GarvoTo
                     ii, 0, 4);
 
                 // ii[0..3] hold the address as four bytes in BitConverter order at this point.
-                Vysledek = mb();
+                Vysledek = SendCellCommand();
 
                 if (ms != null)
                 {
@@ -352,7 +352,7 @@ namespace GarvoTo
             ja = 0;
 
             // načtení všech dat
-            Vysledek = kh(0x8464, ii, 0, STruktura);
+            Vysledek = SendCommand(0x8464, ii, 0, STruktura);
 
             if (Vysledek)
             {
@@ -952,7 +952,7 @@ namespace GarvoTo
 
                         // A write counts as successful only if kh returns true and
                         // TypChybyKomunikace is not ERROR_SETUP_DATA afterwards.
-                        Vysledek = kh(0x8465, ii, DataLength, null) &&
+                        Vysledek = SendCommand(0x8465, ii, DataLength, null) &&
                                    TypChybyKomunikace != TYPEERRORCOMMUNICATION.ERROR_SETUP_DATA;
 
                         // This break leaves only the node loop. The check after the loop stops the
@@ -982,7 +982,7 @@ namespace GarvoTo
         /// <returns>Úspěch operace</returns>
         private bool RestoreUmi(MemoryStream ms, uint Adress)
         {
-            bool Vysledek = kh(0x8474, ii, 0, null);
+            bool Vysledek = SendCommand(0x8474, ii, 0, null);
 
             if (ms != null)
             {

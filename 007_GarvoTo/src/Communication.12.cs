@@ -133,14 +133,14 @@ namespace GarvoTo
                         // For archives 13 and 5 the start time only locates the first record. The
                         // reply gives recordIndex and the count still to read, and the loop then
                         // asks by index.
-                        lq(ii, 1, time, hz);
+                        PackDateTimeToArray(ii, 1, time, hz);
 
                         cond = DataKonst == null ||
                             (DataKonst.PocetBituVlastnostiPristroje <= 37 ||
                              !((DataKonst.VlastnostiPristroje[4] & 0x20) > 0));
                         if (cond)
                         {
-                            ok = kh(0x8467, ii, 13, null);
+                            ok = SendCommand(0x8467, ii, 13, null);
                             if (ok)
                             {
 
@@ -153,7 +153,7 @@ namespace GarvoTo
                         }
                         else
                         {
-                            ok = kh(0x847B, ii, 13, null);
+                            ok = SendCommand(0x847B, ii, 13, null);
                             if (ok)
                             {
 
@@ -178,14 +178,14 @@ namespace GarvoTo
                         hr = PARAM.resourceManager.GetString("$this.Text");
                         Array.Clear(ii, 0, ii.Length);
                         ii[0] = archive;
-                        lq(ii, 1, time, hz);
+                        PackDateTimeToArray(ii, 1, time, hz);
 
                         cond = DataKonst == null ||
                             (DataKonst.PocetBituVlastnostiPristroje <= 37 ||
                              !((DataKonst.VlastnostiPristroje[4] & 0x20) > 0));
                         if (cond)
                         {
-                            ok = kh(0x8467, ii, 13, null);
+                            ok = SendCommand(0x8467, ii, 13, null);
                             if (ok)
                             {
 
@@ -198,7 +198,7 @@ namespace GarvoTo
                         }
                         else
                         {
-                            ok = kh(0x847B, ii, 13, null);
+                            ok = SendCommand(0x847B, ii, 13, null);
                             if (ok)
                             {
 
@@ -251,7 +251,7 @@ namespace GarvoTo
 
             int add = -1;
             // Stops when remaining runs out, a command fails or ho is set.
-            while ((remaining > 0) && (ok != false) && !ho)
+            while ((remaining > 0) && (ok != false) && !_Stop)
             {
                 cond = (time >= Parameters.DoCasu);
                 if (cond)
@@ -272,7 +272,7 @@ namespace GarvoTo
                     Buffer.BlockCopy(
                         BitConverter.GetBytes((ushort)((Parameters.MaxPaket - 19) /
                                                        ji[archive])), 0, ii, 1, 2);
-                    lq(ii, 3, time, hz);
+                    PackDateTimeToArray(ii, 3, time, hz);
 
                     // When the start was MinTimeValue, od keeps that value through the first pass,
                     // because time still equals it. On the second pass the scale restarts from the
@@ -290,11 +290,11 @@ namespace GarvoTo
                          !((DataKonst.VlastnostiPristroje[4] & 0x20) > 0));
                     if (cond)
                     {
-                        ok = kh(0x8491, ii, 9, null);
+                        ok = SendCommand(0x8491, ii, 9, null);
                     }
                     else
                     {
-                        ok = kh(0x847D, ii, 9, null);
+                        ok = SendCommand(0x847D, ii, 9, null);
                     }
 
                 }
@@ -334,7 +334,7 @@ namespace GarvoTo
                             Buffer.BlockCopy(BitConverter.GetBytes((ushort)((Parameters.MaxPaket - 19) / 40)), 0, ii, 5, 2);
                         }
 
-                        ok = kh(0x847C, ii, 7, null);
+                        ok = SendCommand(0x847C, ii, 7, null);
                     }
                     else
                     {
@@ -352,7 +352,7 @@ namespace GarvoTo
                             Buffer.BlockCopy(BitConverter.GetBytes((ushort)((Parameters.MaxPaket - 19) / 40)), 0, ii, 3, 2);
                         }
 
-                        ok = kh(0x8468, ii, 5, null);
+                        ok = SendCommand(0x8468, ii, 5, null);
                     }
 
                 }
@@ -490,7 +490,7 @@ namespace GarvoTo
                     // record, with the date read only at the first step of each. Archive 5 walks
                     // variable-length records up to ja less the prefix. The others take one step
                     // per record.
-                    while (!ho &&
+                    while (!_Stop &&
                            (((archive != 5) && (archive != 6) && (archive != 7) && (processed < records)) ||
                             ((archive == 5) && (curData < ja - dataOffset)) ||
                             (((archive == 6) || (archive == 7)) &&
@@ -505,13 +505,13 @@ namespace GarvoTo
 
                                 if (cond)
                                 {
-                                    hz = lr(ref recDateTime, ij, (ushort)(dataOffset + 4 + (processed * (10 + ji[archive]))));
+                                    hz = LoadDateTimeFromArray(ref recDateTime, ij, (ushort)(dataOffset + 4 + (processed * (10 + ji[archive]))));
                                 }
 
                             }
                             else
                             {
-                                hz = lr(ref recDateTime, ij, (ushort)(dataOffset + 4 + (processed * ji[archive])));
+                                hz = LoadDateTimeFromArray(ref recDateTime, ij, (ushort)(dataOffset + 4 + (processed * ji[archive])));
                             }
 
                             try
@@ -584,7 +584,7 @@ namespace GarvoTo
                                 break;
                             }
 
-                            hz = lr(ref recDateTime, ij, (ushort)(curData + 4));
+                            hz = LoadDateTimeFromArray(ref recDateTime, ij, (ushort)(curData + 4));
                             try
                             {
                                 time = new DateTime(recDateTime.Year + 2000, (int)recDateTime.Month, (int)recDateTime.Day, (int)recDateTime.Hour, (int)recDateTime.Minute, (int)recDateTime.Second, 0);
@@ -696,7 +696,7 @@ namespace GarvoTo
             ii[3] = Convert.ToByte(register & 255);
             ii[4] = Convert.ToByte(count / 256);
             ii[5] = Convert.ToByte(count & 255);
-            bool result = kh(0x8480, ii, 6, Parameters.ParentTreeStructure);
+            bool result = SendCommand(0x8480, ii, 6, Parameters.ParentTreeStructure);
             return result;
         }
 
@@ -718,7 +718,7 @@ namespace GarvoTo
             ii[5] = Convert.ToByte((length + 1) / 2 & 255);
             // The byte-count field is one byte, so the cast keeps only the low 8 bits of length.
             ii[6] = (byte)length;
-            bool result = kh(0x8480, ii, (ushort)(length + 7), null);
+            bool result = SendCommand(0x8480, ii, (ushort)(length + 7), null);
             return result;
         }
 
@@ -733,7 +733,7 @@ namespace GarvoTo
             ii[3] = (byte)(coil & 255);
             ii[4] = 255;
             ii[5] = 0;
-            bool result = kh(0x8480, ii, 6, null);
+            bool result = SendCommand(0x8480, ii, 6, null);
             return result;
         }
 
@@ -993,7 +993,7 @@ namespace GarvoTo
 
                             // Set number of parametrs this command is requesting.
                             ii[0] = (byte)((ia - 2) / 2);
-                            ok = kg(0, ii, (ushort)ia);
+                            ok = SendCommand(0, ii, (ushort)ia);
                             if (ok)
                             {
                                 if (stream != null)
@@ -1031,7 +1031,7 @@ namespace GarvoTo
                         // is appended before the plain one.
                         if (SubCommand == SUB_COMMAND.READ_BINARY)
                         {
-                            ok = kg(26, ii, 0);
+                            ok = SendCommand(26, ii, 0);
                             if (ok)
                             {
                                 stream.Write(ij, 0, (int)ja);
@@ -1041,7 +1041,7 @@ namespace GarvoTo
 
                         if (ok)
                         {
-                            ok = kg(3, ii, 0);
+                            ok = SendCommand(3, ii, 0);
                             stream.Write(ij, 0, (int)ja);
                         }
                         break;
@@ -1051,7 +1051,7 @@ namespace GarvoTo
                     {
                         if (SubCommand == SUB_COMMAND.READ_BINARY)
                         {
-                            ok = kg(27, ii, 0);
+                            ok = SendCommand(27, ii, 0);
                             if (ok)
                             {
                                 stream.Write(ij, 0, (int)ja);
@@ -1061,7 +1061,7 @@ namespace GarvoTo
 
                         if (ok)
                         {
-                            ok = kg(4, ii, 0);
+                            ok = SendCommand(4, ii, 0);
                             stream.Write(ij, 0, (int)ja);
                         }
                         break;
@@ -1071,7 +1071,7 @@ namespace GarvoTo
                     {
                         if (SubCommand == SUB_COMMAND.READ_BINARY)
                         {
-                            ok = kg(28, ii, 0);
+                            ok = SendCommand(28, ii, 0);
                             if (ok)
                             {
                                 stream.Write(ij, 0, (int)ja);
@@ -1081,7 +1081,7 @@ namespace GarvoTo
 
                         if (ok)
                         {
-                            ok = kg(5, ii, 0);
+                            ok = SendCommand(5, ii, 0);
                             stream.Write(ij, 0, (int)ja);
                         }
                         break;
@@ -1091,7 +1091,7 @@ namespace GarvoTo
                     {
                         if (SubCommand == SUB_COMMAND.READ_BINARY)
                         {
-                            ok = kg(29, ii, 0);
+                            ok = SendCommand(29, ii, 0);
                             if (ok)
                             {
                                 stream.Write(ij, 0, (int)ja);
@@ -1101,7 +1101,7 @@ namespace GarvoTo
 
                         if (ok)
                         {
-                            ok = kg(10, ii, 0);
+                            ok = SendCommand(10, ii, 0);
                             stream.Write(ij, 0, (int)ja);
                         }
                         break;
@@ -1111,7 +1111,7 @@ namespace GarvoTo
                     {
                         if (SubCommand == SUB_COMMAND.READ_BINARY)
                         {
-                            ok = kg(30, ii, 0);
+                            ok = SendCommand(30, ii, 0);
                             if (ok)
                             {
                                 stream.Write(ij, 0, (int)ja);
@@ -1121,7 +1121,7 @@ namespace GarvoTo
 
                         if (ok)
                         {
-                            ok = kg(11, ii, 0);
+                            ok = SendCommand(11, ii, 0);
                             stream.Write(ij, 0, (int)ja);
                         }
 
@@ -1137,7 +1137,7 @@ namespace GarvoTo
                 case 23:
                     Buffer.BlockCopy(en.CTR_Data, 0, ii, 0, en.CTR_Delka);
                     // Command 6 sends one byte fewer than CTR_Delka.
-                    ok = kg((ushort)en.Command, ii, (ushort)(en.CTR_Delka - ((en.Command == 6) ? 1 : 0)));
+                    ok = SendCommand((ushort)en.Command, ii, (ushort)(en.CTR_Delka - ((en.Command == 6) ? 1 : 0)));
                     if (ok)
                     {
                         // With a null stream the reply is dropped.
@@ -1173,7 +1173,7 @@ namespace GarvoTo
             hs = 0;
             bool ok = true;
             ja = 0;
-            ok = (kh(0x8487, ii, 0, null) && (ja > 0));
+            ok = (SendCommand(0x8487, ii, 0, null) && (ja > 0));
             bool result;
             if (ok)
             {

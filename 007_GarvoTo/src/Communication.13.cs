@@ -46,7 +46,7 @@ namespace GarvoTo
             if (res)                                             // Oteviram parametry prectene ze zarizeni
             {
                 res = GetStreamData(StreamDat);
-                if (res && !ho)                           // Otevri data ve streamu
+                if (res && !_Stop)                           // Otevri data ve streamu
                 {
                     tsd = PARAM.CreateTreeStructureFromDT(StreamDat);                           // Vytvori stromovou strukturu
                     tlageData = null;
@@ -131,12 +131,12 @@ namespace GarvoTo
                         Count = 8;
                     }
                     else Count = 4;
-                    if (!Send_OneCommand(((PARAM.OBJEKTDATA)tlageData.Tag).Typ, Address, Command, Count))              // Zapiseme AD zesileni a offset na 1 a 0
+                    if (!nr(((PARAM.OBJEKTDATA)tlageData.Tag).Typ, Address, Command, Count))              // Zapiseme AD zesileni a offset na 1 a 0
                         return CommandNotExecuted();
-                    if (!Send_OneCommand(Address, 1))              // Zapiseme Graph Flash
+                    if (!nq(Address, 1))              // Zapiseme Graph Flash
                         return CommandNotExecuted();
                     System.Threading.Thread.Sleep(200);
-                    if (!Send_OneCommand(Address, 0x0004))              // Zapiseme Update Graph Data
+                    if (!nq(Address, 0x0004))              // Zapiseme Update Graph Data
                         return CommandNotExecuted();
                     typ_err_pom = TYPEERRORCOMMUNICATION.ENTER_ADJUSTED_VALUE1;
                     // ---------------------------- ZAADANI HODNOT PRO KOREKCI -----------------------
@@ -181,13 +181,13 @@ namespace GarvoTo
                             zruseno = true;
                             break;
                         }
-                        if (!Send_OneCommand(Address, 0x0004))              // Zapiseme Update Graph Data
+                        if (!nq(Address, 0x0004))              // Zapiseme Update Graph Data
                             return CommandNotExecuted();
                         System.Threading.Thread.Sleep(200);
                         // The raw reading is taken only after the user has confirmed the reference
                         // value and Update Graph Data has been followed by a 200 ms pause. It is
                         // read from the reply buffer ij at offset 3.
-                        if (!Send_OneCommand(Address, 81, 0x0002))              // Ctem 1 registr
+                        if (!no(Address, 81, 0x0002))              // Ctem 1 registr
                             return CommandNotExecuted();
                         Din[hh] = PARAM.ProhodShort(ij, 3);
                         if (hh == 1 && SubCommand == SUB_COMMAND.TWO_POINT_ADJUST)
@@ -263,9 +263,9 @@ namespace GarvoTo
                             K0 = (A[0] - ADoffset) / ADdigit - ((float)Din[0]);
                             PARAM.FloatToHonzaFloat(K0, ii, 0);
                         }
-                        if (!Send_OneCommand(((PARAM.OBJEKTDATA)tlageData.Tag).Typ, Address, Command, Count))              // Zapiseme AD zesileni a offset
+                        if (!nr(((PARAM.OBJEKTDATA)tlageData.Tag).Typ, Address, Command, Count))              // Zapiseme AD zesileni a offset
                             return CommandNotExecuted();
-                        if (!Send_OneCommand(Address, 1))              // Zapiseme Graph Flash
+                        if (!nq(Address, 1))              // Zapiseme Graph Flash
                             return CommandNotExecuted();
                         System.Threading.Thread.Sleep(200);
                     }
@@ -273,10 +273,10 @@ namespace GarvoTo
                     Parameters.DataObject=null;
                     // res now comes from WRITE_PARAMETERS and becomes the return value, unless the
                     // readback below fails.
-                    res = SendGetConcretePacket(COMMAND.WRITE_PARAMETERS);                         // Ulozi parametry
+                    res = SendCommand(COMMAND.WRITE_PARAMETERS);                         // Ulozi parametry
                     Parameters.DataObject=null;
                     //
-                    if (!Send_OneCommand(Address, 54, 0x0008))              // Ctem 2 Registr
+                    if (!no(Address, 54, 0x0008))              // Ctem 2 Registr
                         return CommandNotExecuted();
                     List<PARAM.AdjustStructure> lss=new List<PARAM.AdjustStructure>  ();                   // Struktura pro ulozeni adresu a komparaci
                     // The floats at offsets 7 and 3 of the register-54 reply go to AdjustStructure
@@ -319,7 +319,7 @@ namespace GarvoTo
             bool ret = true;
             ushort Length = 0;
             Length = SestavPaketSyncronizaceCasu(false, ii);
-            ret = SendGetClass(0x8471, ii, Length, null);         // Sync time
+            ret = SendCommand(0x8471, ii, Length, null);         // Sync time
             return ret;
         }
 
@@ -365,12 +365,12 @@ namespace GarvoTo
         bool GetTimeTransmitter()
         {
             Parameters.Asynchronous = false;
-            DisconnectPhone();
-            if (ConnectPhone())
+            ClosePort();
+            if (ConneceCom())
             {
                 ja = 0;
                 string data =w.dg(-1088826591);
-                SendDataPhone(data, data.Length);
+                LogOutData(data, data.Length);
                 if (ReadOKPhone())
                 {
                     return true;
@@ -386,22 +386,22 @@ namespace GarvoTo
         bool SetInitPhoneCommunication()
         {
             Parameters.Asynchronous = false;
-            DisconnectPhone();
-            if (ConnectPhone())
+            ClosePort();
+            if (ConneceCom())
             {
                 ja = 0;
                 string RetAT = w.dg(-1088826412);
-                SendDataPhone(RetAT, RetAT.Length);
+                LogOutData(RetAT, RetAT.Length);
                 if (ReadOKPhone())
                 {
                     RetAT = w.dg(-1088826425) + Parameters.TelCislo;
-                    SendDataPhone(RetAT, RetAT.Length);
+                    LogOutData(RetAT, RetAT.Length);
                     if (ReadInitOKPhone())
                     {
                         return true;
                     }
                 }
-                ClosePhone();                      // Odpojit
+                ClosePort();                      // Odpojit
             }
             return false;
         }
@@ -412,7 +412,7 @@ namespace GarvoTo
         /// <returns></returns>
         bool ReadOKPhone()
         {
-            bool ret = ReadInterval(true, false, true) && ja > 0;
+            bool ret = DataTransfer(true, false, true) && ja > 0;
             return ret;
         }
 
@@ -427,7 +427,7 @@ namespace GarvoTo
             {
                 S=string.Empty;
                 ja = 0;
-                bool ret = ReadInterval(true, true, false);
+                bool ret = DataTransfer(true, true, false);
                 if (ret && (ja > 0))
                 {
                     for (int i = 0; i < ja; i++)
@@ -472,13 +472,13 @@ namespace GarvoTo
         {
             Parameters.Asynchronous = false;
             ja = 0;                       // Zrzni data v retezci
-            DisconnectPhone();
-            if (ConnectPhone())
+            ClosePort();
+            if (ConneceCom())
             {
                 string[] schranka = Parameters.InitStringModemSMS.Split(new char[] { ';' });
                 for (int i = 0; i < schranka.Length; i++)
                 {
-                    SendDataPhone(schranka[i], schranka[i].Length);
+                    LogOutData(schranka[i], schranka[i].Length);
                     if (!ReadOKPhone())                     // OK nebo Error
                         return false;
                 }
@@ -495,7 +495,7 @@ namespace GarvoTo
             PARAM.SMSMessage msg=null;
             bool ret;
             string data = w.dg(-1088826851);
-            SendDataPhone(data, data.Length);                      // na telefon 
+            LogOutData(data, data.Length);                      // na telefon 
             ret=ReadOKPhone();
             if (!ret)
             {

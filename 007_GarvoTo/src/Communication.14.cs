@@ -125,6 +125,8 @@ namespace GarvoTo
             TORBETRO_DOWNLOAD = 1025,
             SPAIN_DOWNLOAD = 1026,
             NORMEVEX_DOWNLOAD = 1027,
+            METRIX_DOWNLOAD = 1028,
+            READ_BINARY = 1537,
 
             /// <summary>
             /// 501 is 0x1F5 and sets seven flag bits at once, so only an equality test tells it

@@ -5,8 +5,6 @@ using System.Threading;
 using System.IO;
 using System.Net.Sockets;
 using System.Security.Cryptography;
-using System.Windows;
-using System.Data.SqlServerCe;
 using System.Data;
 
 
@@ -60,7 +58,7 @@ namespace GarvoTo
                         case 3:
                             if (Parameters.Asynchronous)
                             {
-                                this.SocketTCP.BeginReceive(ik, 0, this.SocketTCP.ReceiveBufferSize, SocketFlags.None, new AsyncCallback(jt), ig);
+                                this.SocketTCP.BeginReceive(ik, 0, this.SocketTCP.ReceiveBufferSize, SocketFlags.None, new AsyncCallback(ReceiveCallBack), ig);
                             }
                             else
                             {
@@ -71,7 +69,7 @@ namespace GarvoTo
                     }
 
                     // A timeout on the asynchronous wait leaves the do loop with RetVal false.
-                    if (Parameters.Asynchronous && WaitHandle.WaitAny(ie, receiveTimeOut, false) == WaitHandle.WaitTimeout)
+                    if (Parameters.Asynchronous && WaitHandle.WaitAny(waitHandles, receiveTimeOut, false) == WaitHandle.WaitTimeout)
                     {
                         ja = 0;
                         ib = 0;
@@ -102,31 +100,31 @@ namespace GarvoTo
                         if (Send)
                         {
                             // Encoding.Default uses the system's ANSI code page.
-                            jw(System.Text.Encoding.Default.GetString(ik, 0, ib));
+                            LogRecData(System.Text.Encoding.Default.GetString(ik, 0, ib));
                         }
                         else
                         {
                             // A new timestamped log line starts only while ja is still 0.
-                            if (ja == 0) jw(String.Format("\r\n{0}: ", DateTime.Now.ToLongTimeString()));
+                            if (ja == 0) LogRecData(String.Format("\r\n{0}: ", DateTime.Now.ToLongTimeString()));
                             for (int i = 0; i < ib; i++)
                             {
                                 // Each nibble is formatted separately so every byte prints as two
                                 // digits, e.g. 0x0A prints as " 0x0A" rather than " 0xA".
-                                jw(String.Format(" 0x{0}{1}", (ik[i] >> 4).ToString("X"), (ik[i] & 0x0F).ToString("X")));
+                                LogRecData(String.Format(" 0x{0}{1}", (ik[i] >> 4).ToString("X"), (ik[i] & 0x0F).ToString("X")));
                             }
                         }
 
                         if (Send)
                         {
-                            if (isDLajPostupKomtraceDlagtm) RetVal = kl(ij, ref ja, ik, ib);
-                            else RetVal = kk(ij, ref ja, ik, ib);
+                            if (isDLajPostupKomtraceDlagtm) RetVal = PREVOD_COM_TO_TCP(ij, ref ja, ik, ib);
+                            else RetVal = PREVOD_TCP_TO_COM(ij, ref ja, ik, ib);
                         }
                         else
                         {
                             switch (Parameters.Protokol)
                             {
                                 case 0:
-                                    RetVal = ko(ij, ref ja, ik, ib);
+                                    RetVal = DEJ_POZOR_NA_CR(ij, ref ja, ik, ib);
                                     if (RetVal)
                                     {
                                         // Example: ij[2] of 0x86 and ij[3] of 0x80 give
@@ -152,12 +150,12 @@ namespace GarvoTo
                                     // the offsets below.
                                     if ((Parameters.TypKomunikacnihoKanalu == 2 || Parameters.TypKomunikacnihoKanalu == 3) && Parameters.Protokol != 3)
                                     {
-                                        RetVal = kr(ij, ref ja, ik, ib, 2);
+                                        RetVal = DEJ_POZOR_NA_CR_MODBUS(ij, ref ja, ik, ib, 2);
                                         addMezera = 6;
                                     }
                                     else
                                     {
-                                        RetVal = kr(ij, ref ja, ik, ib, 0);
+                                        RetVal = DEJ_POZOR_NA_CR_MODBUS(ij, ref ja, ik, ib, 0);
                                     }
                                     if (RetVal)
                                     {
@@ -170,7 +168,7 @@ namespace GarvoTo
                                     }
                                     break;
                                 case 13:
-                                    RetVal = kr(ij, ref ja, ik, ib, 1);
+                                    RetVal = DEJ_POZOR_NA_CR_MODBUS(ij, ref ja, ik, ib, 1);
                                     if (RetVal)
                                     {
                                         jc = (ushort)((ij[6] - 2) * 256 + ij[7]);
@@ -230,7 +228,7 @@ namespace GarvoTo
                                     }
                                     break;
                                 case 11:
-                                    RetVal = kv(ij, ref ja, ik, ib);
+                                    RetVal = DEJ_POZOR_NA_CR_BISYNC(ij, ref ja, ik, ib);
                                     if (RetVal)
                                     {
                                         jc = (ushort)((ij[4] - 2) * 256 + ij[5]);
@@ -367,7 +365,7 @@ namespace GarvoTo
                                                 {
                                                     Thread.Sleep(200);
                                                     TypChybyKomunikace = TYPEERRORCOMMUNICATION.TIMEOUTERROR;
-                                                    jy(ii, jb);
+                                                    WriteDataPort(ii, jb);
                                                 }
                                                 else
                                                 {
@@ -584,7 +582,7 @@ namespace GarvoTo
                         }
                     }
                 }
-            } while ((RetVal == false) && (ho == false));
+            } while ((RetVal == false) && (_Stop == false));
             return RetVal;
         }
 

@@ -46,7 +46,7 @@ public partial class Communication : IDisposable
         {
             Buffer.BlockCopy(buffer, 0, savedBuffer, 0, 16384);
             Buffer.BlockCopy(ij, 0, savedReceived, 0, 16384);
-            condition = nd(null, tree);
+            condition = ReadTime(null, tree);
             if (!condition)
             {
                 return false;
@@ -441,12 +441,12 @@ public partial class Communication : IDisposable
             switch (protocol)
             {
                 case 0:
-                    km(packetCommand, ii, packetLength, address, port);
+                    INPUT_TEXT(packetCommand, ii, packetLength, address, port);
                     packetLength += 12;
                     packetCommand = 33922;
                     break;
                 case 3:
-                    packetLength = (ushort)(kq(packetCommand, 83, ii, packetLength, 0, address, port) - 2);
+                    packetLength = (ushort)(INPUT_TEXT_MODBUS(packetCommand, 83, ii, packetLength, 0, address, port) - 2);
                     packetCommand = 33920;
                     condition = supportsElcor3;
                     if (condition)
@@ -495,11 +495,11 @@ public partial class Communication : IDisposable
 
                     break;
                 case 13:
-                    packetLength = (ushort)(kq(packetCommand, 83, ii, packetLength, 1, address, port) - 2);
+                    packetLength = (ushort)(INPUT_TEXT_MODBUS(packetCommand, 83, ii, packetLength, 1, address, port) - 2);
                     packetCommand = 33920;
                     break;
                 case 14:
-                    packetLength = (ushort)(kq(packetCommand, 83, ii, packetLength, 2, address, port) - 2);
+                    packetLength = (ushort)(INPUT_TEXT_MODBUS(packetCommand, 83, ii, packetLength, 2, address, port) - 2);
                     packetCommand = 33920;
                     break;
             }
@@ -718,20 +718,20 @@ public partial class Communication : IDisposable
         switch (protocol)
         {
             case 3:
-                jb = kq(packetCommand, 83, ii, packetLength, 0, address, port);
+                jb = INPUT_TEXT_MODBUS(packetCommand, 83, ii, packetLength, 0, address, port);
                 break;
             case 13:
-                jb = kq(packetCommand, 83, ii, packetLength, 1, address, port);
+                jb = INPUT_TEXT_MODBUS(packetCommand, 83, ii, packetLength, 1, address, port);
                 break;
             case 14:
                 condition = Parameters.TypKomunikacnihoKanalu == 2 || Parameters.TypKomunikacnihoKanalu == 3;
                 if (!condition)
                 {
-                    jb = kq(packetCommand, 83, ii, packetLength, 0, address, port);
+                    jb = INPUT_TEXT_MODBUS(packetCommand, 83, ii, packetLength, 0, address, port);
                 }
                 else
                 {
-                    jb = kq(packetCommand, 83, ii, packetLength, 2, address, port);
+                    jb = INPUT_TEXT_MODBUS(packetCommand, 83, ii, packetLength, 2, address, port);
                 }
 
                 break;
@@ -742,18 +742,18 @@ public partial class Communication : IDisposable
                 jb = lf(packetCommand, ii, packetLength);
                 break;
             case 11:
-                jb = ku(packetCommand, ii, packetLength, new byte?(), new ushort?());
+                jb = INPUT_TEXT_BISYNC(packetCommand, ii, packetLength, new byte?(), new ushort?());
                 break;
             case 9:
             case 10:
-                jb = kn(packetCommand, ii, packetLength, new ushort?(), new byte?(), true);
-                jb = kt(ii, (short)jb);
+                jb = INPUT_TEXT(packetCommand, ii, packetLength, new ushort?(), new byte?(), true);
+                jb = INIT_COUNT_IN_DATA(ii, (short)jb);
                 break;
             case 15:
                 jb = kz(packetCommand, ii, packetLength);
                 break;
             default:
-                jb = km(packetCommand, ii, packetLength, new ushort?(), new byte?());
+                jb = INPUT_TEXT(packetCommand, ii, packetLength, new ushort?(), new byte?());
                 break;
         }
 
@@ -763,18 +763,18 @@ public partial class Communication : IDisposable
             Thread.Sleep(50);
         }
 
-        while (ih >= 0 && !ho)
+        while (ih >= 0 && !_Stop)
         {
             sentStream = new MemoryStream(ii, 0, jb);
             BackgroundUserRequest(backgroundWorker1, 10, new PARAM.MyProgressChangedEventArgs(TYPEMESSAGE.SEND, TYPEERRORCOMMUNICATION.NONE, sentStream,
                 new PARAM.ProgressInfo(hs > 100 ? 100 : hs, hr)));
-            jw(string.Format("\r\n[{0}]\r\n", DateTime.Now.ToLongTimeString()));
+            LogRecData(string.Format("\r\n[{0}]\r\n", DateTime.Now.ToLongTimeString()));
             for (byteIndex = 0; byteIndex < jb; byteIndex++)
             {
-                jw(string.Format("{0:X1}{1:X1} ", ii[byteIndex] >> 4, ii[byteIndex] & 0x000F));
+                LogRecData(string.Format("{0:X1}{1:X1} ", ii[byteIndex] >> 4, ii[byteIndex] & 0x000F));
             }
 
-            condition = jy(ii, jb);
+            condition = WriteDataPort(ii, jb);
             if (!condition)
             {
                 return false;
@@ -783,7 +783,7 @@ public partial class Communication : IDisposable
             condition = waitForAnswer;
             if (condition)
             {
-                ok = jz(false, false, false);
+                ok = DataTransfer(false, false, false);
             }
             else
             {
@@ -795,7 +795,7 @@ public partial class Communication : IDisposable
                 break;
             }
 
-            if (ho)
+            if (_Stop)
             {
                 break;
             }
@@ -806,7 +806,7 @@ public partial class Communication : IDisposable
             if (condition)
             {
                 SestavPaketSyncronizaceCasu(true, ii);
-                jb = km(packetCommand, ii, length, Parameters.AdresaCile, Parameters.PortCile);
+                jb = INPUT_TEXT(packetCommand, ii, length, Parameters.AdresaCile, Parameters.PortCile);
             }
 
             condition = TypChybyKomunikace == TYPEERRORCOMMUNICATION.ERROR_TRANSMITTER;

@@ -19,8 +19,8 @@ namespace GarvoTo
             bool bPripojeno;
             while (true)
             {
-                bPripojeno = this.jz(false, false, false);
-                if (bPripojeno || this.ho || nPauseMS == 0)
+                bPripojeno = this.DataTransfer(false, false, false);
+                if (bPripojeno || this._Stop || nPauseMS == 0)
                     break;
                 if (nPauseMS > 0)
                     nPauseMS--;
@@ -31,7 +31,7 @@ namespace GarvoTo
             {
                 this.Parameters.AdresaCile = this.iu;
                 this.Parameters.PortCile = this.iv;
-                this.ki(34439, this.ii, 0, false, null);
+                this.SendCommand(34439, this.ii, 0, false, null);
                 result = true;
             }
             else
@@ -362,7 +362,7 @@ namespace GarvoTo
                     // fixed ones, accepted only while ho is false and hp true, or one whose high
                     // byte is 134 or 135 and whose low byte equals the last request's in il. Bytes
                     // before the start are discarded.
-                    if (Buf[(int)num] == 2 && Buf[(int)num + 1] == 254 && (((Buf[(int)num + 2] * 256 + Buf[(int)num + 3] == 33927 || Buf[(int)num + 2] * 256 + Buf[(int)num + 3] == 34183) && !this.ho && this.hp) || ((Buf[(int)num + 2] == 134 || Buf[(int)num + 2] == 135) && Buf[(int)num + 3] == this.il[3])))
+                    if (Buf[(int)num] == 2 && Buf[(int)num + 1] == 254 && (((Buf[(int)num + 2] * 256 + Buf[(int)num + 3] == 33927 || Buf[(int)num + 2] * 256 + Buf[(int)num + 3] == 34183) && !this._Stop && this.hp) || ((Buf[(int)num + 2] == 134 || Buf[(int)num + 2] == 135) && Buf[(int)num + 3] == this.il[3])))
                     {
                         lenCit = (ushort)(lenBuff - num);
                         Buffer.BlockCopy(Buf, (int)num, Buf, 0, (int)lenCit);
@@ -374,7 +374,7 @@ namespace GarvoTo
                 // Buf[4..5] is the little-endian frame length L, counting STX through the check
                 // bytes, so the CR must be at Buf[L]. With no data L is 15, so fewer bytes can
                 // never be a frame.
-                if (Buf[0] == 2 && Buf[1] == 254 && lenBuff >= (ushort)15 && (ushort)lenBuff > (ushort)((int)Buf[4] + (int)Buf[5] * 256) && (ushort)Buf[4] + (ushort)Buf[5] * 256 <= 16384 && Buf[(int)((ushort)Buf[4] + (ushort)Buf[5] * 256)] == 13 && (((Buf[2] * 256 + Buf[3] == 33927 || Buf[2] * 256 + Buf[3] == 34183) && !this.ho && this.hp) || ((Buf[2] == 134 || Buf[2] == 135) && Buf[3] == this.il[3])))
+                if (Buf[0] == 2 && Buf[1] == 254 && lenBuff >= (ushort)15 && (ushort)lenBuff > (ushort)((int)Buf[4] + (int)Buf[5] * 256) && (ushort)Buf[4] + (ushort)Buf[5] * 256 <= 16384 && Buf[(int)((ushort)Buf[4] + (ushort)Buf[5] * 256)] == 13 && (((Buf[2] * 256 + Buf[3] == 33927 || Buf[2] * 256 + Buf[3] == 34183) && !this._Stop && this.hp) || ((Buf[2] == 134 || Buf[2] == 135) && Buf[3] == this.il[3])))
                 {
                     byte b = 0;
                     byte b3;
@@ -584,7 +584,7 @@ namespace GarvoTo
                 case 2:
                     while (num2 + 3 < lenBuff && num2 + 12 < Buf.Length)
                     {
-                        if (Buf[num2 + 7] == 83 && (((Buf[num2 + 10] * 256 + Buf[num2 + 11] == 33927 || Buf[num2 + 10] * 256 + Buf[num2 + 11] == 34183) && !this.ho && this.hp) || ((Buf[num2 + 10] == 134 || Buf[num2 + 10] == 135) && Buf[num2 + 11] == this.il[11] && this.Parameters.AdresaCile == Buf[num2 + 6] && this.Parameters.PortCile == Buf[num2 + 12])))
+                        if (Buf[num2 + 7] == 83 && (((Buf[num2 + 10] * 256 + Buf[num2 + 11] == 33927 || Buf[num2 + 10] * 256 + Buf[num2 + 11] == 34183) && !this._Stop && this.hp) || ((Buf[num2 + 10] == 134 || Buf[num2 + 10] == 135) && Buf[num2 + 11] == this.il[11] && this.Parameters.AdresaCile == Buf[num2 + 6] && this.Parameters.PortCile == Buf[num2 + 12])))
                         {
                             lenCit = (ushort)(lenBuff - num2);
                             Buffer.BlockCopy(Buf, (int)num2, Buf, 0, (int)lenCit);
@@ -593,7 +593,7 @@ namespace GarvoTo
                         }
                         num2 += 1;
                     }
-                    if (!(Buf[7] == 83 && lenBuff >= 13 && lenBuff >= BitConverter.ToUInt16(Buf, 8) + 10 && (((Buf[10] * 256 + Buf[11] == 33927 || Buf[10] * 256 + Buf[11] == 34183) && !this.ho && this.hp) || ((Buf[10] == 134 || Buf[10] == 135) && Buf[11] == this.il[11] && this.Parameters.AdresaCile == Buf[6] && this.Parameters.PortCile == Buf[12]))))
+                    if (!(Buf[7] == 83 && lenBuff >= 13 && lenBuff >= BitConverter.ToUInt16(Buf, 8) + 10 && (((Buf[10] * 256 + Buf[11] == 33927 || Buf[10] * 256 + Buf[11] == 34183) && !this._Stop && this.hp) || ((Buf[10] == 134 || Buf[10] == 135) && Buf[11] == this.il[11] && this.Parameters.AdresaCile == Buf[6] && this.Parameters.PortCile == Buf[12]))))
                     {
                         return false;
                     }
@@ -609,7 +609,7 @@ namespace GarvoTo
                 default:
                     while (num2 + 3 < lenBuff && num2 + 6 < Buf.Length)
                     {
-                        if (Buf[num2 + 1] == 83 && (((Buf[num2 + 4] * 256 + Buf[num2 + 5] == 33927 || Buf[num2 + 4] * 256 + Buf[num2 + 5] == 34183) && !this.ho && this.hp) || ((Buf[num2 + 4] == 134 || Buf[num2 + 4] == 135) && Buf[num2 + 5] == this.il[5] && this.Parameters.AdresaCile == Buf[(int)num2] && this.Parameters.PortCile == Buf[num2 + 6])))
+                        if (Buf[num2 + 1] == 83 && (((Buf[num2 + 4] * 256 + Buf[num2 + 5] == 33927 || Buf[num2 + 4] * 256 + Buf[num2 + 5] == 34183) && !this._Stop && this.hp) || ((Buf[num2 + 4] == 134 || Buf[num2 + 4] == 135) && Buf[num2 + 5] == this.il[5] && this.Parameters.AdresaCile == Buf[(int)num2] && this.Parameters.PortCile == Buf[num2 + 6])))
                         {
                             lenCit = (ushort)(lenBuff - num2);
                             Buffer.BlockCopy(Buf, (int)num2, Buf, 0, (int)lenCit);
@@ -621,7 +621,7 @@ namespace GarvoTo
                     // A default frame is address, macro, two length bytes, the length-counted part
                     // and two CRC bytes: length + 6. Example: two data bytes give length 5, an
                     // 11-byte frame and a CRC over the first 9.
-                    if (!(Buf[1] == 83 && lenBuff >= 9 && lenBuff >= BitConverter.ToUInt16(Buf, 2) + 6 && (((Buf[4] * 256 + Buf[5] == 33927 || Buf[4] * 256 + Buf[5] == 34183) && !this.ho && this.hp) || ((Buf[4] == 134 || Buf[4] == 135) && Buf[5] == this.il[5] && this.Parameters.AdresaCile == Buf[0] && this.Parameters.PortCile == Buf[6]))))
+                    if (!(Buf[1] == 83 && lenBuff >= 9 && lenBuff >= BitConverter.ToUInt16(Buf, 2) + 6 && (((Buf[4] * 256 + Buf[5] == 33927 || Buf[4] * 256 + Buf[5] == 34183) && !this._Stop && this.hp) || ((Buf[4] == 134 || Buf[4] == 135) && Buf[5] == this.il[5] && this.Parameters.AdresaCile == Buf[0] && this.Parameters.PortCile == Buf[6]))))
                     {
                         return false;
                     }

@@ -32,7 +32,7 @@ namespace GarvoTo
         {
             UInt16 checksum;
             UInt32 received = BitConverter.ToUInt32(data, length + offset);
-            checksum = (UInt16)kw(0, data, offset, (UInt16)length);
+            checksum = (UInt16)Hi_ComputeBufferCRC(0, data, offset, (UInt16)length);
             Buffer.BlockCopy(BitConverter.GetBytes(kx(checksum)), 0, data, length + offset, 4);
             return (received == BitConverter.ToUInt32(data, length + offset));
         }
@@ -182,7 +182,7 @@ namespace GarvoTo
                 }
                 // The check covers indices 1 to 13 + length; the terminator sits at 16 + length,
                 // so the frame is length + 17 bytes.
-                lo(frame, 1, length + 13);
+                CheckBlockCRC16(frame, 1, length + 13);
                 frame[16 + length] = 13;
                 Buffer.BlockCopy(frame, 0, data, 0, length + 16 + 1);
                 Buffer.BlockCopy(frame, 0, il, 0, length + 16 + 1);
@@ -209,7 +209,7 @@ namespace GarvoTo
                 // Here the check covers 15 + length bytes from index 1, including four zero bytes
                 // after the data; the terminator sits at 18 + length, so the frame is length + 19
                 // bytes.
-                lo(frame, 1, length + 11 + 4);
+                CheckBlockCRC16(frame, 1, length + 11 + 4);
                 frame[18 + length] = 13;
                 Buffer.BlockCopy(frame, 0, data, 0, length + 14 + 5);
                 Buffer.BlockCopy(frame, 0, il, 0, length + 14 + 5);
@@ -250,7 +250,7 @@ namespace GarvoTo
                     (buffer[7] == (Byte)0xF0) && (buffer[8] == (Byte)0) &&
                     ((buffer[11] == 0x86) || (buffer[11] == 0x87)) && (buffer[12] == il[12]) && (count >= 17) && (count >= (BitConverter.ToUInt16(buffer, 9) + 14)))
                     {
-                        if (lo(buffer, 1, BitConverter.ToUInt16(buffer, 9) + 10))
+                        if (CheckBlockCRC16(buffer, 1, BitConverter.ToUInt16(buffer, 9) + 10))
                         {
                             count = (UInt16)(BitConverter.ToUInt16(buffer, 9) + 6);
                             return true;
@@ -279,7 +279,7 @@ namespace GarvoTo
                     if ((buffer[0] == 0x0A) && (buffer[4] == 0x18) && (buffer[5] == 0xF0) && (buffer[6] == (Byte)0) &&
                     ((buffer[9] == 0x86) || (buffer[9] == 0x87)) && (buffer[10] == il[10]) && (count >= 17) && (count >= (BitConverter.ToUInt16(buffer, 7) + 14)))
                     {
-                        if (lo(buffer, 1, BitConverter.ToUInt16(buffer, 7) + 10))
+                        if (CheckBlockCRC16(buffer, 1, BitConverter.ToUInt16(buffer, 7) + 10))
                         {
                             count = (UInt16)(BitConverter.ToUInt16(buffer, 7) + 6);
                             return true;
@@ -578,7 +578,7 @@ namespace GarvoTo
                 // what NajdiProtokolCTR_EN checks before decrypting.
                 lg(frame, 1);
             }
-            lo(frame, 1, 138);
+            CheckBlockCRC16(frame, 1, 138);
             tajn += 2;
             frame[tajn++] = 13;
             // The caller's data array must hold 142 bytes; il keeps the request so replies can be
@@ -626,7 +626,7 @@ namespace GarvoTo
                 if ((DelkaDat >= 142) && (PrijataData[0] == 0x0A) && (PrijataData[141] == 13))
                 {
                     // The check runs on the still-encrypted bytes, matching the order used in lf.
-                    if (lo(PrijataData, 1, 138) == true)
+                    if (CheckBlockCRC16(PrijataData, 1, 138) == true)
                     {
                         hq = false;
                         // 0x29 replies are never decrypted here, even with the flag bits set. hq
@@ -640,14 +640,14 @@ namespace GarvoTo
                             if (!lh(PrijataData, 1))
                             {
                                 TypChybyKomunikace = TYPEERRORCOMMUNICATION.ERROR_DECRYPT;
-                                jw(w.dg(-1088823914));
+                                LogRecData(w.dg(-1088823914));
                             }
                             else
                             {
-                                jw(w.dg(-1088823885));
+                                LogRecData(w.dg(-1088823885));
                                 for (Int32 i = 0; i < DelkaDat; i++)
                                 {
-                                    jw(String.Format(w.dg(-1088824043), PrijataData[i] / 16, PrijataData[i] % 16));
+                                    LogRecData(String.Format(w.dg(-1088824043), PrijataData[i] / 16, PrijataData[i] % 16));
                                 }
                             }
                         }
@@ -680,21 +680,21 @@ namespace GarvoTo
                     ((PrijataData[3] & ~0xC0) == 0x2B) ||
                     ((PrijataData[3] & ~0xC0) == 0x2D)))
             {
-                if (lo(PrijataData, 0, 138) == true)
+                if (CheckBlockCRC16(PrijataData, 0, 138) == true)
                 {
                     if ((PrijataData[3] & 0xC0) != 0)
                     {
                         if (!lh(PrijataData, 0))
                         {
                             TypChybyKomunikace = TYPEERRORCOMMUNICATION.ERROR_DECRYPT;
-                            jw(w.dg(-1088823914));
+                            LogRecData(w.dg(-1088823914));
                         }
                         else
                         {
-                            jw(w.dg(-1088823885));
+                            LogRecData(w.dg(-1088823885));
                             for (Int32 i = 0; i < DelkaDat; i++)
                             {
-                                jw(String.Format(w.dg(-1088824043), PrijataData[i] / 16, PrijataData[i] % 16));
+                                LogRecData(String.Format(w.dg(-1088824043), PrijataData[i] / 16, PrijataData[i] % 16));
                             }
                         }
                     }
@@ -742,7 +742,7 @@ namespace GarvoTo
             // ln runs over the 134 plaintext bytes from index 1 before anything is encrypted. Its
             // first four output bytes become CPA, which seeds the counter. lh recomputes the same
             // value after decrypting, so CPA also serves as the check of the contents.
-            ln(frame, 1, 134, ht[keyIndex], counter);
+            MyAESCryptoRAW(frame, 1, 134, byarrKey[keyIndex], counter);
             header.CPA = BitConverter.ToUInt32(counter, 0);
             // The counter block is CPA repeated four times; bytes 0–3 already hold it from ln.
             Buffer.BlockCopy(BitConverter.GetBytes(header.CPA), 0, counter, 4, 4);
@@ -755,7 +755,7 @@ namespace GarvoTo
             jk.Padding = PaddingMode.None;
             jk.IV = counter;
             MemoryStream keystream = new MemoryStream();
-            ICryptoTransform encryptor = jk.CreateEncryptor(ht[keyIndex], counter);
+            ICryptoTransform encryptor = jk.CreateEncryptor(byarrKey[keyIndex], counter);
             CryptoStream cryptoStream = new CryptoStream(keystream, encryptor, CryptoStreamMode.Write);
             // Eight blocks give 128 keystream bytes. Only byte 15 of the counter is incremented,
             // with no carry into byte 14, so it wraps within that byte.
@@ -816,7 +816,7 @@ namespace GarvoTo
             jk.Padding = PaddingMode.None;
             jk.IV = counter;
             MemoryStream keystream = new MemoryStream();
-            ICryptoTransform encryptor = jk.CreateEncryptor(ht[keyIndex], counter);
+            ICryptoTransform encryptor = jk.CreateEncryptor(byarrKey[keyIndex], counter);
             CryptoStream cryptoStream = new CryptoStream(keystream, encryptor, CryptoStreamMode.Write);
             for (Int32 i = 0; i < 8; i++)
             {
@@ -833,7 +833,7 @@ namespace GarvoTo
             // The check value is recomputed over the decrypted bytes, so a wrong key or an altered
             // frame fails here. On failure the whole frame is zeroed.
             Array.Clear(counter, 0, counter.Length);
-            ln(frame, offset, 134, ht[keyIndex], counter);
+            MyAESCryptoRAW(frame, offset, 134, byarrKey[keyIndex], counter);
             if (header.CPA == BitConverter.ToUInt32(counter, 0))
                 return true;
             Array.Clear(frame, 0, frame.Length);

@@ -25,7 +25,7 @@ namespace GarvoTo
             byte[] iv2 = new byte[16];
             byte[] iv3 = new byte[16];
             byte[] key1 = new byte[16];
-            Decrypt2Keys(key, ref iv2, ref iv3);
+            ll(key, ref iv2, ref iv3);
 
             // The checksum covers ceil(lenght / 16) blocks of 16 bytes. For example, lenght 35
             // gives count 3 with a 3-byte partial last block starting at byte 32, and lenght 32
@@ -58,12 +58,12 @@ namespace GarvoTo
             // an unpadded one.
             if (cbytes > 0)
             {
-                XorBlocks(add, iv2, ref iv);
+                lj(add, iv2, ref iv);
             }
             else
             {
-                PadBlock(add, ref keyc, (ushort)(lenght % 16));
-                XorBlocks(keyc, iv3, ref iv);
+                lm(add, ref keyc, (ushort)(lenght % 16));
+                lj(keyc, iv3, ref iv);
             }
 
             for (ushort i = 0; i < 16; i++)
@@ -77,11 +77,11 @@ namespace GarvoTo
             {
                 add = new byte[buffer.Length - 16 * i - offset];
                 Buffer.BlockCopy(buffer, 16 * i + offset, add, 0, add.Length);
-                XorBlocks(ivc, add, ref key1);
-                AesEncryptBlock(key, key1, ref ivc);
+                lj(ivc, add, ref key1);
+                li(key, key1, ref ivc);
             }
-            XorBlocks(ivc, iv, ref key1);
-            AesEncryptBlock(key, key1, ref ivc);
+            lj(ivc, iv, ref key1);
+            li(key, key1, ref ivc);
 
             // Only the first 16 bytes of bufferout are written, so the caller must supply at least
             // 16.
@@ -238,9 +238,9 @@ namespace GarvoTo
         {
             // The flag is set before the waits are released, so threads woken by the events see
             // the interruption when they check ho.
-            ho = true;
-            ((AutoResetEvent)ie[0]).Set();
-            ((AutoResetEvent)ie[1]).Set();
+            _Stop = true;
+            ((AutoResetEvent)waitHandles[0]).Set();
+            ((AutoResetEvent)waitHandles[1]).Set();
             // Closing the socket also unblocks a read that is waiting on it. The 200 ms pause
             // gives the running operation time to notice before the worker is cancelled.
             CloseSocketTCP();
@@ -342,7 +342,7 @@ namespace GarvoTo
                     TypChybyKomunikace = TYPEERRORCOMMUNICATION.ERROR_CHECK_PARAMETERS;
                 }
                 if (Parameters.Kryptovat && Parameters.IDKryptovacihoKlice == 0)
-                    PARAM.NactiKlicPELMELIO(ht[0]);
+                    PARAM.NactiKlicPELMELIO(byarrKey[0]);
                 if (ok)
                 {
                     BackgroundUserRequest(backgroundWorker1, 10, new
@@ -378,11 +378,11 @@ namespace GarvoTo
                             // file by name for appending. The open stream does not share write
                             // access.
                             fs.Close();
-                            jf = new StreamWriter(fs.Name, true);
+                            swZalranex = new StreamWriter(fs.Name, true);
                         }
                     }
                     #endregion
-                    LogData(string.Format("\n#######*Start nove relace:" + DateTime.Now.ToString() + "*#######"));
+                    LogRecData(string.Format("\n#######*Start nove relace:" + DateTime.Now.ToString() + "*#######"));
 
                     if (Command == COMMAND.MODEM_SMS)
                         Parameters.Asynchronous = false;// při SMS musíme vždy spouštět v Synchr módu
@@ -393,7 +393,7 @@ namespace GarvoTo
                         #region Comuniction Com
                         case 0:
                             {
-                                CloseConnection();  // zavřeme připojení pokud je po předchozím testu
+                                ClosePort();  // zavřeme připojení pokud je po předchozím testu
                                 ok = ConneceCom();
                                 break;
                             }
@@ -407,7 +407,7 @@ namespace GarvoTo
                                 }
                                 else
                                 {
-                                    ok = startTcpIp();
+                                    ok = SetInitPhoneCommunication();
                                 }
 
                                 break;
@@ -442,7 +442,7 @@ namespace GarvoTo
                                     }
                                     else
                                     {
-                                        CloseConnection();  // zavřeme připojení pokud je po předchozím testu
+                                        ClosePort();  // zavřeme připojení pokud je po předchozím testu
                                         ok = ConneceCom();
                                     }
                                 }
@@ -472,7 +472,7 @@ namespace GarvoTo
                                     }
                                     else// pokud se jedná o modem GPRS v normálním módu
                                     {
-                                        CloseConnection();  // zavřeme připojení pokud je po předchozím testu
+                                        ClosePort();  // zavřeme připojení pokud je po předchozím testu
                                         ok = ConneceCom();
                                     }
 
@@ -481,7 +481,7 @@ namespace GarvoTo
                                 {
                                     if (!hp)// pokud se jedná o modem GPRS v normálním módu
                                     {
-                                        CloseConnection();  // zavřeme připojení pokud je po předchozím testu
+                                        ClosePort();  // zavřeme připojení pokud je po předchozím testu
                                         ok = ConneceCom();
                                     }
                                     else//pokud se jedná serverového modemu GPRS
@@ -515,22 +515,22 @@ namespace GarvoTo
 
                             if (hp)
                             {
-                                if (!ho)// uživatel kompletně nepřerušil komunikaci
+                                if (!_Stop)// uživatel kompletně nepřerušil komunikaci
                                 {
                                     // Protocols 12 and 16 go straight to MyCommunication2016.
                                     // Other protocols use it only when StartReceiveSetTCP fails.
                                     if ((Parameters.Protokol == 12) || (Parameters.Protokol == 16))
-                                        ok = MyCommunication2016(StreamDat);
+                                        ok = nt(StreamDat);
                                     else
                                     {
                                         if (StartReceiveSetTCP(canConnect))
                                             ok = true;
                                         else
-                                            ok = MyCommunication2016(StreamDat);
+                                            ok = nt(StreamDat);
                                     }
 
 
-                                    if (ok && (!ho))
+                                    if (ok && (!_Stop))
                                     {
 
                                         // The registration data received from the device sets the
@@ -538,23 +538,23 @@ namespace GarvoTo
                                         // way, the RewriteBuffer32KB call below talks to the
                                         // device that registered.
                                         registrGprsData = PARAM.CreateRegistraceGprsDataFromArray(ij);
-                                        jm(this, new PARAM.MyProgressChangedEventArgs(TYPEMESSAGE.ALARM_RECEIVED,
+                                        OnUserRequest(this, new PARAM.MyProgressChangedEventArgs(TYPEMESSAGE.ALARM_RECEIVED,
                                              TypChybyKomunikace, StreamDat, ij));
                                         Thread.Sleep(500);
                                         Parameters.AdresaCile = registrGprsData.Adresa1;
                                         Parameters.PortCile = registrGprsData.Adresa2;
                                         Parameters.Protokol = registrGprsData.Protokol;
-                                        NastavSeriove((uint)registrGprsData.VyrobniCisloPristroje);
-                                        ok = RewriteBuffer32KB();
+                                        GetDebugFileStream((uint)registrGprsData.VyrobniCisloPristroje);
+                                        ok = SendCurrentCommand();
                                         // Protocol 0 additionally needs NastavitCisloOkna after
                                         // the transfer.
                                         if (ok && (Parameters.Protokol == 0))
-                                            ok = NastavitCisloOkna();
+                                            ok = SyncronizeTime();
                                     }
 
                                     // An interruption during the exchange turns the result into a
                                     // failure, even if the exchange itself succeeded.
-                                    if (ho)
+                                    if (_Stop)
                                     {
                                         ok = false;
                                     }
@@ -562,7 +562,7 @@ namespace GarvoTo
                             }
                             else// toto je pro všechny typy komunikace běžný módu
                             {
-                                ok = RewriteBuffer32KB();
+                                ok = SendCurrentCommand();
                             }
                             #endregion
                         }
@@ -596,20 +596,20 @@ namespace GarvoTo
             {
                 //količek delay, neobsazeny port se zavire dlouho a pokus o otevření je marný, selže to
                 Thread.Sleep(300);
-                if ((jf != null) && (jf.BaseStream != null))
+                if ((swZalranex != null) && (swZalranex.BaseStream != null))
                 {
                     // zavri soubor
-                    jf.Close();
+                    swZalranex.Close();
                 }
-                if ((jg != null) && (jg.BaseStream != null))
+                if ((swCommZalranex != null) && (swCommZalranex.BaseStream != null))
                 {
                     // zavri soubor
-                    jg.Close();
+                    swCommZalranex.Close();
                 }
                 // The interruption check comes first, so an interrupted session reports BREAK even
                 // when ok is true. Failures other than ERROR_CHECK_PARAMETERS get no message of
                 // their own here.
-                if (ho)
+                if (_Stop)
                 {
                     this.BackgroundUserRequest(backgroundWorker1, 10, new
                         PARAM.MyProgressChangedEventArgs(TYPEMESSAGE.BREAK, TypChybyKomunikace, null, null));
@@ -697,7 +697,7 @@ namespace GarvoTo
                 if (this.SubCommand != Communication.SUB_COMMAND.NONE)
                 {
                     Command = Communication.COMMAND.REWRITE_PARAMETERS_SPECIAL_OPERATION;
-                    result = RewriteBuffer32KB();
+                    result = SendCurrentCommand();
                 }
                 else
                 {
@@ -732,7 +732,7 @@ namespace GarvoTo
             bool ret = true;
             // The non-blocking mode must be set first, because the DataKonst values checked below
             // are read only after it succeeds.
-            ret = SetNotBlockCommunication(null);
+            ret = CmdStationInfo(null);
             ja = 0;
             if (ret)
             {
@@ -779,7 +779,7 @@ namespace GarvoTo
         {
             // If the device answers RECEIVED_YET_NO_EXECUTED, the command is sent again in the
             // older form 0x8462, with no data bytes.
-            bool ret = SendCommandNormevex(0x8463, ii, 4, null);
+            bool ret = SendCommand(0x8463, ii, 4, null);
             System.Threading.Thread.Sleep(1000);
             if (ret && (TypChybyKomunikace == TYPEERRORCOMMUNICATION.RECEIVED_YET_NO_EXECUTED))
             {
@@ -795,7 +795,7 @@ namespace GarvoTo
         /// <returns></returns>
         private bool SendCellCommand_old()
         {
-            bool ret = SendCommandNormevex(0x8462, ii, 0, null);
+            bool ret = SendCommand(0x8462, ii, 0, null);
             System.Threading.Thread.Sleep(1000);
             if (ret && (TypChybyKomunikace == TYPEERRORCOMMUNICATION.RECEIVED_YET_NO_EXECUTED))
             {

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Text;
 using System.Threading;
+using static GarvoTo.PARAM;
 
 namespace GarvoTo
 {
@@ -42,12 +43,12 @@ namespace GarvoTo
             {
                 InformaceDownloadu.Init();
 
-                zpravaBackground = PARAM.resourceManager.GetString("cmsNEJEŠTĚDOVYPLNĚNO");
-                stavOperace = 2;
+                hr = PARAM.resourceManager.GetString("cmsNEJEŠTĚDOVYPLNĚNO");
+                hs = 2;
 
-                if ((bOK &= CommandLoader((ushort)WriteReadApplicClass.ReadType.REQUEST, bufferIn1, 0, null)) == false) goto endOFprogram;
+                if ((bOK &= SendCommand((ushort)WriteReadApplicClass.ReadType.REQUEST, ii, 0, null)) == false) goto endOFprogram;
 
-                stavOperace = 3;
+                hs = 3;
 
                 for (ikonfUF = 0; ikonfUF < PARAM.KONST.TypyLoaderu.Length; ikonfUF++)
                 {
@@ -55,7 +56,7 @@ namespace GarvoTo
                     // otherwise at offset 0. When several entries match, the last one wins. The
                     // same "longer than 50" test selects the newer reply layout throughout the
                     // method.
-                    if (String.Equals(Encoding.Default.GetString(bufferOut1, (delkaBufferOut1 > 50) ? 26 : 0, 12), PARAM.KONST.TypyLoaderu[ikonfUF])) InformaceDownloadu.TypLoaderu = ikonfUF;
+                    if (String.Equals(Encoding.Default.GetString(ij, (ja > 50) ? 26 : 0, 12), PARAM.KONST.TypyLoaderu[ikonfUF])) InformaceDownloadu.TypLoaderu = ikonfUF;
                 }
 
                 if (InformaceDownloadu.TypLoaderu == (int)TYPELOADERVERSION.NONAME_LOADER)
@@ -68,7 +69,7 @@ namespace GarvoTo
                 // Sets how many 256-byte blocks go in one packet. 32 bytes of each packet are left
                 // for framing. For example, MaxPaket 1056 gives (1056-32)/256 = 4 blocks. Loaders
                 // below version 1.1, or packets too small for two blocks, get one block.
-                if ((Convert.ToDouble(PARAM.EnglishNumberStringToString(Encoding.Default.GetString(bufferOut1, (delkaBufferOut1 > 50) ? 45 : 19, 4))) >= 1.1) && ((Parameters.MaxPaket - 32) / 256 > 1))
+                if ((Convert.ToDouble(PARAM.EnglishNumberStringToString(Encoding.Default.GetString(ij, (ja > 50) ? 45 : 19, 4))) >= 1.1) && ((Parameters.MaxPaket - 32) / 256 > 1))
                     InformaceDownloadu.MaxPocetPrenasenychBloku = (Parameters.MaxPaket - 32) / 256;
                 else
                     InformaceDownloadu.MaxPocetPrenasenychBloku = 1;
@@ -77,13 +78,13 @@ namespace GarvoTo
                 if ((InformaceDownloadu.TypLoaderu == (int)TYPELOADERVERSION.FW_COMPATIBILITY_CHECK_PLUS) && (InformaceDownloadu.MaxPocetPrenasenychBloku == 1))
                     InformaceDownloadu.MaxPocetPrenasenychBloku = 2;
 
-                InformaceDownloadu.VerzeFWLoaderStary = Convert.ToDouble(PARAM.EnglishNumberStringToString(Encoding.Default.GetString(bufferOut1, (delkaBufferOut1 > 50) ? 45 : 19, 4)));
+                InformaceDownloadu.VerzeFWLoaderStary = Convert.ToDouble(PARAM.EnglishNumberStringToString(Encoding.Default.GetString(ij, (ja > 50) ? 45 : 19, 4)));
 
-                if (delkaBufferOut1 > 50)
+                if (ja > 50)
                 {
                     if (((ParamServerMaster.ServerMasterParent == SERVER_MASTER_PARENT.MASTER) || (ParamServerMaster.ServerMasterParent == SERVER_MASTER_PARENT.SERVER))
-                      && (ParamServerMaster.RequiredVersionFW == Convert.ToDouble(PARAM.EnglishNumberStringToString(Encoding.Default.GetString(bufferOut1, 19, 4))))
-                      && (ParamServerMaster.RequiredFWCRC == BitConverter.ToUInt16(bufferOut1, 24)))
+                      && (ParamServerMaster.RequiredVersionFW == Convert.ToDouble(PARAM.EnglishNumberStringToString(Encoding.Default.GetString(ij, 19, 4))))
+                      && (ParamServerMaster.RequiredFWCRC == BitConverter.ToUInt16(ij, 24)))
                     {
                         return 2;
                     }
@@ -92,25 +93,25 @@ namespace GarvoTo
                     // delkaBufferOut1. The loader reply is therefore saved in pomData here and
                     // copied back below, so later offsets still read the loader reply. pomData
                     // holds 256 bytes, which bounds the reply length this copy can take.
-                    pomocnaVerzeLoader = delkaBufferOut1;
-                    Buffer.BlockCopy(bufferOut1, 0, pomData, 0, pomocnaVerzeLoader);
-                    if ((bOK &= CommandRD(TreeStructureData)) == false) goto endOFprogram;
+                    pomocnaVerzeLoader = ja;
+                    Buffer.BlockCopy(ij, 0, pomData, 0, pomocnaVerzeLoader);
+                    if ((bOK &= CmdStationInfo(TreeStructureData)) == false) goto endOFprogram;
 
 
                     // The device constants are kept in InformaceDownloadu so a resumed download
                     // can rebuild DataKonst without reading them again.
-                    Buffer.BlockCopy(bufferOut1, 0, InformaceDownloadu.KonstantniParametry, 0, delkaBufferOut1);
+                    Buffer.BlockCopy(ij, 0, InformaceDownloadu.KonstantniParametry, 0, ja);
                     if (Command == COMMAND.REDOWNLOAD_FW)
                     {
-                        if ((bOK &= CommandRD2(TreeStructureData)) == false) goto endOFprogram;
-                        if ((bOK &= CommandRTC(TreeStructureData)) == false) goto endOFprogram;
-                        // The first UInt16 of i_RTC is taken as the byte length to copy.
-                        Buffer.BlockCopy(i_RTC, 0, InformaceDownloadu.PromenneParametry, 0, BitConverter.ToUInt16(i_RTC, 0));
+                        if ((bOK &= ReadAllData(TreeStructureData)) == false) goto endOFprogram;
+                        if ((bOK &= CmdParamDownload(TreeStructureData)) == false) goto endOFprogram;
+                        // The first UInt16 of iq is taken as the byte length to copy.
+                        Buffer.BlockCopy(iq, 0, InformaceDownloadu.PromenneParametry, 0, BitConverter.ToUInt16(iq, 0));
                     }
 
-                    delkaBufferOut1 = pomocnaVerzeLoader;
+                    ja = pomocnaVerzeLoader;
 
-                    Buffer.BlockCopy(pomData, 0, bufferOut1, 0, pomocnaVerzeLoader);
+                    Buffer.BlockCopy(pomData, 0, ij, 0, pomocnaVerzeLoader);
                     // With the download access bit set, a TCP or RTU channel ends the operation
                     // with DOWNNLOAD_THROUGH_TCP before anything is sent.
                     if (((DataKonst.PristupNaData & PARAM.PR_DOWNLOAD_SW) == PARAM.PR_DOWNLOAD_SW) && (((int)Parameters.TypKomunikacnihoKanalu == (int)KOMUNIKACNI_KANAL.TCP) || ((int)Parameters.TypKomunikacnihoKanalu == (int)KOMUNIKACNI_KANAL.RTU)))
@@ -131,26 +132,26 @@ namespace GarvoTo
 
                     for (ikonfUF = 0; ikonfUF < PARAM.KONST.TypySW.Length; ikonfUF++)
                     {
-                        if (String.Equals(Encoding.Default.GetString(bufferOut1, 0, 12), PARAM.KONST.TypySW[ikonfUF])) InformaceDownloadu.TypSWAplikacniStary = ikonfUF;
+                        if (String.Equals(Encoding.Default.GetString(ij, 0, 12), PARAM.KONST.TypySW[ikonfUF])) InformaceDownloadu.TypSWAplikacniStary = ikonfUF;
                     }
 
-                    if (delkaBufferOut1 > 52)
+                    if (ja > 52)
                     {
                         for (ikonfUF = 0; ikonfUF < PARAM.KONST.TypySWMetrolog.Length; ikonfUF++)
                         {
-                            if (String.Equals(Encoding.Default.GetString(bufferOut1, 52, 12), PARAM.KONST.TypySWMetrolog[ikonfUF])) InformaceDownloadu.TypSWMetrologStary = ikonfUF;
+                            if (String.Equals(Encoding.Default.GetString(ij, 52, 12), PARAM.KONST.TypySWMetrolog[ikonfUF])) InformaceDownloadu.TypSWMetrologStary = ikonfUF;
                         }
-                        InformaceDownloadu.VerzeFWMetrologStary = Convert.ToDouble(PARAM.EnglishNumberStringToString(Encoding.Default.GetString(bufferOut1, 71, 4)));
+                        InformaceDownloadu.VerzeFWMetrologStary = Convert.ToDouble(PARAM.EnglishNumberStringToString(Encoding.Default.GetString(ij, 71, 4)));
                     }
 
-                    if (delkaBufferOut1 > 78)
+                    if (ja > 78)
                     {
                         // The bounds are stored as hundredths, so a raw value of 115 means version
                         // 1.15.
-                        InformaceDownloadu.DolniMezSWMetrolog = (Double)BitConverter.ToUInt16(bufferOut1, 78) / 100;
-                        InformaceDownloadu.HorniMezSWMetrolog = (Double)BitConverter.ToUInt16(bufferOut1, 80) / 100;
-                        InformaceDownloadu.DolniMezSWLoader = (Double)BitConverter.ToUInt16(bufferOut1, 82) / 100;
-                        InformaceDownloadu.HorniMezSWLoader = (Double)BitConverter.ToUInt16(bufferOut1, 84) / 100;
+                        InformaceDownloadu.DolniMezSWMetrolog = (Double)BitConverter.ToUInt16(ij, 78) / 100;
+                        InformaceDownloadu.HorniMezSWMetrolog = (Double)BitConverter.ToUInt16(ij, 80) / 100;
+                        InformaceDownloadu.DolniMezSWLoader = (Double)BitConverter.ToUInt16(ij, 82) / 100;
+                        InformaceDownloadu.HorniMezSWLoader = (Double)BitConverter.ToUInt16(ij, 84) / 100;
                     }
                 }
 
@@ -263,7 +264,7 @@ namespace GarvoTo
                                 // A pPV image is refused for product variants below OEM_NETECH
                                 // when the device reports the newer layout and lacks the download
                                 // access bit.
-                                if ((InformaceDownloadu.TypSWAplikacniNovy == (int)TYPSWAPLIKACNI.pPV) && ((int)PARAM.HaspInfo.VariantaSW < (int)TYPVARIANTASW.OEM_NETECH) && (delkaBufferOut1 > 50) && ((DataKonst.PristupNaData & PARAM.PR_DOWNLOAD_SW) == 0))
+                                if ((InformaceDownloadu.TypSWAplikacniNovy == (int)TYPSWAPLIKACNI.pPV) && ((int)PARAM.HaspInfo.VariantaSW < (int)TYPVARIANTASW.OEM_NETECH) && (ja > 50) && ((DataKonst.PristupNaData & PARAM.PR_DOWNLOAD_SW) == 0))
                                 {
                                     TypChybyKomunikace = TYPEERRORCOMMUNICATION.DOWNLOAD_FW_DENIED;
                                     bOK = false;
@@ -379,7 +380,7 @@ namespace GarvoTo
 
                 if ((popUp == true) && (InformaceDownloadu.JeAplikacniSW == true))
                 {
-                    if ((InformaceDownloadu.VerzeFWAplikacniNovy == PARAM.GetVersionFW(DataKonst)) && (InformaceDownloadu.CRCAplikacniNovy == DataKonst.CRCSW) && (delkaBufferOut1 > 50) && (InformaceDownloadu.BuildSWNovy == DataKonst.BuildSW))
+                    if ((InformaceDownloadu.VerzeFWAplikacniNovy == PARAM.GetVersionFW(DataKonst)) && (InformaceDownloadu.CRCAplikacniNovy == DataKonst.CRCSW) && (ja > 50) && (InformaceDownloadu.BuildSWNovy == DataKonst.BuildSW))
                     {
                         InformaceDownloadu.JeAplikacniSW = false;
 
@@ -405,7 +406,7 @@ namespace GarvoTo
                 //Metrologicke SW
                 if ((popUp == true) && (InformaceDownloadu.JeMetrologSW == true))
                 {
-                    if ((InformaceDownloadu.VerzeFWMetrologNovy == PARAM.GetVersionFW(DataKonst.VerzeMetrolog, 0)) && (InformaceDownloadu.CRCMetrologNovy == DataKonst.CRCMetrolog) && (delkaBufferOut1 > 50) && (InformaceDownloadu.BuildMetrologNovy == DataKonst.BuildMetrolog))
+                    if ((InformaceDownloadu.VerzeFWMetrologNovy == PARAM.GetVersionFW(DataKonst.VerzeMetrolog, 0)) && (InformaceDownloadu.CRCMetrologNovy == DataKonst.CRCMetrolog) && (ja > 50) && (InformaceDownloadu.BuildMetrologNovy == DataKonst.BuildMetrolog))
                     {
                         InformaceDownloadu.JeMetrologSW = false;
                         if (InformaceDownloadu.MinimalniAdresaMetrolog < InformaceDownloadu.MaximalniAdresaMetrolog)
@@ -437,14 +438,14 @@ namespace GarvoTo
                 // within its bounds. An application-only download needs the old metrology within
                 // the metrology bounds. Downloading both needs the old loader and the new
                 // metrology in range.
-                if (((delkaBufferOut1 > 78) && (InformaceDownloadu.JeAplikacniSW == false) && (InformaceDownloadu.JeMetrologSW == true)
+                if (((ja > 78) && (InformaceDownloadu.JeAplikacniSW == false) && (InformaceDownloadu.JeMetrologSW == true)
                     && ((InformaceDownloadu.VerzeFWLoaderStary < InformaceDownloadu.DolniMezSWLoader) || (InformaceDownloadu.VerzeFWLoaderStary > InformaceDownloadu.HorniMezSWLoader)
                     || (InformaceDownloadu.VerzeFWMetrologNovy < InformaceDownloadu.DolniMezSWMetrolog) || (InformaceDownloadu.VerzeFWMetrologNovy > InformaceDownloadu.HorniMezSWMetrolog)))
                     ||
-                    ((delkaBufferOut1 > 78) && (InformaceDownloadu.JeAplikacniSW == true) && (InformaceDownloadu.JeMetrologSW == false)
+                    ((ja > 78) && (InformaceDownloadu.JeAplikacniSW == true) && (InformaceDownloadu.JeMetrologSW == false)
                     && ((InformaceDownloadu.VerzeFWMetrologStary < InformaceDownloadu.DolniMezSWMetrolog) || (InformaceDownloadu.VerzeFWMetrologStary > InformaceDownloadu.HorniMezSWMetrolog)))
                     ||
-                    ((delkaBufferOut1 <= 50) && (InformaceDownloadu.JeAplikacniSW == false) && (InformaceDownloadu.JeMetrologSW == true)
+                    ((ja <= 50) && (InformaceDownloadu.JeAplikacniSW == false) && (InformaceDownloadu.JeMetrologSW == true)
                     && ((InformaceDownloadu.VerzeFWLoaderStary < InformaceDownloadu.DolniMezSWLoader) || (InformaceDownloadu.VerzeFWLoaderStary > InformaceDownloadu.HorniMezSWLoader)))
                     ||
                     ((InformaceDownloadu.JeAplikacniSW == true) && (InformaceDownloadu.JeMetrologSW == true)
@@ -458,13 +459,13 @@ namespace GarvoTo
 
 
                 bOK = true;
-                if (delkaBufferOut1 > 50)
+                if (ja > 50)
                 {
                     if (InformaceDownloadu.JeAplikacniSW == true)
                     {
                         // A loader at version 1.14 or higher refuses application images below
                         // 4.02.
-                        if ((Convert.ToDouble(PARAM.EnglishNumberStringToString(Encoding.Default.GetString(bufferOut1, (delkaBufferOut1 > 50) ? 45 : 19, 4))) >= 1.14) && (InformaceDownloadu.VerzeFWAplikacniNovy < 4.02))
+                        if ((Convert.ToDouble(PARAM.EnglishNumberStringToString(Encoding.Default.GetString(ij, (ja > 50) ? 45 : 19, 4))) >= 1.14) && (InformaceDownloadu.VerzeFWAplikacniNovy < 4.02))
                         {
                             TypChybyKomunikace = TYPEERRORCOMMUNICATION.NEW_LOADER_OLD_FW;
                             bOK = false;
@@ -476,18 +477,18 @@ namespace GarvoTo
                             || (InformaceDownloadu.TypSWAplikacniNovy == (int)TYPSWAPLIKACNI.pEC) || (InformaceDownloadu.TypSWAplikacniNovy == (int)TYPSWAPLIKACNI.pEC2)
                             || (InformaceDownloadu.TypSWAplikacniNovy == (int)TYPSWAPLIKACNI.pEC3) || (InformaceDownloadu.TypSWAplikacniNovy == (int)TYPSWAPLIKACNI.pHV))
                         {
-                            if (!CommandReadRegisters(240, 0, 10))
+                            if (!no(240, 0, 10))
                             {
                                 bOK = false;
                                 goto endOFprogram;
                             }
                             // The running version is built from register bytes 5 and 6. For
                             // example, 3 and 2 give 3.2.
-                            Double DataKonstSWVerzeCelaCast = bufferOut1[5] + (bufferOut1[6] / 10.0);
+                            Double DataKonstSWVerzeCelaCast = ij[5] + (ij[6] / 10.0);
 
                             if ((InformaceDownloadu.TypSWAplikacniNovy == (int)TYPSWAPLIKACNI.pPV) || (InformaceDownloadu.TypSWAplikacniNovy == (int)TYPSWAPLIKACNI.pTV))
                             {
-                                if (!Umi_SWUpgrade(InformaceDownloadu.VerzeFWAplikacniNovy, DataKonstSWVerzeCelaCast, 2.00, 1.10, true))
+                                if (!AktualizaceSouctu(InformaceDownloadu.VerzeFWAplikacniNovy, DataKonstSWVerzeCelaCast, 2.00, 1.10, true))
                                 {
                                     bOK = false;
                                     goto endOFprogram;
@@ -497,7 +498,7 @@ namespace GarvoTo
                             if ((InformaceDownloadu.TypSWAplikacniNovy == (int)TYPSWAPLIKACNI.pEC) || (InformaceDownloadu.TypSWAplikacniNovy == (int)TYPSWAPLIKACNI.pEC2)
                                 || (InformaceDownloadu.TypSWAplikacniNovy == (int)TYPSWAPLIKACNI.pEC3) || (InformaceDownloadu.TypSWAplikacniNovy == (int)TYPSWAPLIKACNI.pHV))
                             {
-                                if (!Umi_SWUpgrade(InformaceDownloadu.VerzeFWAplikacniNovy, DataKonstSWVerzeCelaCast, 4.01, 1.07, true))
+                                if (!AktualizaceSouctu(InformaceDownloadu.VerzeFWAplikacniNovy, DataKonstSWVerzeCelaCast, 4.01, 1.07, true))
                                 {
                                     bOK = false;
                                     goto endOFprogram;
@@ -516,25 +517,25 @@ namespace GarvoTo
                             && PARAM.UmiNovyFWOkHodnotyStatVelicin(InformaceDownloadu.TypSWAplikacniNovy, InformaceDownloadu.VerzeFWAplikacniNovy, InformaceDownloadu.CRCAplikacniNovy, InformaceDownloadu.BuildSWNovy)))
                         {
 
-                            if ((bOK &= CommandRTC(TreeStructureData)) == false) goto endOFprogram;
+                            if ((bOK &= CmdParamDownload(TreeStructureData)) == false) goto endOFprogram;
                             pomInt = 0;
-                            pomoctkaParametru = new PARAM.STRKTPARAMETRU(i_RTC, ref pomInt, false);
+                            pomoctkaParametru = new PARAM.STRKTPARAMETRU(iq, ref pomInt, false);
                             //adresa vzoru
                             adresaDat = pomoctkaParametru.Hlavicka.AdresaDat;
                             //adresa kontaktu
                             adresaZpet = pomoctkaParametru.Hlavicka.AdresaZpetnychOdkazu;
                             //pocet validnich
-                            pocetvalidnichDat = BitConverter.ToUInt16(i_RTC, (Int32)adresaZpet);
+                            pocetvalidnichDat = BitConverter.ToUInt16(iq, (Int32)adresaZpet);
 
                             // The back-reference table starts with a UInt16 byte count that
                             // includes its own 2 bytes, followed by 4-byte absolute addresses. For
                             // example, a count of 14 gives three entries, at offsets 2, 6 and 10.
-                            // Subtracting adresaDat gives the offset in i_RTC, and the byte at
+                            // Subtracting adresaDat gives the offset in iq, and the byte at
                             // offset+2 is the variable type.
                             for (indexOdkazu = 0; 2 + (indexOdkazu * 4) < pocetvalidnichDat; indexOdkazu++)
                             {
-                                downloadDelka = (int)(BitConverter.ToUInt32(i_RTC, (Int32)adresaZpet + 2 + ((Int32)indexOdkazu * 4)) - adresaDat);
-                                switch (i_RTC[downloadDelka + 2])
+                                downloadDelka = (int)(BitConverter.ToUInt32(iq, (Int32)adresaZpet + 2 + ((Int32)indexOdkazu * 4)) - adresaDat);
+                                switch (iq[downloadDelka + 2])
                                 {
                                     case ((Byte)TYPEVAR.PREP):
                                     case ((Byte)TYPEVAR.PREP2):
@@ -571,21 +572,21 @@ namespace GarvoTo
                             && ((InformaceDownloadu.VerzeFWAplikacniNovy >= 2.10) && (Convert.ToDouble(PARAM.EnglishNumberStringToString(Encoding.Default.GetString(DataKonst.VerzeSW, 19, 4))) < 2.10))
                              && ((InformaceDownloadu.TypSWAplikacniNovy == (int)TYPSWAPLIKACNI.pPV) || (InformaceDownloadu.TypSWAplikacniNovy == (int)TYPSWAPLIKACNI.pTV)))
                         {
-                            if ((bOK &= CommandRTC(TreeStructureData)) == false) goto endOFprogram;
+                            if ((bOK &= CmdParamDownload(TreeStructureData)) == false) goto endOFprogram;
                             pomInt = 0;
-                            pomoctkaParametru = new PARAM.STRKTPARAMETRU(i_RTC, ref pomInt, false);
+                            pomoctkaParametru = new PARAM.STRKTPARAMETRU(iq, ref pomInt, false);
                             //adresa vzoru
                             adresaDat = pomoctkaParametru.Hlavicka.AdresaDat;
                             //adresa kontaktu
                             adresaZpet = pomoctkaParametru.Hlavicka.AdresaZpetnychOdkazu;
                             //pocet validnich
-                            pocetvalidnichDat = BitConverter.ToUInt16(i_RTC, (Int32)adresaZpet);
+                            pocetvalidnichDat = BitConverter.ToUInt16(iq, (Int32)adresaZpet);
 
                             for (indexOdkazu = 0; 2 + (indexOdkazu * 4) < pocetvalidnichDat; indexOdkazu++)
                             {
-                                downloadDelka = (int)(BitConverter.ToUInt32(i_RTC, (Int32)adresaZpet + 2 + ((Int32)indexOdkazu * 4)) - adresaDat);
-                                if (i_RTC[downloadDelka + 2] == (byte)TYPEVAR.PRUTOK)
-                                    if ((((PARAM.PRUTOKPREPDATA)PARAM.CreateClassData(i_RTC, (uint)downloadDelka, null, null, null, null)).BitControl & 0x10) == 0x10)
+                                downloadDelka = (int)(BitConverter.ToUInt32(iq, (Int32)adresaZpet + 2 + ((Int32)indexOdkazu * 4)) - adresaDat);
+                                if (iq[downloadDelka + 2] == (byte)TYPEVAR.PRUTOK)
+                                    if ((((PARAM.PRUTOKPREPDATA)PARAM.CreateClassData(iq, (uint)downloadDelka, null, null, null, null)).BitControl & 0x10) == 0x10)
                                     {
                                         bOK = false;
                                         TypChybyKomunikace = TYPEERRORCOMMUNICATION.UNIFLOW_IN_PARAMETERS;
@@ -671,10 +672,10 @@ namespace GarvoTo
                             InformaceDownloadu.RemoteLoader = true;
                         }
 
-                        zpravaBackground = PARAM.resourceManager.GetString("cmsWAITFORUPDATE");
+                        hr = PARAM.resourceManager.GetString("cmsWAITFORUPDATE");
                         if (InformaceDownloadu.TypLoaderu == (int)TYPELOADERVERSION.NONE)
                         {
-                            bOK = CommandLoader((ushort)WriteReadApplicClass.ReadType.DOWNLOAD, bufferIn1, 0, null);
+                            bOK = SendCommand((ushort)WriteReadApplicClass.ReadType.DOWNLOAD, ii, 0, null);
                         }
                         else
                         {
@@ -682,16 +683,16 @@ namespace GarvoTo
                             // name location, the 4-byte start address at 26, and the activation
                             // time from offset 30, 36 bytes in all. A loader without memory
                             // protection is sent only the first 26 bytes.
-                            Array.Clear(bufferIn1, 0, bufferIn1.Length);
+                            Array.Clear(ii, 0, ii.Length);
                             if (InformaceDownloadu.FWproPicoELCOR)
-                                Buffer.BlockCopy(InformaceDownloadu.ProgramBuffer, ((InformaceDownloadu.JeMetrologSW == true) ? InformaceDownloadu.MinimalniAdresaMetrolog : InformaceDownloadu.MinimalniAdresaAplikacni) + 0x100 + 48, bufferIn1, 0, 26);
+                                Buffer.BlockCopy(InformaceDownloadu.ProgramBuffer, ((InformaceDownloadu.JeMetrologSW == true) ? InformaceDownloadu.MinimalniAdresaMetrolog : InformaceDownloadu.MinimalniAdresaAplikacni) + 0x100 + 48, ii, 0, 26);
                             else
-                                Buffer.BlockCopy(InformaceDownloadu.ProgramBuffer, (-33 + BitConverter.ToInt32(InformaceDownloadu.ProgramBuffer, 0xC001 + Convert.ToInt32(InformaceDownloadu.TypLoaderu <= (int)TYPELOADERVERSION.WITH_PGFEATURE_MAIN) * 0x500)) & 0xFFFFFF, bufferIn1, 0, 26);
+                                Buffer.BlockCopy(InformaceDownloadu.ProgramBuffer, (-33 + BitConverter.ToInt32(InformaceDownloadu.ProgramBuffer, 0xC001 + Convert.ToInt32(InformaceDownloadu.TypLoaderu <= (int)TYPELOADERVERSION.WITH_PGFEATURE_MAIN) * 0x500)) & 0xFFFFFF, ii, 0, 26);
 
-                            Buffer.BlockCopy(BitConverter.GetBytes((InformaceDownloadu.JeMetrologSW == true) ? InformaceDownloadu.MinimalniAdresaMetrolog : InformaceDownloadu.MinimalniAdresaAplikacni), 0, bufferIn1, 26, 4);
+                            Buffer.BlockCopy(BitConverter.GetBytes((InformaceDownloadu.JeMetrologSW == true) ? InformaceDownloadu.MinimalniAdresaMetrolog : InformaceDownloadu.MinimalniAdresaAplikacni), 0, ii, 26, 4);
                             if (InformaceDownloadu.TypLoaderu == (int)TYPELOADERVERSION.WITHOUT_MEMORY_PROTECTION)
                             {
-                                bOK = CommandLoaderWithoutMPU((ushort)WriteReadApplicClass.ReadType.DOWNLOAD_VERIFY, bufferIn1, 26, false, null);
+                                bOK = SendCommand((ushort)WriteReadApplicClass.ReadType.DOWNLOAD_VERIFY, ii, 26, false, null);
                             }
                             else
                              {
@@ -699,12 +700,12 @@ namespace GarvoTo
                                 // after it.
                                 if (Parameters.Opakovani > 2) Parameters.Opakovani = 2;
 
-                                PripravTimeActivation(bufferIn1, 30, InformaceDownloadu.KdyAktivovat, DownloadInfo);
+                                PripravTimeActivation(ii, 30, InformaceDownloadu.KdyAktivovat, InformaceDownloadu);
 
                                 // The continue commands skip DOWNLOAD_INFO because the device
                                 // already has it.
                                 if ((Command != COMMAND.DOWNLOAD_FW_CONTINUE) && (Command != COMMAND.REDOWNLOAD_FW_CONTINUE))
-                                    bOK = CommandLoader((ushort)WriteReadApplicClass.ReadType.DOWNLOAD_INFO, bufferIn1, 36, null);
+                                    bOK = SendCommand((ushort)WriteReadApplicClass.ReadType.DOWNLOAD_INFO, ii, 36, null);
 
                                 Parameters.Opakovani = ParamOpakovani;
 
@@ -725,7 +726,7 @@ namespace GarvoTo
                                 }
                                  // The remote loader protocol is used only when the reply is
                                  // exactly 2 bytes holding 0x5AA5.
-                                 InformaceDownloadu.RemoteLoader = ((bOK) && (delkaBufferOut1 == 2) && (BitConverter.ToUInt16(bufferOut1, 0) == 0x5AA5));
+                                 InformaceDownloadu.RemoteLoader = ((bOK) && (ja == 2) && (BitConverter.ToUInt16(ij, 0) == 0x5AA5));
                             }
                             Thread.Sleep(500);
                             // Password, archive-setup and encryption errors stop the download
@@ -735,7 +736,7 @@ namespace GarvoTo
                                 || (TypChybyKomunikace == TYPEERRORCOMMUNICATION.ERROR_ARCHIVE_SETUP)
                                 || (TypChybyKomunikace == TYPEERRORCOMMUNICATION.ERROR_ENCRYPT_DOWNLOAD))
                             {
-                                Array.Clear(bufferIn2, 0, bufferIn2.Length);
+                                Array.Clear(im, 0, im.Length);
                                 bOK = false;
                             }
                         }
@@ -747,14 +748,14 @@ namespace GarvoTo
                     // header payload.
                     if (InformaceDownloadu.TypLoaderu == (int)TYPELOADERVERSION.NONE)
                     {
-                        bOK = CommandLoader((UInt16)WriteReadApplicClass.ReadType.DOWNLOAD, bufferIn1, 0);
+                        bOK = SendCommand((UInt16)WriteReadApplicClass.ReadType.DOWNLOAD, ii, 0);
                     }
                     else if (InformaceDownloadu.TypLoaderu == (int)TYPELOADERVERSION.WITHOUT_MEMORY_PROTECTION)
                     {
-                        bOK = CommandLoader((UInt16)WriteReadApplicClass.ReadType.DOWNLOAD_VERIFY, bufferIn1, 0);
+                        bOK = SendCommand((UInt16)WriteReadApplicClass.ReadType.DOWNLOAD_VERIFY, ii, 0);
                     }
                     else if ((Command != COMMAND.DOWNLOAD_FW_CONTINUE) && (Command != COMMAND.REDOWNLOAD_FW_CONTINUE))
-                            bOK = CommandLoader((UInt16)WriteReadApplicClass.ReadType.DOWNLOAD_INFO, bufferIn1, 0);
+                            bOK = SendCommand((UInt16)WriteReadApplicClass.ReadType.DOWNLOAD_INFO, ii, 0);
 
                 }
             }
@@ -773,7 +774,7 @@ namespace GarvoTo
                 {
                     // Progress runs from 5 to 90 across the application range. For example,
                     // halfway through gives 5 + 42 = 47.
-                    stavOperace = (int)(5 + ((adresaDownloadu - InformaceDownloadu.MinimalniAdresaAplikacni) * 85.0) / (InformaceDownloadu.MaximalniAdresaAplikacni - InformaceDownloadu.MinimalniAdresaAplikacni));
+                    hs = (int)(5 + ((adresaDownloadu - InformaceDownloadu.MinimalniAdresaAplikacni) * 85.0) / (InformaceDownloadu.MaximalniAdresaAplikacni - InformaceDownloadu.MinimalniAdresaAplikacni));
                     // The address is saved before each packet, so an interruption resumes with
                     // this packet.
                     InformaceDownloadu.AdresaDownloadu = adresaDownloadu;
@@ -807,12 +808,12 @@ namespace GarvoTo
                             // Remote packet: command byte 1, a 4-byte address, then the blocks.
                             // The reply must carry status 1 in byte 1 and echo the same address at
                             // offset 2.
-                            bufferIn1[0] = 1;
-                            Buffer.BlockCopy(BitConverter.GetBytes((UInt32)adresaDownloadu), 0, bufferIn1, 1, 4);
-                            Buffer.BlockCopy(InformaceDownloadu.ProgramBuffer, (Int32)adresaDownloadu, bufferIn1, 5, blok * 256);
-                            if (!(bOK = (CommandLoader((UInt16)WriteReadApplicClass.ReadType.DOWNLOAD_STATUS, bufferIn1, (UInt16)((blok * 256) + 5), null)
-                                && (bufferOut1[1] == 0x01)
-                                && (adresaDownloadu == BitConverter.ToUInt32(bufferOut1, 2)))))
+                            ii[0] = 1;
+                            Buffer.BlockCopy(BitConverter.GetBytes((UInt32)adresaDownloadu), 0, ii, 1, 4);
+                            Buffer.BlockCopy(InformaceDownloadu.ProgramBuffer, (Int32)adresaDownloadu, ii, 5, blok * 256);
+                            if (!(bOK = (SendCommand((UInt16)WriteReadApplicClass.ReadType.DOWNLOAD_STATUS, ii, (UInt16)((blok * 256) + 5), null)
+                                && (ij[1] == 0x01)
+                                && (adresaDownloadu == BitConverter.ToUInt32(ij, 2)))))
                             {
                                 TypChybyKomunikace = TYPEERRORCOMMUNICATION.DOWNLOAD_INTERRUPTED;
                                 break;
@@ -821,9 +822,9 @@ namespace GarvoTo
                         else
                         {
                             // Direct loader packet: a 4-byte address followed by the blocks.
-                            Buffer.BlockCopy(BitConverter.GetBytes((UInt32)adresaDownloadu), 0, bufferIn1, 0, 4);
-                            Buffer.BlockCopy(InformaceDownloadu.ProgramBuffer, (Int32)adresaDownloadu, bufferIn1, 4, blok * 256);
-                            if (!(bOK = CommandLoader((UInt16)WriteReadApplicClass.ReadType.DOWNLOAD_DATA, bufferIn1, (UInt16)((blok * 256) + 4), null)))
+                            Buffer.BlockCopy(BitConverter.GetBytes((UInt32)adresaDownloadu), 0, ii, 0, 4);
+                            Buffer.BlockCopy(InformaceDownloadu.ProgramBuffer, (Int32)adresaDownloadu, ii, 4, blok * 256);
+                            if (!(bOK = SendCommand((UInt16)WriteReadApplicClass.ReadType.DOWNLOAD_DATA, ii, (UInt16)((blok * 256) + 4), null)))
                             {
                                 TypChybyKomunikace = TYPEERRORCOMMUNICATION.DOWNLOAD_INTERRUPTED;
                                 break;
@@ -845,8 +846,8 @@ namespace GarvoTo
             {
                 if (InformaceDownloadu.RemoteLoader)
                 {
-                    zpravaBackground = PARAM.resourceManager.GetString("cmsWAITFORUPDATEVERIFY");
-                    stavOperace = 5;
+                    hr = PARAM.resourceManager.GetString("cmsWAITFORUPDATEVERIFY");
+                    hs = 5;
 
                     pocatek = DateTime.Now;
 
@@ -858,16 +859,16 @@ namespace GarvoTo
                     // Verification polls the status with request 2 first and then 4. It continues
                     // while the device answers 2 or 4 and reports received but not yet executed,
                     // waiting 10.2 s between polls.
-                    bufferIn1[0] = 2;
+                    ii[0] = 2;
                     BackgroundUserRequest(backgroundWorker1, 10, new PARAM.MyProgressChangedEventArgs(TYPEMESSAGE.INFORMATION_YES_NO, TYPEERRORCOMMUNICATION.VERIFY_STARTED, (MemoryStream)null, PARAM.GetStringCommError(TYPEERRORCOMMUNICATION.VERIFY_STARTED)));
 
-                    while ((bOK = (CommandLoader((UInt16)WriteReadApplicClass.ReadType.DOWNLOAD_STATUS, bufferIn1, 1, null) && ((bufferOut1[1] == 2) || (bufferOut1[1] == 4))))
+                    while ((bOK = (SendCommand((UInt16)WriteReadApplicClass.ReadType.DOWNLOAD_STATUS, ii, 1, null) && ((ij[1] == 2) || (ij[1] == 4))))
                         && (TypChybyKomunikace == TYPEERRORCOMMUNICATION.RECEIVED_YET_NO_EXECUTED)
                         && (TypChybyKomunikace != TYPEERRORCOMMUNICATION.ACTIVATE_STARTED))
                     {
                         Thread.Sleep(10200);
-                        bufferIn1[0] = 4;
-                        stavOperace = stavOperace + 3;
+                        ii[0] = 4;
+                        hs = hs + 3;
                     }
 
                     if ((bOK) && (TypChybyKomunikace != TYPEERRORCOMMUNICATION.ERROR_VERIFY) && (TypChybyKomunikace != TYPEERRORCOMMUNICATION.REFUSED_EXECUTE))
@@ -888,9 +889,9 @@ namespace GarvoTo
                             bOK = false;
                             while (!bOK && !HorniOmezZpozdeniAktivace && (((int)((TimeSpan)(DateTime.Now - pocatek)).TotalSeconds) < 120))
                             {
-                                stavOperace = stavOperace + 3;
-                                bufferIn1[0] = 3;
-                                bOK = (CommandLoader((UInt16)WriteReadApplicClass.ReadType.DOWNLOAD_STATUS, bufferIn1, 1, null) && (bufferOut1[1] == 3));
+                                hs = hs + 3;
+                                ii[0] = 3;
+                                bOK = (SendCommand((UInt16)WriteReadApplicClass.ReadType.DOWNLOAD_STATUS, ii, 1, null) && (ij[1] == 3));
                                 InformaceDownloadu.AdresaDownloadu = 0;
                                 Thread.Sleep(10200);
                             }
@@ -935,23 +936,23 @@ namespace GarvoTo
 
                     if ((pomInt != 0x100) || (InformaceDownloadu.FWproPicoELCOR))
                     {
-                        Buffer.BlockCopy(BitConverter.GetBytes((UInt32)adresaDownloadu), 0, bufferIn1, 0, 4);
-                        Buffer.BlockCopy(InformaceDownloadu.ProgramBuffer, (Int32)adresaDownloadu, bufferIn1, 4, 0x100);
+                        Buffer.BlockCopy(BitConverter.GetBytes((UInt32)adresaDownloadu), 0, ii, 0, 4);
+                        Buffer.BlockCopy(InformaceDownloadu.ProgramBuffer, (Int32)adresaDownloadu, ii, 4, 0x100);
                         // Over non-RTU channels, or for Pico, the verify request is sent three
                         // times, 2 s apart, each time reloading bufferIn1 from
-                        // i_downloadVerifyAddr. The original connection is then restored and the
+                        // im. The original connection is then restored and the
                         // request repeated every 10.2 s for up to 120 s. Loaders older than
                         // MTDT_UPGRADE get a length of 0x104, which is 4 address bytes plus one
                         // page; newer loaders get 0.
                         if ((Protokol != (Byte)PROTOCOL.RTU) || (InformaceDownloadu.FWproPicoELCOR))
                         {
-                            bOK = CommandLoaderWithoutMPU((UInt16)WriteReadApplicClass.ReadType.DOWNLOAD_VERIFY_ADDR, bufferIn1, (UInt16)((InformaceDownloadu.TypLoaderu < (int)TYPELOADERVERSION.MTDT_UPGRADE) ? 0x0104 : 0), false, null);
+                            bOK = SendCommand((UInt16)WriteReadApplicClass.ReadType.DOWNLOAD_VERIFY_ADDR, ii, (UInt16)((InformaceDownloadu.TypLoaderu < (int)TYPELOADERVERSION.MTDT_UPGRADE) ? 0x0104 : 0), false, null);
                             Thread.Sleep(2000);
-                            Buffer.BlockCopy(i_downloadVerifyAddr, 0, bufferIn1, 0, 0x104);
-                            bOK = CommandLoaderWithoutMPU((UInt16)WriteReadApplicClass.ReadType.DOWNLOAD_VERIFY_ADDR, bufferIn1, (UInt16)((InformaceDownloadu.TypLoaderu < (int)TYPELOADERVERSION.MTDT_UPGRADE) ? 0x0104 : 0), false, null);
+                            Buffer.BlockCopy(im, 0, ii, 0, 0x104);
+                            bOK = SendCommand((UInt16)WriteReadApplicClass.ReadType.DOWNLOAD_VERIFY_ADDR, ii, (UInt16)((InformaceDownloadu.TypLoaderu < (int)TYPELOADERVERSION.MTDT_UPGRADE) ? 0x0104 : 0), false, null);
                             Thread.Sleep(2000);
-                            Buffer.BlockCopy(i_downloadVerifyAddr, 0, bufferIn1, 0, 0x104);
-                            bOK = CommandLoaderWithoutMPU((UInt16)WriteReadApplicClass.ReadType.DOWNLOAD_VERIFY_ADDR, bufferIn1, (UInt16)((InformaceDownloadu.TypLoaderu < (int)TYPELOADERVERSION.MTDT_UPGRADE) ? 0x0104 : 0), false, null);
+                            Buffer.BlockCopy(im, 0, ii, 0, 0x104);
+                            bOK = SendCommand((UInt16)WriteReadApplicClass.ReadType.DOWNLOAD_VERIFY_ADDR, ii, (UInt16)((InformaceDownloadu.TypLoaderu < (int)TYPELOADERVERSION.MTDT_UPGRADE) ? 0x0104 : 0), false, null);
                             Thread.Sleep(2000);
 
                             if (Protokol != (Byte)PROTOCOL.RTU)
@@ -964,15 +965,15 @@ namespace GarvoTo
                             pocatek = DateTime.Now;
                             while (!bOK && !HorniOmezZpozdeniAktivace && (((int)((TimeSpan)(DateTime.Now - pocatek)).TotalSeconds) < 120))
                             {
-                                stavOperace = stavOperace + 3;
-                                Buffer.BlockCopy(i_downloadVerifyAddr, 0, bufferIn1, 0, (InformaceDownloadu.TypLoaderu < (int)TYPELOADERVERSION.MTDT_UPGRADE) ? 0x0104 : 0);
-                                bOK = CommandLoaderWithoutMPU((UInt16)WriteReadApplicClass.ReadType.DOWNLOAD_VERIFY_ADDR, bufferIn1, 0x0104, false, null);
+                                hs = hs + 3;
+                                Buffer.BlockCopy(im, 0, ii, 0, (InformaceDownloadu.TypLoaderu < (int)TYPELOADERVERSION.MTDT_UPGRADE) ? 0x0104 : 0);
+                                bOK = SendCommand((UInt16)WriteReadApplicClass.ReadType.DOWNLOAD_VERIFY_ADDR, ii, 0x0104, false, null);
                                 InformaceDownloadu.AdresaDownloadu = 0;
                                 Thread.Sleep(10200);
                             }
-                            Buffer.BlockCopy(i_downloadVerifyAddr, 0, bufferIn1, 0, 0x0104);
+                            Buffer.BlockCopy(im, 0, ii, 0, 0x0104);
                         }
-                        bOK = CommandLoader((UInt16)WriteReadApplicClass.ReadType.DOWNLOAD_VERIFY_ADDR, bufferIn1, (UInt16)((InformaceDownloadu.TypLoaderu < (int)TYPELOADERVERSION.MTDT_UPGRADE) ? 0x0104 : 0), null);
+                        bOK = SendCommand((UInt16)WriteReadApplicClass.ReadType.DOWNLOAD_VERIFY_ADDR, ii, (UInt16)((InformaceDownloadu.TypLoaderu < (int)TYPELOADERVERSION.MTDT_UPGRADE) ? 0x0104 : 0), null);
 
                     }
                 }
@@ -1030,7 +1031,7 @@ namespace GarvoTo
                         // errors. The first UInt16 of the data gives its length.
                         if ((parametersProperty != null) && (parametersProperty.ListStringChyb.Count == 0))
                         {
-                            SaveDataToLoader(parametersProperty.ParametersToSaveData, BitConverter.ToUInt16(parametersProperty.ParametersToSaveData, 0), doc, 0);
+                            CmdParamUpdate(parametersProperty.ParametersToSaveData, BitConverter.ToUInt16(parametersProperty.ParametersToSaveData, 0), doc, 0);
                         }
                     }
                 }
@@ -1076,11 +1077,11 @@ namespace GarvoTo
                 }
                 else pomByte = (byte)HWCRC.CRC_FW_HW_DATA_LEN;
 
-                bufferIn1[0] = pomByte;
-                Buffer.BlockCopy(DataKonst.VerzeSW, 19, bufferIn1, 1, 5);
-                Buffer.BlockCopy(BitConverter.GetBytes(DataKonst.CRCSW), 0, bufferIn1, 6, 2);
-                Buffer.BlockCopy(InformaceDownloadu.ProgramBuffer, (Int32)((-14) + (0xFFFFFF & BitConverter.ToUInt32(InformaceDownloadu.ProgramBuffer, 0xC001 + ((InformaceDownloadu.TypLoaderu <= (int)TYPELOADERVERSION.WITH_PGFEATURE_MAIN) ? 0x500 : 0)))), bufferIn1, 8, 7);
-                Buffer.BlockCopy(InformaceDownloadu.ProgramBuffer, InformaceDownloadu.MinimalniAdresaAplikacni + 0x100 + 67, bufferIn1, 8, 7);
+                ii[0] = pomByte;
+                Buffer.BlockCopy(DataKonst.VerzeSW, 19, ii, 1, 5);
+                Buffer.BlockCopy(BitConverter.GetBytes(DataKonst.CRCSW), 0, ii, 6, 2);
+                Buffer.BlockCopy(InformaceDownloadu.ProgramBuffer, (Int32)((-14) + (0xFFFFFF & BitConverter.ToUInt32(InformaceDownloadu.ProgramBuffer, 0xC001 + ((InformaceDownloadu.TypLoaderu <= (int)TYPELOADERVERSION.WITH_PGFEATURE_MAIN) ? 0x500 : 0)))), ii, 8, 7);
+                Buffer.BlockCopy(InformaceDownloadu.ProgramBuffer, InformaceDownloadu.MinimalniAdresaAplikacni + 0x100 + 67, ii, 8, 7);
                 bOK = CommandRD(TreeStructureData, pomByte, 0);
             }
 

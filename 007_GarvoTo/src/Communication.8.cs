@@ -7,14 +7,14 @@ namespace GarvoTo
         private bool SendCurrentCommand()
         {
             // Sends the stored Command and SubCommand pair.
-            bool sent = mh(Command, SubCommand);
+            bool sent = SelectServiceny(Command, SubCommand);
             return sent;
         }
 
         private bool SendCommand(Communication.COMMAND command)
         {
             // Single commands are sent with SUB_COMMAND.NONE as their sub-command.
-            bool sent = mh(command, Communication.SUB_COMMAND.NONE);
+            bool sent = SelectServiceny(command, Communication.SUB_COMMAND.NONE);
             return sent;
         }
     }

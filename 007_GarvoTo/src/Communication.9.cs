@@ -25,8 +25,8 @@ namespace GarvoTo
             // through BackgroundUserRequest and the return value. Status text and code are cleared
             // first, so nothing from the previous command survives. Steps guarded by success &&
             // !_Stop stop at the first failure or stop request.
-            StatusText = "";
-            StatusCode = 0;
+            hr = "";
+            hs = 0;
 
             Boolean success;
             Int32 zahajeni = -1;
@@ -78,7 +78,7 @@ namespace GarvoTo
                         {
                             #region Kontrola parametrize pro Master server
                             if (success && !_Stop)
-                                success = DWNLDataDanielRun(StreamDat);
+                                success = CmdStationInfo(StreamDat);
 
                             if (success && !_Stop)
                             {
@@ -94,7 +94,7 @@ namespace GarvoTo
                                 }
                                 else
                                 {
-                                    success = DWNLDataDanielRun2(StreamDat);
+                                    success = CmdParamDownload(StreamDat);
 
                                     if (success && !_Stop)
                                     {
@@ -120,13 +120,13 @@ namespace GarvoTo
 
                                         #endregion
                                         #region Informace o firmware
-                                        SwitchedWindowsParameterFromMasterServer((PARAM.TreeStructure)Parameters.DataObject, ParamServerMaster, false);
+                                        UpravAlarmyPodlbParametruProtokolu((PARAM.TreeStructure)Parameters.DataObject, ParamServerMaster, false);
                                         #endregion
 
                                         // The write goes through SWITCH_WRITE_PARAMETERS with
                                         // DataObject as the set to write. Command is set to
                                         // REDOWNLOAD_FW whether or not the write succeeded.
-                                        success = SWITCH_WRITE_PARAMETERS(COMMAND.WRITE_PARAMETERS);
+                                        success = SendCommand(COMMAND.WRITE_PARAMETERS);
                                         Command = COMMAND.REDOWNLOAD_FW;
 
                                         // A break inside this if leaves the outer switch. On a
@@ -163,7 +163,7 @@ namespace GarvoTo
                             }
 
                             // Cte aktualni info z integru, pokud se nedara nastavi na anulovane hodnoty
-                            zahajeni = DWNLDataDanielRun1(StreamDat);
+                            zahajeni = cmdDownloadSW(StreamDat);
                         }
 
                         // zahajeni keeps -1 when the block above was skipped by a stop request or
@@ -189,13 +189,13 @@ namespace GarvoTo
                     if (success && !_Stop)
                     {
                         // Informace o zarizeni
-                        success = DWNLDataDanielRun(StreamDat);
+                        success = CmdStationInfo(StreamDat);
                     }
 
                     if (success && !_Stop)
                     {
                         // Cte info
-                        success = DWNLDataDanielRun2(StreamDat);
+                        success = CmdParamDownload(StreamDat);
                     }
 
                     if (success && !_Stop)
@@ -230,69 +230,69 @@ namespace GarvoTo
 
                     if (success && !_Stop && (k & SUB_COMMAND.PARAMETERS) != 0)
                         // Cteni parametru
-                        success = nCitacMezniPoleParametruOkamziteZariRun(StreamDat, Parameters.ParentTreeStructure);
+                        success = CmdParamDownloadOld(StreamDat, Parameters.ParentTreeStructure);
 
                     if (success && !_Stop && (k & SUB_COMMAND.SCADA_PARAMETERS) != 0)
-                        success = nCteniInformaceParametruZarizeni(StreamDat);
+                        success = CmdNameDownload(StreamDat);
 
                     if (success && !_Stop && (k & SUB_COMMAND.ACTUAL_VALUES) != 0)
-                        success = nCteniOkamziteVelicinyZarizeni(StreamDat);
+                        success = ReadAllData(StreamDat);
 
                     if (success && !_Stop && (k & SUB_COMMAND.TIME) != 0)
                         // Cteni casu
-                        success = nCteniReálnehoCasu(StreamDat);
+                        success = CmdAlarmInfoDownload(StreamDat);
 
                     // The number is the archive index passed to nCteniArchivuDatovehoZariz. The
                     // reading order 1, 3, 4, 2, 0, 6, 7, 5 is not the index order.
                     if (success && !_Stop && (k & SUB_COMMAND.ARCHIVDATOVY) != 0)
                         // Cteni archivu
-                        success = nCteniArchivuDatovehoZariz(StreamDat, 1);
+                        success = nn(StreamDat, 1);
 
                     if (success && !_Stop && (k & SUB_COMMAND.ARCHIVDENNI) != 0)
                         // Cteni archivu
-                        success = nCteniArchivuDatovehoZariz(StreamDat, 3);
+                        success = nn(StreamDat, 3);
 
                     if (success && !_Stop && (k & SUB_COMMAND.ARCHIVMESICNI) != 0)
                         // Cteni archivu
-                        success = nCteniArchivuDatovehoZariz(StreamDat, 4);
+                        success = nn(StreamDat, 4);
 
                     if (success && !_Stop && (k & SUB_COMMAND.ARCHIVBINARNI) != 0)
                         // Cteni archivu
-                        success = nCteniArchivuDatovehoZariz(StreamDat, 2);
+                        success = nn(StreamDat, 2);
 
                     if (success && !_Stop && (k & SUB_COMMAND.ARCHIVEXTREMU) != 0)
                         // Cteni archivu
-                        success = nCteniArchivuDatovehoZariz(StreamDat, 0);
+                        success = nn(StreamDat, 0);
 
                     if (success && !_Stop && (k & SUB_COMMAND.ARCHIVRYCHLY1) != 0)
                         // Cteni archivu
-                        success = nCteniArchivuDatovehoZariz(StreamDat, 6);
+                        success = nn(StreamDat, 6);
 
                     if (success && !_Stop && (k & SUB_COMMAND.ARCHIVRYCHLY2) != 0)
                         // Cteni archivu
-                        success = nCteniArchivuDatovehoZariz(StreamDat, 7);
+                        success = nn(StreamDat, 7);
 
                     if (success && !_Stop && (k & SUB_COMMAND.ARCHIVNASTAVENI) != 0)
                         // Cteni archivu
-                        success = nCteniArchivuDatovehoZariz(StreamDat, 5);
+                        success = nn(StreamDat, 5);
 
                     // Feature 25 lifts the firmware minimum for these three archives: 1.2 for
                     // ARCHIVSTATUSU, 3.00 for ARCHIVFAKTURACNI and 4.01 for ARCHIVSLOZENIPLYNU.
-                    if (success && !_Stop && (Verze >= 1.2 || PARAM.Umi_Vlastnost(DataKonst, 25)) && (k & SUB_COMMAND.ARCHIVSTATUSU) != 0)
+                    if (success && !_Stop && (jj >= 1.2 || PARAM.Umi_Vlastnost(DataKonst, 25)) && (k & SUB_COMMAND.ARCHIVSTATUSU) != 0)
                         // Cteni archivu
-                        success = nCteniArchivuDatovehoZariz(StreamDat, 8);
+                        success = nn(StreamDat, 8);
 
-                    if (success && !_Stop && (Verze >= 3.00 || PARAM.Umi_Vlastnost(DataKonst, 25)) && (k & SUB_COMMAND.ARCHIVFAKTURACNI) != 0)
+                    if (success && !_Stop && (jj >= 3.00 || PARAM.Umi_Vlastnost(DataKonst, 25)) && (k & SUB_COMMAND.ARCHIVFAKTURACNI) != 0)
                         // Cteni archivu
-                        success = nCteniArchivuDatovehoZariz(StreamDat, 9);
+                        success = nn(StreamDat, 9);
 
-                    if (success && !_Stop && (Verze >= 4.01 || PARAM.Umi_Vlastnost(DataKonst, 25)) && (k & SUB_COMMAND.ARCHIVSLOZENIPLYNU) != 0)
+                    if (success && !_Stop && (jj >= 4.01 || PARAM.Umi_Vlastnost(DataKonst, 25)) && (k & SUB_COMMAND.ARCHIVSLOZENIPLYNU) != 0)
                         // Cteni archivu
-                        success = nCteniArchivuDatovehoZariz(StreamDat, 10);
+                        success = nn(StreamDat, 10);
 
                     // This read depends only on feature 25, not on any flag in k.
                     if (success && !_Stop && PARAM.Umi_Vlastnost(DataKonst, 25))
-                        success = nCteniArchivElgasu(StreamDat);
+                        success = nt(StreamDat);
 
                     // Bit 0x00040000 of k is tested as a raw value, and the read also needs
                     // feature 26.
@@ -301,32 +301,32 @@ namespace GarvoTo
 
                     if (success && !_Stop && PARAM.Umi_ELCOR3(DataKonst.Typ) && (k & SUB_COMMAND.ARCHIVDIAGNOSTICKY) != 0)
                         // Cteni archivu
-                        success = nCteniArchivuDatovehoZariz(StreamDat, 11);
+                        success = nn(StreamDat, 11);
 
                     if (success && !_Stop && PARAM.Umi_ELCOR3(DataKonst.Typ) && (k & SUB_COMMAND.ARCHIVVYJIMEK) != 0)
                         // Cteni archivu
-                        success = nCteniArchivuDatovehoZariz(StreamDat, 13);
+                        success = nn(StreamDat, 13);
 
                     if (success && !_Stop && PARAM.Umi_ELCOR3(DataKonst.Typ) && PARAM.Umi_Vlastnost(DataKonst, 41) && (k & SUB_COMMAND.ARCHIVKOMUNIKACE) != 0)
                         // Cteni archivu
-                        success = nCteniArchivuDatovehoZariz(StreamDat, 12);
+                        success = nn(StreamDat, 12);
 
                     // Bit 0x00080000 also needs software variant 4 or more. Range and length come
                     // from ParamServerMaster, and this call gets no stream.
                     if (success && !_Stop && ((UInt32)k & 0x00080000u) != 0 && (Int32)PARAM.HaspInfo.VariantaSW >= 4)
-                        success = nCteniProfiPameti(ParamServerMaster.ReadMemryFrom, ParamServerMaster.ReadMemoryLength);
+                        success = CmdBufferDownload(ParamServerMaster.ReadMemryFrom, ParamServerMaster.ReadMemoryLength);
                     break;
 
                 case COMMAND.READ_PARAMETERS_MODULE:
                     // Informace o zarizeni
                     if (success && !_Stop)
-                        success = DWNLDataDanielRun(StreamDat);
+                        success = CmdStationInfo(StreamDat);
 
                     // Cte info
                     if (success && !_Stop)
                     {
                         // Cte info
-                        success = DWNLDataDanielRun2(StreamDat);
+                        success = CmdParamDownload(StreamDat);
                     }
 
                     // Kontroluje se informaci
@@ -353,7 +353,7 @@ namespace GarvoTo
                         #endregion
 
                         // Kontroluje se parametry informace modulu
-                        if ((success = DanielModulInformace((PARAM.TreeStructure)Parameters.DataObject, _zarizeniStatus, false)))
+                        if ((success = PqmToTree((PARAM.TreeStructure)Parameters.DataObject, _zarizeniStatus, false)))
                         {
                             // Vyber primarni inforamci do hlavni obrazovky
                             PARAM.OpravParametry((PARAM.TreeStructure)Parameters.DataObject, ((PARAM.TreeStructure)Parameters.DataObject).SelectedNode, ((PARAM.ZARIZENIDATA)((PARAM.TreeStructure)Parameters.DataObject).SelectedNode.Tag).RamModulu, false, ref ((PARAM.TreeStructure)Parameters.DataObject).SelectedNode, false, false, false, _zarizeniStatus);
@@ -383,7 +383,7 @@ namespace GarvoTo
                 case COMMAND.REWRITE_PARAMETERS_SPECIAL_OPERATION:
                     // Cte aktualni info
                     if (success && !_Stop)
-                        success = DWNLDataDanielRun(StreamDat);
+                        success = CmdStationInfo(StreamDat);
 
                     PARAM.SYSTEMDATAKONST nkonstanty = null;
                     // Taken right after the first read, while the stream holds only that read's
@@ -393,11 +393,11 @@ namespace GarvoTo
                         nkonstanty = new PARAM.SYSTEMDATAKONST(PARAM.CreateArrayKonstParametersFromStreamDT(StreamDat));
 
                     if (success && !_Stop)
-                        success = nCteniOkamziteVelicinyZarizeni(StreamDat);
+                        success = ReadAllData(StreamDat);
 
                     // Nahraje parametry ze zarizeni
                     if (success && !_Stop)
-                        success = DWNLDataDanielRun2(StreamDat);
+                        success = CmdParamDownload(StreamDat);
 
                     Single verzediferparametru = 0.0f;
                     Boolean konec = false;
@@ -435,7 +435,7 @@ namespace GarvoTo
                                             BackgroundUserRequest(backgroundWorker1, -1, new PARAM.MyProgressChangedEventArgs(TYPEMESSAGE.SAVE_INFO_TO_DATABASE, TYPEERRORCOMMUNICATION.PARAMETERS_INFO_START_BAD, StreamDat, string.Empty, false));
 
                                         // Informace o vyuziti firmware 1
-                                        SwitchedWindowsParameterFromMasterServer((PARAM.TreeStructure)Parameters.DataObject, ParamServerMaster, true);
+                                        UpravAlarmyPodlbParametruProtokolu((PARAM.TreeStructure)Parameters.DataObject, ParamServerMaster, true);
                                         break;
                                     case SUB_COMMAND.METRIX_DOWNLOAD:
                                         // Only a server or master goes on, and only when the
@@ -456,7 +456,7 @@ namespace GarvoTo
                                                 BackgroundUserRequest(backgroundWorker1, -1, new PARAM.MyProgressChangedEventArgs(TYPEMESSAGE.SAVE_INFO_TO_DATABASE, TYPEERRORCOMMUNICATION.DOWNLOAD_INFO_ENDED, StreamDat, string.Empty, false));
 
                                                 // Informace o vyuziti firmware 2
-                                                SwitchedWindowsParameterFromMasterServer((PARAM.TreeStructure)Parameters.DataObject, ParamServerMaster, true);
+                                                UpravAlarmyPodlbParametruProtokolu((PARAM.TreeStructure)Parameters.DataObject, ParamServerMaster, true);
                                             }
                                         }
                                         else
@@ -472,7 +472,7 @@ namespace GarvoTo
                                             BackgroundUserRequest(backgroundWorker1, -1, new PARAM.MyProgressChangedEventArgs(TYPEMESSAGE.SAVE_INFO_TO_DATABASE, TYPEERRORCOMMUNICATION.PARAMETERS_INFO_START_BAD, StreamDat, string.Empty, false));
 
                                             // Informace o vyuziti firmware 3
-                                            SwitchedWindowsParameterFromMasterServer((PARAM.TreeStructure)Parameters.DataObject, ParamServerMaster, false);
+                                            UpravAlarmyPodlbParametruProtokolu((PARAM.TreeStructure)Parameters.DataObject, ParamServerMaster, false);
                                         }
                                         else
                                         {
@@ -496,7 +496,7 @@ namespace GarvoTo
                                                 BackgroundUserRequest(backgroundWorker1, -1, new PARAM.MyProgressChangedEventArgs(TYPEMESSAGE.SAVE_INFO_TO_DATABASE, TYPEERRORCOMMUNICATION.DOWNLOAD_INFO_ENDED, StreamDat, string.Empty, false));
 
                                                 // Informace o vyuziti firmware 4
-                                                SwitchedWindowsParameterFromMasterServer((PARAM.TreeStructure)Parameters.DataObject, ParamServerMaster, true);
+                                                UpravAlarmyPodlbParametruProtokolu((PARAM.TreeStructure)Parameters.DataObject, ParamServerMaster, true);
                                             }
                                         }
                                         else
@@ -510,7 +510,7 @@ namespace GarvoTo
                                             BackgroundUserRequest(backgroundWorker1, -1, new PARAM.MyProgressChangedEventArgs(TYPEMESSAGE.SAVE_INFO_TO_DATABASE, TYPEERRORCOMMUNICATION.DOWNLOAD_INFO_ENDED, StreamDat, string.Empty, false));
 
                                             // Informace o vyuziti firmware 5
-                                            SwitchedWindowsParameterFromMasterServer((PARAM.TreeStructure)Parameters.DataObject, ParamServerMaster, false);
+                                            UpravAlarmyPodlbParametruProtokolu((PARAM.TreeStructure)Parameters.DataObject, ParamServerMaster, false);
                                         }
                                         else
                                             konec = true;
@@ -617,7 +617,7 @@ namespace GarvoTo
                                 case 104:
                                 case 113:
                                 case 118:
-                                    if (nCitacLogicDalekovychPamati(((PARAM.HWELCOR2DATA)strom.Nodes[0].Nodes[i].Tag).Adresa, 0, 10))
+                                    if (no(((PARAM.HWELCOR2DATA)strom.Nodes[0].Nodes[i].Tag).Adresa, 0, 10))
                                     {
                                         // The module version is one byte of units plus one byte of
                                         // hundredths, so 1 and 12 give 1.12. It is stored as
@@ -626,7 +626,7 @@ namespace GarvoTo
                                         // the same way 1.10 passes the test against 1.1. Only the
                                         // last answering module of these types sets the value. If
                                         // none answers, it stays 0.
-                                        verzediferparametru = (Single)(ReadBuffer[5] + 0.01 * ReadBuffer[6]);
+                                        verzediferparametru = (Single)(ij[5] + 0.01 * ij[6]);
                                     }
                                     else
                                     {
@@ -1498,7 +1498,7 @@ namespace GarvoTo
                             if (success)
                             {
                                 strom.SelectedNode = modul;
-                                success &= DanielModulInformace(strom, nstrom, true);
+                                success &= PqmToTree(strom, nstrom, true);
                             }
 
                             if (success)
@@ -2092,14 +2092,14 @@ namespace GarvoTo
                                         // The source offset is fixed at 20 for these types, while
                                         // the length follows the range: 10 to 31 copies 42 bytes
                                         // and 23 to 49 copies 52 bytes, both to register i1.
-                                        Buffer.BlockCopy(nparam.DanielData[i], 20, WriteBuffer, 0, (i2 - i1) * 2);
-                                        success &= nZapisVektoruKonstantRun(typModulu, ((PARAM.ZARIZENIDATA)strom.Nodes[0].Nodes[i].Tag).Adresa, i1, (UInt16)((i2 - i1) * 2));
+                                        Buffer.BlockCopy(nparam.DanielData[i], 20, ii, 0, (i2 - i1) * 2);
+                                        success &= nr(typModulu, ((PARAM.ZARIZENIDATA)strom.Nodes[0].Nodes[i].Tag).Adresa, i1, (UInt16)((i2 - i1) * 2));
                                         if (success && TypChybyKomunikace != TYPEERRORCOMMUNICATION.ERROR_TRANSMITTER && TypChybyKomunikace != TYPEERRORCOMMUNICATION.PASSWORD && TypChybyKomunikace != TYPEERRORCOMMUNICATION.ERROR_ARCHIVE_SETUP)
                                         {
                                             // Constants are applied only after a vector write that
                                             // left no transmitter, password or archive-setup
                                             // error.
-                                            success &= nZapisDatProZavedeniKonstantRun(((PARAM.ZARIZENIDATA)strom.Nodes[0].Nodes[i].Tag).Adresa, 1);
+                                            success &= nq(((PARAM.ZARIZENIDATA)strom.Nodes[0].Nodes[i].Tag).Adresa, 1);
                                         }
                                         break;
                                     case 93:
@@ -2109,36 +2109,36 @@ namespace GarvoTo
                                         // 93 copies 2 bytes from offset 14, type 96 copies 20
                                         // bytes from offset 20 and type 97 copies 16 bytes from
                                         // offset 38.
-                                        Buffer.BlockCopy(nparam.DanielData[i], i1 * 2, WriteBuffer, 0, (i2 - i1) * 2);
-                                        success &= nZapisVektoruKonstantRun(typModulu, ((PARAM.ZARIZENIDATA)strom.Nodes[0].Nodes[i].Tag).Adresa, i1, (UInt16)((i2 - i1) * 2));
+                                        Buffer.BlockCopy(nparam.DanielData[i], i1 * 2, ii, 0, (i2 - i1) * 2);
+                                        success &= nr(typModulu, ((PARAM.ZARIZENIDATA)strom.Nodes[0].Nodes[i].Tag).Adresa, i1, (UInt16)((i2 - i1) * 2));
                                         if (success && TypChybyKomunikace != TYPEERRORCOMMUNICATION.ERROR_TRANSMITTER && TypChybyKomunikace != TYPEERRORCOMMUNICATION.PASSWORD && TypChybyKomunikace != TYPEERRORCOMMUNICATION.ERROR_ARCHIVE_SETUP)
                                         {
-                                            success &= nZapisDatProZavedeniKonstantRun(((PARAM.ZARIZENIDATA)strom.Nodes[0].Nodes[i].Tag).Adresa, 1);
+                                            success &= nq(((PARAM.ZARIZENIDATA)strom.Nodes[0].Nodes[i].Tag).Adresa, 1);
                                         }
                                         break;
                                     case 98:
                                     case 99:
                                         // The source offset is fixed at 14, and the range 93 to 96
                                         // copies 6 bytes.
-                                        Buffer.BlockCopy(nparam.DanielData[i], 14, WriteBuffer, 0, (i2 - i1) * 2);
-                                        success &= nZapisVektoruKonstantRun(typModulu, ((PARAM.ZARIZENIDATA)strom.Nodes[0].Nodes[i].Tag).Adresa, i1, (UInt16)((i2 - i1) * 2));
+                                        Buffer.BlockCopy(nparam.DanielData[i], 14, ii, 0, (i2 - i1) * 2);
+                                        success &= nr(typModulu, ((PARAM.ZARIZENIDATA)strom.Nodes[0].Nodes[i].Tag).Adresa, i1, (UInt16)((i2 - i1) * 2));
                                         if (success && TypChybyKomunikace != TYPEERRORCOMMUNICATION.ERROR_TRANSMITTER && TypChybyKomunikace != TYPEERRORCOMMUNICATION.PASSWORD && TypChybyKomunikace != TYPEERRORCOMMUNICATION.ERROR_ARCHIVE_SETUP)
                                         {
-                                            success &= nZapisDatProZavedeniKonstantRun(((PARAM.ZARIZENIDATA)strom.Nodes[0].Nodes[i].Tag).Adresa, 1);
+                                            success &= nq(((PARAM.ZARIZENIDATA)strom.Nodes[0].Nodes[i].Tag).Adresa, 1);
                                         }
                                         break;
                                     case 27:
                                     case 39:
                                         for (Int32 j = 0; j < 7; j++) // Davkami po 16 registrech
                                         {
-                                            Buffer.BlockCopy(nparam.DanielData[i], 0, WriteBuffer, 0, 16);
+                                            Buffer.BlockCopy(nparam.DanielData[i], 0, ii, 0, 16);
                                             // The target register steps by 8 over the seven
                                             // passes: 32, 40, 48, 56, 64, 72, 80.
-                                            success &= nZapisVektoruKonstantRun(typModulu, ((PARAM.ZARIZENIDATA)strom.Nodes[0].Nodes[i].Tag).Adresa, (UInt16)(32 + j * 16 / 2), 2);
+                                            success &= nr(typModulu, ((PARAM.ZARIZENIDATA)strom.Nodes[0].Nodes[i].Tag).Adresa, (UInt16)(32 + j * 16 / 2), 2);
                                         }
                                         if (success && TypChybyKomunikace != TYPEERRORCOMMUNICATION.ERROR_TRANSMITTER && TypChybyKomunikace != TYPEERRORCOMMUNICATION.PASSWORD && TypChybyKomunikace != TYPEERRORCOMMUNICATION.ERROR_ARCHIVE_SETUP)
                                         {
-                                            success &= nZapisDatProZavedeniKonstantRun(((PARAM.ZARIZENIDATA)strom.Nodes[0].Nodes[i].Tag).Adresa, 1);
+                                            success &= nq(((PARAM.ZARIZENIDATA)strom.Nodes[0].Nodes[i].Tag).Adresa, 1);
                                         }
                                         break;
                                 }
@@ -2206,16 +2206,16 @@ namespace GarvoTo
                                 // parameter record has tag 97. Example: 2000 bytes of parameters
                                 // give a length field of 2005. The checksum record at the end has
                                 // the same layout.
-                                Buffer.BlockCopy(BitConverter.GetBytes(ParametersSize + 5u), 0, HeadBuffer, 0, 4);
-                                StreamDat.Write(HeadBuffer, 0, 4);
-                                HeadBuffer[0] = 97;
-                                StreamDat.Write(HeadBuffer, 0, 1);
+                                Buffer.BlockCopy(BitConverter.GetBytes(ParametersSize + 5u), 0, ix, 0, 4);
+                                StreamDat.Write(ix, 0, 4);
+                                ix[0] = 97;
+                                StreamDat.Write(ix, 0, 1);
                                 StreamDat.Write(ParametersBuffer, 0, (Int32)ParametersSize);
                             }
 
                             // The write gets restrikcevynul, not the reduced copy that was shown
                             // to the user.
-                            success = nZapisParametruRun(ParametersBuffer, BitConverter.ToUInt16(ParametersBuffer, 0), nstrom, restrikcevynul);
+                            success = CmdParamUpdate(ParametersBuffer, BitConverter.ToUInt16(ParametersBuffer, 0), nstrom, restrikcevynul);
                         }
 
                         // DataObject is replaced by the serialized bytes whenever the checks got
@@ -2234,7 +2234,7 @@ namespace GarvoTo
 
                     if (success && !_Stop)
                         // Cteni parametru konstant systemu
-                        success = nCitacMezniPoleParametruOkamziteZariRun(StreamDat, Parameters.ParentTreeStructure);
+                        success = CmdParamDownloadOld(StreamDat, Parameters.ParentTreeStructure);
                     break;
 
                 case COMMAND.READ_PARAMETERS_KONST:
@@ -2246,10 +2246,10 @@ namespace GarvoTo
                 case COMMAND.READ_FACTORY_DIAGNOSTICS:
                     if (success && !_Stop)
                         // Cte aktualni info
-                        success = DWNLDataDanielRun(StreamDat);
+                        success = CmdStationInfo(StreamDat);
 
                     if (success && !_Stop && PARAM.Umi_Vlastnost(DataKonst, 25))
-                        success = nCteniArchivElgasu(StreamDat);
+                        success = nt(StreamDat);
                     break;
 
                 case COMMAND.READ_PARAMETERS_ACTUAL_VALUES:
@@ -2259,11 +2259,11 @@ namespace GarvoTo
 
                     if (success && !_Stop)
                         // Cteni parametru
-                        success = nCitacMezniPoleParametruOkamziteZariRun(StreamDat, Parameters.ParentTreeStructure);
+                        success = CmdParamDownloadOld(StreamDat, Parameters.ParentTreeStructure);
 
                     if (success && !_Stop)
                         // Cteni momentalnich hodnot
-                        success = nCteniMomentalniHodnotyZarizeni(StreamDat, Parameters.ParentTreeStructure);
+                        success = ReadAllData(StreamDat, Parameters.ParentTreeStructure);
                     break;
 
                 case COMMAND.READ_ACTUAL_VALUES:
@@ -2272,24 +2272,24 @@ namespace GarvoTo
                         iKonst0 = 0;
                         // READ_ACTUAL_VALUES puts a fixed 4-byte prefix in front of the values:
                         // UInt16 0 from iKonst0, then UInt16 1, as bytes 00 00 01 00.
-                        Buffer.BlockCopy(BitConverter.GetBytes(iKonst0), 0, HeadBuffer, 0, 2); StreamDat.Write(HeadBuffer, 0, 2);
-                        Buffer.BlockCopy(BitConverter.GetBytes((UInt16)1), 0, HeadBuffer, 0, 2); StreamDat.Write(HeadBuffer, 0, 2);
+                        Buffer.BlockCopy(BitConverter.GetBytes(iKonst0), 0, ix, 0, 2); StreamDat.Write(ix, 0, 2);
+                        Buffer.BlockCopy(BitConverter.GetBytes((UInt16)1), 0, ix, 0, 2); StreamDat.Write(ix, 0, 2);
 
                         // Cteni momentalnich hodnot
-                        success = nCteniMomentalniHodnotyZarizeni(StreamDat, Parameters.ParentTreeStructure);
+                        success = ReadAllData(StreamDat, Parameters.ParentTreeStructure);
                     }
                     break;
 
                 case COMMAND.READ_TIME:
                     if (success && !_Stop)
                         // Cteni casu
-                        success = nCteniReálnehoCasu(StreamDat);
+                        success = CmdAlarmInfoDownload(StreamDat);
                     break;
 
                 case COMMAND.WRITE_TIME:
                     if (success && !_Stop)
                         // Cte aktualni info
-                        success = DWNLDataDanielRun(StreamDat);
+                        success = CmdStationInfo(StreamDat);
 
                     // Podpovel na variantu
                     if (success && !_Stop && (DataKonst.oem + 1 == 4 ||
@@ -2298,7 +2298,7 @@ namespace GarvoTo
                                              DataKonst.oem + 1 == 11) &&
                          ((DataKonst.PristupNaData & 4) == 0 && (Int32)PARAM.HaspInfo.VariantaSW < 4) &&
                          (BitConverter.ToUInt32(DataKonst.OkamzityStatus, 0) & PARAM.KONST.t_NOT_CONFIGURED) == 0)
-                        success = nCteniReálnehoCasu(StreamDat);
+                        success = CmdAlarmInfoDownload(StreamDat);
 
                     // The condition below must stay identical to the one guarding the time read
                     // just above. Otherwise the comparison could run without that read having
@@ -2316,7 +2316,7 @@ namespace GarvoTo
                         // apart (1 h 59 min 30 s) refuses the write. Example: device 10:00:00 and
                         // request 11:59:00 differ by 7140 s and pass, while 12:00:00 differs by
                         // 7200 s and is refused. DataObject must hold a DateTime.
-                        isSetTime = Math.Abs((Int32)(GetTimeFromDevice(TimeBuffer, true) - (((DateTime)Parameters.DataObject) - new DateTime(1970, 01, 01)).Ticks / 1e7)) <= 7170;
+                        isSetTime = Math.Abs((Int32)(ToDeviceSeconds(hx, true) - (((DateTime)Parameters.DataObject) - new DateTime(1970, 01, 01)).Ticks / 1e7)) <= 7170;
                     }
                     else
                         isSetTime = true;
@@ -2330,24 +2330,24 @@ namespace GarvoTo
                     }
 
                     if (success && !_Stop)
-                        success = nZapisCasuRun(StreamDat, (DateTime)Parameters.DataObject);
+                        success = WriteTime(StreamDat, (DateTime)Parameters.DataObject);
                     break;
 
                 case COMMAND.WRITE_VALUES:
                     if (success && !_Stop)
                         // Cte aktualni info
-                        success = DWNLDataDanielRun(StreamDat);
+                        success = CmdStationInfo(StreamDat);
 
                     if (success && !_Stop)
                         // Cteni parametru
-                        success = DWNLDataDanielRun2(StreamDat);
+                        success = CmdParamDownload(StreamDat);
 
                     if (success && !_Stop)
                     {
                         PARAM.TreeStructure nstrom = PARAM.CreateTreeStructureFromDT(StreamDat);
 
                         // Zapis nastavene hodnoty
-                        success = nZapisOkamziteHodnotyRun(StreamDat, nstrom, (PARAM.ActualValueSetup[])Parameters.DataObject);
+                        success = WriteActualValues(StreamDat, nstrom, (PARAM.ActualValueSetup[])Parameters.DataObject);
                     }
                     break;
                 #endregion
@@ -2404,10 +2404,10 @@ namespace GarvoTo
                         StreamDat.SetLength(0);
 
                         // Cte aktualni info
-                        success = DWNLDataDanielRun(StreamDat);
+                        success = CmdStationInfo(StreamDat);
 
                         if (success && !_Stop && (chyba & 0x00001000) > 0 && PARAM.Umi_Vlastnost(DataKonst, 25))
-                            success = nCteniArchivElgasu(StreamDat);
+                            success = nt(StreamDat);
                     }
                     break;
 
@@ -2417,7 +2417,7 @@ namespace GarvoTo
 
                 case COMMAND.RESET:
                     if (success && !_Stop)
-                        success = nZapisResetujiciDatRun(StreamDat);
+                        success = ReloadConfiguration(StreamDat);
                     break;
 
                 case COMMAND.TEST:
@@ -2438,7 +2438,7 @@ namespace GarvoTo
                             StreamDat.SetLength(0);
 
                             // Cte aktualni info
-                            success = DWNLDataDanielRun(StreamDat);
+                            success = CmdStationInfo(StreamDat);
                         }
                     }
                     break;
@@ -2451,7 +2451,7 @@ namespace GarvoTo
                         StreamDat.SetLength(0);
 
                         // Cte aktualni info
-                        success = DWNLDataDanielRun(StreamDat);
+                        success = CmdStationInfo(StreamDat);
                     }
                     break;
 
@@ -2463,10 +2463,10 @@ namespace GarvoTo
                         StreamDat.SetLength(0);
 
                         // Cte aktualni info
-                        success = DWNLDataDanielRun(StreamDat);
+                        success = CmdStationInfo(StreamDat);
 
                         if (success && !_Stop && PARAM.Umi_Vlastnost(DataKonst, 25))
-                            success = nCteniArchivElgasu(StreamDat);
+                            success = nt(StreamDat);
                     }
                     break;
 
@@ -2476,7 +2476,7 @@ namespace GarvoTo
 
                 case COMMAND.INIT_FTP:
                     if (success && !_Stop)
-                        success = nZapisInicializaceFTP(((DateTime)Parameters.DataObject), Parameters.FlagDST);
+                        success = SetPcTime(((DateTime)Parameters.DataObject), Parameters.FlagDST);
                     break;
 
                 case COMMAND.EXCHANGE_ENCODER:
@@ -2496,7 +2496,7 @@ namespace GarvoTo
                     Object estrdat = ((PARAM.TreeStructure)Parameters.DataObject).SelectedNode.Tag;
                     // The module is the selected node of the tree in DataObject. 46 is passed here
                     // where the parameter write passes 1.
-                    success = nZapisDatProZavedeniKonstantRun(((PARAM.ZARIZENIDATA)estrdat).Adresa, 46);
+                    success = nq(((PARAM.ZARIZENIDATA)estrdat).Adresa, 46);
                     // A transmitter, password, archive-setup or Modbus error counts as failure
                     // even when the call returned true. Only the first three of these get their
                     // own message, with Modbus shown as a transmitter error.
@@ -2520,11 +2520,11 @@ namespace GarvoTo
                             Thread.Sleep(1000);
 
                             if (((PARAM.OBJEKTDATA)estrdat).Typ == 93)
-                                success = nCitacLogicDalekovychPamati(((PARAM.ZARIZENIDATA)estrdat).Adresa, 18, 1);
+                                success = no(((PARAM.ZARIZENIDATA)estrdat).Adresa, 18, 1);
                             else if (((PARAM.OBJEKTDATA)estrdat).Typ == 99)
-                                success = nCitacLogicDalekovychPamati(((PARAM.ZARIZENIDATA)estrdat).Adresa, 198, 1);
+                                success = no(((PARAM.ZARIZENIDATA)estrdat).Adresa, 198, 1);
                             else
-                                success = nCitacLogicDalekovychPamati(((PARAM.ZARIZENIDATA)estrdat).Adresa, 61, 1);
+                                success = no(((PARAM.ZARIZENIDATA)estrdat).Adresa, 61, 1);
 
                             if (!success)
                             {
@@ -2542,17 +2542,17 @@ namespace GarvoTo
                                 // and bit 8. A zero status ends the wait. Example for type 99:
                                 // 0x0120 masks to 0x120, bit 256 is set, so polling goes on
                                 // without a question.
-                                iStav = (UInt16)(PARAM.ProhodShort(ReadBuffer, 3) & 59);
+                                iStav = (UInt16)(PARAM.ProhodShort(ij, 3) & 59);
                                 smsTest = (iStav & 48) != 0;
                             }
                             else if (((PARAM.OBJEKTDATA)estrdat).Typ == 99)
                             {
-                                iStav = (UInt16)(PARAM.ProhodShort(ReadBuffer, 3) & 504);
+                                iStav = (UInt16)(PARAM.ProhodShort(ij, 3) & 504);
                                 smsTest = (iStav & 256) != 0;
                             }
                             else
                             {
-                                iStav = (UInt16)(PARAM.ProhodShort(ReadBuffer, 3) & 15);
+                                iStav = (UInt16)(PARAM.ProhodShort(ij, 3) & 15);
                                 smsTest = (iStav & 8) != 0;
                             }
 
@@ -2576,7 +2576,7 @@ namespace GarvoTo
                         }
                         if (success)
                             // Musi se poslat konfigurace na stroj
-                            SWITCH_WRITE_PARAMETERS(COMMAND.WRITE_PARAMETERS);
+                            SendCommand(COMMAND.WRITE_PARAMETERS);
                     }
                     break;
                 #endregion
@@ -2584,7 +2584,7 @@ namespace GarvoTo
                 case COMMAND.WRITE_EEPROM_TRANSMITTER:
                     if (success && !_Stop)
                         // Cte aktualni info
-                        success = DWNLDataDanielRun(StreamDat);
+                        success = CmdStationInfo(StreamDat);
 
                     switch (k)
                     {
@@ -2592,14 +2592,14 @@ namespace GarvoTo
                             // EEPROM targets 1, 3, 6 and 7 belong to TEMPERATURE1, TEMPERATURE2,
                             // CORRECTION_GASMETER1 on modules other than type 96, and
                             // CORRECTION_GASMETER2. Any other k writes nothing.
-                            success = WriteEEPROM(1, 0UL, ((PARAM.TreeStructure)Parameters.DataObject).FlashForWrite, (UInt16)((PARAM.TreeStructure)Parameters.DataObject).FlashForWrite.Length);
+                            success = CmdDataDownload(1, 0UL, ((PARAM.TreeStructure)Parameters.DataObject).FlashForWrite, (UInt16)((PARAM.TreeStructure)Parameters.DataObject).FlashForWrite.Length);
                             break;
                         case SUB_COMMAND.TEMPERATURE2:
-                            success = WriteEEPROM(3, 0UL, ((PARAM.TreeStructure)Parameters.DataObject).FlashForWrite, (UInt16)((PARAM.TreeStructure)Parameters.DataObject).FlashForWrite.Length);
+                            success = CmdDataDownload(3, 0UL, ((PARAM.TreeStructure)Parameters.DataObject).FlashForWrite, (UInt16)((PARAM.TreeStructure)Parameters.DataObject).FlashForWrite.Length);
                             break;
                         case SUB_COMMAND.CORRECTION_GASMETER1:
                             if (success && !_Stop)
-                                success = DWNLDataDanielRun2(StreamDat);
+                                success = CmdParamDownload(StreamDat);
                             if (success && !_Stop)
                             {
                                 PARAM.TreeStructure nstrom = PARAM.CreateTreeStructureFromDT(StreamDat);
@@ -2621,13 +2621,13 @@ namespace GarvoTo
                                 }
                                 if (((PARAM.OBJEKTDATA)((PARAM.TreeStructure)Parameters.DataObject).SelectedNode.Tag).Typ == 96)
                                 {
-                                    Buffer.BlockCopy(((PARAM.TreeStructure)Parameters.DataObject).FlashForWrite, 0, WriteBuffer, 0, (UInt16)((PARAM.TreeStructure)Parameters.DataObject).FlashForWrite.Length);
+                                    Buffer.BlockCopy(((PARAM.TreeStructure)Parameters.DataObject).FlashForWrite, 0, ii, 0, (UInt16)((PARAM.TreeStructure)Parameters.DataObject).FlashForWrite.Length);
                                     // The byte count is the first UInt16 of FlashForWrite, rounded
                                     // up to an even number: 17 becomes 18.
-                                    success &= nZapisVektoruKonstantRun(((PARAM.OBJEKTDATA)((PARAM.TreeStructure)Parameters.DataObject).SelectedNode.Tag).Typ, ((PARAM.ZARIZENIDATA)((PARAM.TreeStructure)Parameters.DataObject).SelectedNode.Tag).Adresa, 20, (UInt16)((BitConverter.ToUInt16(((PARAM.TreeStructure)Parameters.DataObject).FlashForWrite, 0) + 1) / 2 * 2));
+                                    success &= nr(((PARAM.OBJEKTDATA)((PARAM.TreeStructure)Parameters.DataObject).SelectedNode.Tag).Typ, ((PARAM.ZARIZENIDATA)((PARAM.TreeStructure)Parameters.DataObject).SelectedNode.Tag).Adresa, 20, (UInt16)((BitConverter.ToUInt16(((PARAM.TreeStructure)Parameters.DataObject).FlashForWrite, 0) + 1) / 2 * 2));
 
                                     if (success && TypChybyKomunikace != TYPEERRORCOMMUNICATION.ERROR_TRANSMITTER && TypChybyKomunikace != TYPEERRORCOMMUNICATION.PASSWORD && TypChybyKomunikace != TYPEERRORCOMMUNICATION.ERROR_ARCHIVE_SETUP)
-                                        success &= nZapisDatProZavedeniKonstantRun(((PARAM.ZARIZENIDATA)((PARAM.TreeStructure)Parameters.DataObject).SelectedNode.Tag).Adresa, 1);
+                                        success &= nq(((PARAM.ZARIZENIDATA)((PARAM.TreeStructure)Parameters.DataObject).SelectedNode.Tag).Adresa, 1);
 
                                     if (success && TypChybyKomunikace != TYPEERRORCOMMUNICATION.ERROR_TRANSMITTER && TypChybyKomunikace != TYPEERRORCOMMUNICATION.PASSWORD && TypChybyKomunikace != TYPEERRORCOMMUNICATION.ERROR_ARCHIVE_SETUP)
                                     {
@@ -2635,21 +2635,21 @@ namespace GarvoTo
                                         // Bytes 0 and 1 are 0x04 and 0x00, bytes 2 to 18 take 17
                                         // bytes from FlashForWrite at offset 3, and bytes 19 to 35
                                         // take 17 bytes from offset 20.
-                                        WriteBuffer[0] = 0x04;
-                                        WriteBuffer[1] = 0x00;
+                                        ii[0] = 0x04;
+                                        ii[1] = 0x00;
 
-                                        Buffer.BlockCopy(((PARAM.TreeStructure)Parameters.DataObject).FlashForWrite, 3, WriteBuffer, 2, 0x11);
-                                        Buffer.BlockCopy(((PARAM.TreeStructure)Parameters.DataObject).FlashForWrite, 20, WriteBuffer, 19, 0x11);
+                                        Buffer.BlockCopy(((PARAM.TreeStructure)Parameters.DataObject).FlashForWrite, 3, ii, 2, 0x11);
+                                        Buffer.BlockCopy(((PARAM.TreeStructure)Parameters.DataObject).FlashForWrite, 20, ii, 19, 0x11);
 
                                         success &= nZapisNotifikaceZarizeni(StreamDat, 0x04, 0x0000);
                                     }
                                 }
                                 else
-                                    success = WriteEEPROM(6, 0UL, ((PARAM.TreeStructure)Parameters.DataObject).FlashForWrite, (UInt16)((PARAM.TreeStructure)Parameters.DataObject).FlashForWrite.Length);
+                                    success = CmdDataDownload(6, 0UL, ((PARAM.TreeStructure)Parameters.DataObject).FlashForWrite, (UInt16)((PARAM.TreeStructure)Parameters.DataObject).FlashForWrite.Length);
                             }
                             break;
                         case SUB_COMMAND.CORRECTION_GASMETER2:
-                            success = WriteEEPROM(7, 0UL, ((PARAM.TreeStructure)Parameters.DataObject).FlashForWrite, (UInt16)((PARAM.TreeStructure)Parameters.DataObject).FlashForWrite.Length);
+                            success = CmdDataDownload(7, 0UL, ((PARAM.TreeStructure)Parameters.DataObject).FlashForWrite, (UInt16)((PARAM.TreeStructure)Parameters.DataObject).FlashForWrite.Length);
                             break;
                         default:
                             break;
@@ -2660,7 +2660,7 @@ namespace GarvoTo
                         {
                             case SUB_COMMAND.TEMPERATURE1:
                             case SUB_COMMAND.TEMPERATURE2:
-                                SWITCH_WRITE_PARAMETERS(COMMAND.WRITE_PARAMETERS);
+                                SendCommand(COMMAND.WRITE_PARAMETERS);
                                 break;
                             case SUB_COMMAND.CORRECTION_GASMETER1:
                             case SUB_COMMAND.CORRECTION_GASMETER2:
@@ -2672,7 +2672,7 @@ namespace GarvoTo
                                     (((PARAM.TreeStructure)Parameters.DataObject).KonstParametry.VlastnostiPristroje[2] & 128) > 0) ||
                                     ((PARAM.OBJEKTDATA)((PARAM.TreeStructure)Parameters.DataObject).SelectedNode.Tag).Typ == 96)
                                 {
-                                    success = SWITCH_WRITE_PARAMETERS(COMMAND.WRITE_PARAMETERS);
+                                    success = SendCommand(COMMAND.WRITE_PARAMETERS);
                                 }
                                 break;
                             default:
@@ -2682,7 +2682,7 @@ namespace GarvoTo
 
                 case COMMAND.ADJUSTMENT_ANALOG:
                     // DataObject must be a boxed Byte; unboxing any other type throws.
-                    success = nSeftMereniVstupuRun((Byte)Parameters.DataObject);
+                    success = AdjustAD((Byte)Parameters.DataObject);
                     break;
 
                 case COMMAND.READ_TRANSMITTER_DIGIT_OFFSET:
@@ -2692,20 +2692,20 @@ namespace GarvoTo
                     // replaced by the readings. Each entry takes the float at offset 7 before the
                     // one at offset 3.
                     foreach (Byte adr in (List<Byte>)Parameters.DataObject)
-                        if (nCitacLogicDalekovychPamati(adr, 54, 4))
-                            odecteno.Add(new PARAM.AdjustStructure(adr, PARAM.HonzaFloatToFloat(ReadBuffer, 7), PARAM.HonzaFloatToFloat(ReadBuffer, 3)));
+                        if (no(adr, 54, 4))
+                            odecteno.Add(new PARAM.AdjustStructure(adr, PARAM.HonzaFloatToFloat(ij, 7), PARAM.HonzaFloatToFloat(ij, 3)));
 
                     success = odecteno.Count > 0;
                     Parameters.DataObject = odecteno;
                     break;
 
                 case COMMAND.MODEM_SMS:
-                    PARAM.NactiKlicELGAS(KlicELGAS[0]);
+                    PARAM.NactiKlicELGAS(byarrKey[0]);
                     // The SMS read runs only when the config write was not requested or succeeded.
                     if ((k & SUB_COMMAND.MODEM_SMS_CONFIG) != 0)
-                        success = nZapisMODEMConfigSms();
+                        success = SetSMSCentrum();
                     if (success && (k & SUB_COMMAND.MODEM_SMS_READ) != 0)
-                        success = nCitacMODEMConfigSms();
+                        success = ReceiveSMSs();
 
                     break;
 
@@ -2719,21 +2719,21 @@ namespace GarvoTo
                     {
                         SmsIndex = 0;
                         String textline = v0_Txt_SMS + string.Format(v5_Number_SMS, (Int32)k);
-                        Txt_SMS_Number(textline, textline.Length);
+                        LogOutData(textline, textline.Length);
                         success = dt_Txt_SMS_Read_to_the_End();
                     }
                     break;
 
                 case COMMAND.CTR_EN:
                     if (success && !_Stop)
-                        success = nCteniCtrEnRun(StreamDat);
+                        success = ns(StreamDat);
                     break;
             }
 
             // Vysledek se ulozi do streamu s kontrolnim souctem
             if (StreamDat.Length > 0 && e != COMMAND.CTR_EN)
             {
-                lock (StreamLock)
+                lock (m_syncObject)
                 {
                     Byte[] data = new Byte[StreamDat.Length];
 
@@ -2750,11 +2750,11 @@ namespace GarvoTo
                     // 5 = 21 for an MD5 hash, tag 0xFF, then the hash. The hash covers every byte
                     // written since the stream was created at the start of this method, and
                     // nothing is appended after it.
-                    Buffer.BlockCopy(BitConverter.GetBytes((UInt32)(hashb.Length + 5)), 0, WriteBuffer, 0, 4);
+                    Buffer.BlockCopy(BitConverter.GetBytes((UInt32)(hashb.Length + 5)), 0, ii, 0, 4);
                     StreamDat.Position = StreamDat.Length;
-                    StreamDat.Write(WriteBuffer, 0, 4);
-                    HeadBuffer[0] = 0xFF;
-                    StreamDat.Write(HeadBuffer, 0, 1);
+                    StreamDat.Write(ii, 0, 4);
+                    ix[0] = 0xFF;
+                    StreamDat.Write(ix, 0, 1);
                     StreamDat.Write(hashb, 0, hashb.Length);
 
                     if (Parameters.CreateFileDT)
@@ -2877,7 +2877,7 @@ namespace GarvoTo
                         if (e == COMMAND.REDOWNLOAD_FW || e == COMMAND.REDOWNLOAD_FW_CONTINUE)
                             BackgroundUserRequest(backgroundWorker1, 10, new PARAM.MyProgressChangedEventArgs(TYPEMESSAGE.SAVE_INFO_TO_DATABASE, TypChybyKomunikace, null, InformaceDownloadu));
                         else if (TypChybyKomunikace == TYPEERRORCOMMUNICATION.DOWNLOAD_INTERRUPTED)
-                            CommDownloadBreak(this, new PARAM.MyProgressChangedEventArgs(TYPEMESSAGE.SAVE_INFO_TO_DATABASE, TYPEERRORCOMMUNICATION.DOWNLOAD_INTERRUPTED, null, InformaceDownloadu));
+                            OnUserRequest(this, new PARAM.MyProgressChangedEventArgs(TYPEMESSAGE.SAVE_INFO_TO_DATABASE, TYPEERRORCOMMUNICATION.DOWNLOAD_INTERRUPTED, null, InformaceDownloadu));
                         else
                             BackgroundUserRequest(backgroundWorker1, 10, new PARAM.MyProgressChangedEventArgs(TYPEMESSAGE.ERROR_YES_NO, TypChybyKomunikace, null, PARAM.GetStringCommError(TypChybyKomunikace)));
                     }

@@ -310,7 +310,7 @@ namespace GarvoTo
         /// </summary>
         bool PqmToTree(PARAM.TreeStructure aConfigTreeStructure, PARAM.TreeStructure bConfigTreeStructure, bool bzapinani)
         {
-            return PqmToTreeRecur(aConfigTreeStructure, bConfigTreeStructure, aConfigTreeStructure.SelectedNode, bzapinani);
+            return ReadParFromMemory(aConfigTreeStructure, bConfigTreeStructure, aConfigTreeStructure.SelectedNode, bzapinani);
         }
         /// <summary>
         /// Stores the raw parameter snapshot, keyed by serial number and device type. An existing

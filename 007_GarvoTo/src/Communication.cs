@@ -67,7 +67,7 @@ public partial class Communication : IDisposable
     uint ID;
     byte chDestAddress;
     byte chRegistr;
-    UInt16 iDelkaBuffer;
+    UInt16 ib;
     UInt16 iReadIndex = 0;
 
     // Port, socket
@@ -84,58 +84,58 @@ public partial class Communication : IDisposable
     PARAM param_param = new PARAM();
 
     object sender = null;
-    int iParameter;
+    int ih;
     byte[] byBuffer;
     private byte[][] byarrKey = new byte[8][];
 
     internal PARAM.SYSTEMDATAKONST DataKonst = null;
     PARAM.SYSTEMDATA systemData = null;
     PARAM.PARAMDIO8 paramDio8 = new PARAM.PARAMDIO8();
-    PARAM.DATETIME dateTimeData = new PARAM.DATETIME();
+    PARAM.DATETIME hx = new PARAM.DATETIME();
     IAsyncResult asyncResult = null;
 
     int iIndex = 0;
 
-    byte[] sendBuffer;
-    byte[] recBuffer;
+    byte[] ii;
+    byte[] ik;
     byte[] mem20Buffer;
 
     byte[] msgBuffer = new byte[MAXDANIELDATALEN];
     byte[] workBuffer = new byte[MAXDANIELDATALEN];
     byte[] blockBuffer = new byte[MAXDANIELDATALEN];
-    byte[] headerBuffer = new byte[6];
+    byte[] ir = new byte[6];
 
-    int msgLength;
-    UInt16 msgIndex = 0;
-    byte msgSequence = 0;
-    byte BlockCount;
-    byte[] partBuffer = new byte[1024];
-    UInt16 dataIndex = 0;
-    uint dataAddress = 0;
-    UInt16 msgCheckSum;
+    int it;
+    UInt16 iu = 0;
+    byte iv = 0;
+    byte iw;
+    byte[] ix = new byte[1024];
+    UInt16 iy = 0;
+    uint iz = 0;
+    UInt16 ja;
 
-    int nDataByteCount;             // celkový počet dat    
-    UInt16 nBytesReceived;           // přijato dat                     
+    int jb;             // celkový počet dat    
+    UInt16 jc;           // kód přijaté odpovědi                   
 
-    bool IsEndMessage;
-    byte ErrCode;
+    bool jd;
+    byte je;
 
     StreamWriter swZalranex = null;
     StreamWriter swCommZalranex = null;
     string strOut = String.Empty;
-    UInt16[] wordData = new UInt16[14];
+    UInt16[] ji = new UInt16[14];
 
     public MemoryStream StreamDat;
 
     // pro odesílání - přijímání 485 nastavení
-    double dtStartTimeOut;
+    double jj;
 
     // typ chyby komunikace
     public TYPEERRORCOMMUNICATION TypChybyKomunikace;
 
     // Proměnné KontolerProtokolu
     // vytvoří objekt AesCryptoServiceProvider
-    AesCryptoServiceProvider oAesCSP;
+    AesCryptoServiceProvider jk;
 
     // handler pro sériový port
     SerialDataReceivedEventHandler handler;
@@ -148,7 +148,7 @@ public partial class Communication : IDisposable
 
     public event PARAM.UserRequest OnUserRequest;
 
-    IntPtr hRasConn;
+    IntPtr jn;
 
     public string NameStation = String.Empty;
     public PARAM.REGISTRACEGPRSDATA registrGprsData = null;
@@ -224,8 +224,8 @@ public partial class Communication : IDisposable
         Parameters = new PARAMETERS();
         ParamServerMaster = new PARAMSERVERMASTER(); ;
 
-        sendBuffer = new byte[MAXDANIELDATALEN];
-        recBuffer = new byte[MAXDANIELDATALEN];
+        ii = new byte[MAXDANIELDATALEN];
+        ik = new byte[MAXDANIELDATALEN];
         mem20Buffer = new byte[MAXDANIELDATALEN];
         byBuffer = new byte[MAXDANIELDATALEN];
 
@@ -251,7 +251,7 @@ public partial class Communication : IDisposable
         this.backgroundWorker1.DoWork += (Object sender, DoWorkEventArgs e) =>
         {
             Thread thread = System.Threading.Thread.CurrentThread;
-            SendData();
+            ProvedOperaceThreadStart();
 
             bool cancellationPending = this.backgroundWorker1.CancellationPending;
 
@@ -358,13 +358,13 @@ public partial class Communication : IDisposable
 
         if (Parameters.Kryptovat == true)
         {
-            oAesCSP = new AesCryptoServiceProvider();
+            jk = new AesCryptoServiceProvider();
             //Set Cipher Mode  ECB
-            oAesCSP.Mode = System.Security.Cryptography.CipherMode.ECB;
+            jk.Mode = System.Security.Cryptography.CipherMode.ECB;
             //Padding Mode PaddingMode.None
-            oAesCSP.Padding = System.Security.Cryptography.PaddingMode.None;
+            jk.Padding = System.Security.Cryptography.PaddingMode.None;
             //Hex Key
-            oAesCSP.Key = byarrKey[Parameters.IDKryptovacihoKlice];
+            jk.Key = byarrKey[Parameters.IDKryptovacihoKlice];
         }
     }
 
@@ -535,8 +535,8 @@ public partial class Communication : IDisposable
             if (sender == null || !((SerialPort)sender).IsOpen || ((SerialPort)sender).BytesToRead <= 0)
                 return;
 
-            iDelkaBuffer = (ushort)((SerialPort)sender).Read(recBuffer, 0, ((SerialPort)sender).BytesToRead);
-            if (iDelkaBuffer > 0)
+            ib = (ushort)((SerialPort)sender).Read(ik, 0, ((SerialPort)sender).BytesToRead);
+            if (ib > 0)
                 ((AutoResetEvent)waitHandles[0]).Set();
         }
     }
@@ -548,14 +548,14 @@ public partial class Communication : IDisposable
             if (SocketTCP == null || !SocketTCP.Connected)
                 return;
 
-            iDelkaBuffer = (ushort)SocketTCP.EndReceive(asyncResult);
-            if (iDelkaBuffer > 0)
+            ib = (ushort)SocketTCP.EndReceive(asyncResult);
+            if (ib > 0)
                 ((AutoResetEvent)waitHandles[0]).Set();
         }
         catch (System.Net.Sockets.SocketException e)
         {
-            iDelkaBuffer = 0;
-            iParameter = 0;
+            ib = 0;
+            ih = 0;
             ((AutoResetEvent)waitHandles[0]).Set();
             BackgroundUserRequest(backgroundWorker1, 10, new PARAM.MyProgressChangedEventArgs(TYPEMESSAGE.ERROR_YES_NO, TYPEERRORCOMMUNICATION.ERROR_EXCEPTION,
                                                                    (MemoryStream)null, (object)e));
@@ -649,7 +649,7 @@ public partial class Communication : IDisposable
         // must be here every time after disconnecting!
         if (!OpenCommunicationPort())
         {
-            iParameter = -1;
+            ih = -1;
             return false;
         }
 
@@ -671,7 +671,7 @@ public partial class Communication : IDisposable
                     catch (System.Net.Sockets.SocketException e)
                     {
                         Result = false;
-                        iParameter = -1;
+                        ih = -1;
                         BackgroundUserRequest(backgroundWorker1, 10, new PARAM.MyProgressChangedEventArgs(TYPEMESSAGE.ERROR_YES_NO, TYPEERRORCOMMUNICATION.ERROR_EXCEPTION,
                                                                 (MemoryStream)null, (object)e));
                     }
@@ -685,7 +685,7 @@ public partial class Communication : IDisposable
                     catch (System.Net.Sockets.SocketException e)
                     {
                         Result = false;
-                        iParameter = -1;
+                        ih = -1;
                         BackgroundUserRequest(backgroundWorker1, 10, new PARAM.MyProgressChangedEventArgs(TYPEMESSAGE.ERROR_YES_NO, TYPEERRORCOMMUNICATION.ERROR_EXCEPTION,
                                                                 (MemoryStream)null, (object)e));
                     }

@@ -1,5 +1,4 @@
 using GarvoTo.Properties;
-using hasp_net_api;
 using static GarvoTo.PARAM;
 using System;
 using System.Linq;
@@ -102,17 +101,17 @@ namespace GarvoTo
                             // Each step runs only if the previous one succeeded and ho is not set.
                             // A failure leaves the node without a child tree, and bBillOcc false
                             // is what gets returned.
-                            if (bBillOcc && !ho)
+                            if (bBillOcc && !_Stop)
                             {
-                                bBillOcc = mu(StreamDat, e);
+                                bBillOcc = CmdStationInfo(StreamDat, e);
                             }
 
-                            if (bBillOcc && !ho)
+                            if (bBillOcc && !_Stop)
                             {
-                                bBillOcc = my(StreamDat, e);
+                                bBillOcc = CmdParamDownload(StreamDat, e);
                             }
 
-                            if (bBillOcc && !ho)
+                            if (bBillOcc && !_Stop)
                             {
                                 // Links the new tree both ways: it is hung under the selected
                                 // node, and its parent points back to e.
@@ -353,14 +352,14 @@ namespace GarvoTo
                                                     // the 7 bytes before the data, equals the request.
                                                     // For 256 bytes that means a ja of 263. Type 107
                                                     // reads bank 2 instead of bank 0.
-                                                    bSwitch = mr(((OBJEKTDATA)e.Nodes[0].Nodes[n].Tag).Typ == 107 ? (byte)2 : (byte)0, 0, 256, StreamDat) && (ja - 7) == 256;
+                                                    bSwitch = CmdDataDownload(((OBJEKTDATA)e.Nodes[0].Nodes[n].Tag).Typ == 107 ? (byte)2 : (byte)0, 0, 256, StreamDat) && (ja - 7) == 256;
                                                     if (TypChybyKomunikace == TYPEERRORCOMMUNICATION.PASSWORD_CPU_SWITCH ||
                                                             TypChybyKomunikace == TYPEERRORCOMMUNICATION.ERROR_ARCHIVE_SETUP)
                                                         return false;
                                                 }
                                                 else
                                                 {
-                                                    bSwitch = mr(((OBJEKTDATA)e.Nodes[0].Nodes[n].Tag).Typ == 107 ? (byte)2 : (byte)0, 0, 128, StreamDat) && (ja - 7) == 128;
+                                                    bSwitch = CmdDataDownload(((OBJEKTDATA)e.Nodes[0].Nodes[n].Tag).Typ == 107 ? (byte)2 : (byte)0, 0, 128, StreamDat) && (ja - 7) == 128;
                                                     if (TypChybyKomunikace == TYPEERRORCOMMUNICATION.PASSWORD_CPU_SWITCH ||
                                                             TypChybyKomunikace == TYPEERRORCOMMUNICATION.ERROR_ARCHIVE_SETUP)
                                                         return false;
@@ -370,7 +369,7 @@ namespace GarvoTo
                                                         // bytes are kept in ix until the second half has
                                                         // arrived.
                                                         Buffer.BlockCopy(ij, 7, ix, 0, 128);
-                                                        bSwitch = mr(((OBJEKTDATA)e.Nodes[0].Nodes[n].Tag).Typ == 107 ? (byte)2 : (byte)0, 128, 128, StreamDat) && (ja - 7) == 128;
+                                                        bSwitch = CmdDataDownload(((OBJEKTDATA)e.Nodes[0].Nodes[n].Tag).Typ == 107 ? (byte)2 : (byte)0, 128, 128, StreamDat) && (ja - 7) == 128;
                                                         if (TypChybyKomunikace == TYPEERRORCOMMUNICATION.PASSWORD_CPU_SWITCH ||
                                                             TypChybyKomunikace == TYPEERRORCOMMUNICATION.ERROR_ARCHIVE_SETUP)
                                                             return false;
@@ -426,7 +425,7 @@ namespace GarvoTo
                                             {
                                                 // Temperature comes from bank 1, or bank 3 for type
                                                 // 107, as 56 data bytes.
-                                                bBillOcc = mr((byte)(1 + (((OBJEKTDATA)e.Nodes[0].Nodes[n].Tag).Typ == 107 ? 2 : 0)), 0, 56, StreamDat) && (ja - 7) == 56;
+                                                bBillOcc = CmdDataDownload((byte)(1 + (((OBJEKTDATA)e.Nodes[0].Nodes[n].Tag).Typ == 107 ? 2 : 0)), 0, 56, StreamDat) && (ja - 7) == 56;
                                                 if (TypChybyKomunikace == TYPEERRORCOMMUNICATION.PASSWORD_CPU_SWITCH ||
                                                             TypChybyKomunikace == TYPEERRORCOMMUNICATION.ERROR_ARCHIVE_SETUP)
                                                     return false;
@@ -480,14 +479,14 @@ namespace GarvoTo
                                                     // reply is accepted as well.
                                                     if (PARAM.DejTypSW(k.KonstParametry) == 14)
                                                     {
-                                                        bSwitch = mr(11, 0, 320, StreamDat) && (ja - 7) == 320;
+                                                        bSwitch = CmdDataDownload(11, 0, 320, StreamDat) && (ja - 7) == 320;
                                                         if (TypChybyKomunikace == TYPEERRORCOMMUNICATION.PASSWORD_CPU_SWITCH ||
                                                             TypChybyKomunikace == TYPEERRORCOMMUNICATION.ERROR_ARCHIVE_SETUP)
                                                             return false;
                                                     }
                                                     else
                                                     {
-                                                        bSwitch = mr(11, 0, 284, StreamDat) && ((ja - 7) == 284 || (ja - 7) == 256);
+                                                        bSwitch = CmdDataDownload(11, 0, 284, StreamDat) && ((ja - 7) == 284 || (ja - 7) == 256);
                                                         if (TypChybyKomunikace == TYPEERRORCOMMUNICATION.PASSWORD_CPU_SWITCH ||
                                                                 TypChybyKomunikace == TYPEERRORCOMMUNICATION.ERROR_ARCHIVE_SETUP)
                                                             return false;
@@ -551,7 +550,7 @@ namespace GarvoTo
                                             if ((((OBJEKTDATA)e.Nodes[0].Nodes[n].Nodes[g].Tag).Typ == 30) && ((((ANALOGDATA)e.Nodes[0].Nodes[n].Nodes[g].Tag).Vstup) ==
                                                 PARAM.DejVlastnostiZarizeni(((OBJEKTDATA)e.Nodes[0].Nodes[n].Tag).Typ).BarTlak))
                                             {
-                                                bBillOcc = mr(8, 0, 30, StreamDat) && (ja - 7) == 30;
+                                                bBillOcc = CmdDataDownload(8, 0, 30, StreamDat) && (ja - 7) == 30;
 
                                                 if (!bBillOcc)
                                                 {
@@ -588,7 +587,7 @@ namespace GarvoTo
                                         {
                                             if ((((OBJEKTDATA)e.Nodes[0].Nodes[n].Nodes[g].Tag).Typ == 30) && ((((ANALOGDATA)e.Nodes[0].Nodes[n].Nodes[g].Tag).Vstup) == 0))
                                             {
-                                                bBillOcc = mr(9, 0, 20, StreamDat) && (ja - 7) == 20;
+                                                bBillOcc = CmdDataDownload(9, 0, 20, StreamDat) && (ja - 7) == 20;
 
                                                 if (!bBillOcc)
                                                 {
@@ -612,7 +611,7 @@ namespace GarvoTo
 
                                             if ((((OBJEKTDATA)e.Nodes[0].Nodes[n].Nodes[g].Tag).Typ == 30) && ((((ANALOGDATA)e.Nodes[0].Nodes[n].Nodes[g].Tag).Vstup) == 1))
                                             {
-                                                bBillOcc = mr(10, 0, 20, StreamDat) && (ja - 7) == 20;
+                                                bBillOcc = CmdDataDownload(10, 0, 20, StreamDat) && (ja - 7) == 20;
 
                                                 if (!bBillOcc)
                                                 {
@@ -647,7 +646,7 @@ namespace GarvoTo
                                         {
                                             if ((((OBJEKTDATA)e.Nodes[0].Nodes[n].Nodes[g].Tag).Typ == 30) && ((((ANALOGDATA)e.Nodes[0].Nodes[n].Nodes[g].Tag).Vstup) == 2))
                                             {
-                                                bBillOcc = mr(4, 0, 20, StreamDat) && (ja - 7) == 20;
+                                                bBillOcc = CmdDataDownload(4, 0, 20, StreamDat) && (ja - 7) == 20;
 
                                                 if (!bBillOcc)
                                                 {
@@ -671,7 +670,7 @@ namespace GarvoTo
 
                                             if ((((OBJEKTDATA)e.Nodes[0].Nodes[n].Nodes[g].Tag).Typ == 30) && ((((ANALOGDATA)e.Nodes[0].Nodes[n].Nodes[g].Tag).Vstup) == 3))
                                             {
-                                                bBillOcc = mr(5, 0, 20, StreamDat) && (ja - 7) == 20;
+                                                bBillOcc = CmdDataDownload(5, 0, 20, StreamDat) && (ja - 7) == 20;
 
                                                 if (!bBillOcc)
                                                 {
@@ -703,15 +702,15 @@ namespace GarvoTo
                                         // as for pressure.
                                         if (Parameters.Protokol != 8)
                                         {
-                                            bBillOcc = mr(6, 0, 256, StreamDat) && (ja - 7) == 256;
+                                            bBillOcc = CmdDataDownload(6, 0, 256, StreamDat) && (ja - 7) == 256;
                                         }
                                         else
                                         {
-                                            bBillOcc = mr(6, 0, 128, StreamDat) && (ja - 7) == 128;
+                                            bBillOcc = CmdDataDownload(6, 0, 128, StreamDat) && (ja - 7) == 128;
                                             if (bBillOcc)
                                             {                                                    
                                                 Buffer.BlockCopy(ij, 7, ix, 0, 128);
-                                                bBillOcc = mr(6, 128, 128, StreamDat) && (ja - 7) == 128;
+                                                bBillOcc = CmdDataDownload(6, 128, 128, StreamDat) && (ja - 7) == 128;
                                                 if (bBillOcc)
                                                 {
                                                     Buffer.BlockCopy(ij, 7, ij, 135, 128);
@@ -792,15 +791,15 @@ namespace GarvoTo
                                         // same protocol 8 split as bank 6.
                                         if (Parameters.Protokol != 8)
                                         {
-                                            bBillOcc = mr(7, 0, 256, StreamDat) && (ja - 7) == 256;
+                                            bBillOcc = CmdDataDownload(7, 0, 256, StreamDat) && (ja - 7) == 256;
                                         }
                                         else
                                         {
-                                            bBillOcc = mr(7, 0, 128, StreamDat) && (ja - 7) == 128;
+                                            bBillOcc = CmdDataDownload(7, 0, 128, StreamDat) && (ja - 7) == 128;
                                             if (bBillOcc)
                                             {
                                                 Buffer.BlockCopy(ij, 7, ix, 0, 128);
-                                                bBillOcc = mr(7, 128, 128, StreamDat) && (ja - 7) == 128;
+                                                bBillOcc = CmdDataDownload(7, 128, 128, StreamDat) && (ja - 7) == 128;
                                                 if (bBillOcc)
                                                 {
                                                     Buffer.BlockCopy(ij, 7, ij, 135, 128);
@@ -866,7 +865,7 @@ namespace GarvoTo
                             // 167 bytes is accepted, and it is stored from ij[0], so RamModulu
                             // holds the reply as received. Any failure returns false without
                             // asking the user.
-                            bBillOcc = mp(((ELCOR94DATA)e.Nodes[0].Nodes[n].Tag).Adresa, StreamDat);
+                            bBillOcc = CmdSetTimeZone(((ELCOR94DATA)e.Nodes[0].Nodes[n].Tag).Adresa, StreamDat);
                             if (TypChybyKomunikace == TYPEERRORCOMMUNICATION.PASSWORD_CPU_SWITCH ||
                                                     TypChybyKomunikace == TYPEERRORCOMMUNICATION.ERROR_ARCHIVE_SETUP)
                                 return false;
@@ -887,7 +886,7 @@ namespace GarvoTo
                             // Type 18 needs Adresa1, Adresa and Heslo. A reply of any length is
                             // accepted and stored whole from ij[0]. Any failure returns false
                             // without asking the user.
-                            bBillOcc = mq(((DATCOMDATA)e.Nodes[0].Nodes[n].Tag).Adresa1, ((DATCOMDATA)e.Nodes[0].Nodes[n].Tag).Adresa, ((DATCOMDATA)e.Nodes[0].Nodes[n].Tag).Heslo, StreamDat);
+                            bBillOcc = CmdSWSCADADataDownload(((DATCOMDATA)e.Nodes[0].Nodes[n].Tag).Adresa1, ((DATCOMDATA)e.Nodes[0].Nodes[n].Tag).Adresa, ((DATCOMDATA)e.Nodes[0].Nodes[n].Tag).Heslo, StreamDat);
                             if (TypChybyKomunikace == TYPEERRORCOMMUNICATION.PASSWORD_CPU_SWITCH ||
                                                             TypChybyKomunikace == TYPEERRORCOMMUNICATION.ERROR_ARCHIVE_SETUP)
                                 return false;

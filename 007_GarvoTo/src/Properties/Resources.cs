@@ -27,7 +27,7 @@ namespace GarvoTo.Properties {
         /// GetObject, the ResourceManager uses the calling thread's CurrentUICulture, so by default
         /// each thread gets texts in its own UI language.
         /// </summary>
-        private static global::System.Globalization.CultureInfo resourceCulture;
+        private static global::System.Globalization.CultureInfo ajy;
         
         /// <summary>
         ///   Returns the cached ResourceManager instance used by this class.
@@ -67,7 +67,7 @@ namespace GarvoTo.Properties {
             // Returns null unless a culture has been assigned. Null here means "follow each
             // thread's CurrentUICulture", not the invariant culture.
             get {
-                return resourceCulture;
+                return ajy;
             }
             // This is a process-wide static shared by all threads, unlike CurrentUICulture, which
             // is per thread. After assigning a culture such as "cs-CZ", lookups try cs-CZ, then
@@ -78,7 +78,7 @@ namespace GarvoTo.Properties {
                 // The value is stored as given, null included. Nothing checks that resources exist
                 // for that culture. A culture without its own entries falls back through its
                 // parents to the neutral texts without any error.
-                resourceCulture = value;
+                ajy = value;
             }
         }
         
@@ -89,10 +89,10 @@ namespace GarvoTo.Properties {
             get {
                 // The resource key is "485" while the property is named _485, because a C#
                 // identifier cannot start with a digit. Renaming the property leaves the key
-                // unchanged, and the key is what must exist in the resx. resourceCulture is passed
+                // unchanged, and the key is what must exist in the resx. ajy is passed
                 // for icons too, so a culture's resources may supply their own icon; otherwise
                 // fallback returns the neutral one.
-                object obj = ResourceManager.GetObject("485", resourceCulture);
+                object obj = ResourceManager.GetObject("485", ajy);
                 // When the resources load but lack this key, GetObject returns null and the cast
                 // passes null through. An entry of any type other than Icon makes the cast throw
                 // InvalidCastException. The same holds for every Icon getter in this class.
@@ -110,7 +110,7 @@ namespace GarvoTo.Properties {
                 // a string. The '&' marks the Windows Forms access key, so a control shows "Abort"
                 // with the A underlined and responds to Alt+A. A translation keeps one '&' before
                 // the chosen letter; a literal ampersand is written "&&".
-                return ResourceManager.GetString("Abort", resourceCulture);
+                return ResourceManager.GetString("Abort", ajy);
             }
         }
         
@@ -121,7 +121,7 @@ namespace GarvoTo.Properties {
             get {
                 // This key has the same English text as contactText, but the keys are separate.
                 // Each can be translated on its own, and changing one leaves the other as it was.
-                return ResourceManager.GetString("aboutText", resourceCulture);
+                return ResourceManager.GetString("aboutText", ajy);
             }
         }
         
@@ -130,7 +130,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string actionWhenStatusErrors {
             get {
-                return ResourceManager.GetString("actionWhenStatusErrors", resourceCulture);
+                return ResourceManager.GetString("actionWhenStatusErrors", ajy);
             }
         }
         
@@ -141,7 +141,7 @@ namespace GarvoTo.Properties {
             get {
                 // The colon is part of the stored text, so a caller that adds its own colon would
                 // show two.
-                return ResourceManager.GetString("actualDeviceDateTimeText", resourceCulture);
+                return ResourceManager.GetString("actualDeviceDateTimeText", ajy);
             }
         }
         
@@ -152,7 +152,7 @@ namespace GarvoTo.Properties {
             get {
                 // adjustText also has the English text "Adjust". The two keys are separate, so
                 // each can carry its own wording in another culture.
-                return ResourceManager.GetString("adjustSensorText", resourceCulture);
+                return ResourceManager.GetString("adjustSensorText", ajy);
             }
         }
         
@@ -161,7 +161,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string adjustText {
             get {
-                return ResourceManager.GetString("adjustText", resourceCulture);
+                return ResourceManager.GetString("adjustText", ajy);
             }
         }
         
@@ -170,7 +170,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string adjustTypeText {
             get {
-                return ResourceManager.GetString("adjustTypeText", resourceCulture);
+                return ResourceManager.GetString("adjustTypeText", ajy);
             }
         }
         
@@ -184,7 +184,7 @@ namespace GarvoTo.Properties {
                 // 10.75". Under a culture with a decimal comma, the same call prints "10,5 + 0,25
                 // = 10,75". A translation may reorder or leave out {0} to {2}. Any index at or
                 // above the number of arguments passed throws FormatException.
-                return ResourceManager.GetString("adjustValueFormatText", resourceCulture);
+                return ResourceManager.GetString("adjustValueFormatText", ajy);
             }
         }
         
@@ -193,7 +193,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string administratorText {
             get {
-                return ResourceManager.GetString("administratorText", resourceCulture);
+                return ResourceManager.GetString("administratorText", ajy);
             }
         }
         
@@ -204,7 +204,7 @@ namespace GarvoTo.Properties {
             get {
                 // The key, the property name and the English text are the same string. Renaming
                 // the property alone does not rename the key.
-                return ResourceManager.GetString("AGA8_92DC", resourceCulture);
+                return ResourceManager.GetString("AGA8_92DC", ajy);
             }
         }
         
@@ -213,7 +213,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string AGA8G1 {
             get {
-                return ResourceManager.GetString("AGA8G1", resourceCulture);
+                return ResourceManager.GetString("AGA8G1", ajy);
             }
         }
         
@@ -222,7 +222,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string AGA8G2 {
             get {
-                return ResourceManager.GetString("AGA8G2", resourceCulture);
+                return ResourceManager.GetString("AGA8G2", ajy);
             }
         }
         
@@ -231,7 +231,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string AGANX19 {
             get {
-                return ResourceManager.GetString("AGANX19", resourceCulture);
+                return ResourceManager.GetString("AGANX19", ajy);
             }
         }
         
@@ -240,7 +240,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string AGANX19MOD {
             get {
-                return ResourceManager.GetString("AGANX19MOD", resourceCulture);
+                return ResourceManager.GetString("AGANX19MOD", ajy);
             }
         }
         
@@ -249,7 +249,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static System.Drawing.Icon Alarm {
             get {
-                object obj = ResourceManager.GetObject("Alarm", resourceCulture);
+                object obj = ResourceManager.GetObject("Alarm", ajy);
                 return ((System.Drawing.Icon)(obj));
             }
         }
@@ -259,7 +259,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string allArchivesHaveBeenReadText {
             get {
-                return ResourceManager.GetString("allArchivesHaveBeenReadText", resourceCulture);
+                return ResourceManager.GetString("allArchivesHaveBeenReadText", ajy);
             }
         }
         
@@ -268,7 +268,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string allToDTText {
             get {
-                return ResourceManager.GetString("allToDTText", resourceCulture);
+                return ResourceManager.GetString("allToDTText", ajy);
             }
         }
         
@@ -277,7 +277,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static System.Drawing.Icon Analog {
             get {
-                object obj = ResourceManager.GetObject("Analog", resourceCulture);
+                object obj = ResourceManager.GetObject("Analog", ajy);
                 return ((System.Drawing.Icon)(obj));
             }
         }
@@ -287,7 +287,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static System.Drawing.Icon AnalogStat {
             get {
-                object obj = ResourceManager.GetObject("AnalogStat", resourceCulture);
+                object obj = ResourceManager.GetObject("AnalogStat", ajy);
                 return ((System.Drawing.Icon)(obj));
             }
         }
@@ -297,7 +297,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static System.Drawing.Icon AnalogTimeStat {
             get {
-                object obj = ResourceManager.GetObject("AnalogTimeStat", resourceCulture);
+                object obj = ResourceManager.GetObject("AnalogTimeStat", ajy);
                 return ((System.Drawing.Icon)(obj));
             }
         }
@@ -307,7 +307,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string ARCHIVBINARNI {
             get {
-                return ResourceManager.GetString("ARCHIVBINARNI", resourceCulture);
+                return ResourceManager.GetString("ARCHIVBINARNI", ajy);
             }
         }
         
@@ -318,7 +318,7 @@ namespace GarvoTo.Properties {
             get {
                 // ARCHIVMESICNI also has the text "Monthly archive". The keys are separate, so
                 // either can be reworded per culture without affecting the other.
-                return ResourceManager.GetString("ARCHIVDATOVY", resourceCulture);
+                return ResourceManager.GetString("ARCHIVDATOVY", ajy);
             }
         }
         
@@ -327,7 +327,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string ARCHIVDENNI {
             get {
-                return ResourceManager.GetString("ARCHIVDENNI", resourceCulture);
+                return ResourceManager.GetString("ARCHIVDENNI", ajy);
             }
         }
         
@@ -340,7 +340,7 @@ namespace GarvoTo.Properties {
                 // archive" gives "Daily archive isn't available.". A translation that uses {1} or
                 // higher throws FormatException when called with a single argument. The stored
                 // text holds a plain apostrophe; &apos; appears only because the summary is XML.
-                return ResourceManager.GetString("archiveDoesNotExists", resourceCulture);
+                return ResourceManager.GetString("archiveDoesNotExists", ajy);
             }
         }
         
@@ -349,7 +349,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string ARCHIVEXTREMU {
             get {
-                return ResourceManager.GetString("ARCHIVEXTREMU", resourceCulture);
+                return ResourceManager.GetString("ARCHIVEXTREMU", ajy);
             }
         }
         
@@ -358,7 +358,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string ARCHIVFAKTURACNI {
             get {
-                return ResourceManager.GetString("ARCHIVFAKTURACNI", resourceCulture);
+                return ResourceManager.GetString("ARCHIVFAKTURACNI", ajy);
             }
         }
         
@@ -367,7 +367,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string archivingPeriodDescriptionLabelText {
             get {
-                return ResourceManager.GetString("archivingPeriodDescriptionLabelText", resourceCulture);
+                return ResourceManager.GetString("archivingPeriodDescriptionLabelText", ajy);
             }
         }
         
@@ -376,7 +376,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string archivingPeriodText {
             get {
-                return ResourceManager.GetString("archivingPeriodText", resourceCulture);
+                return ResourceManager.GetString("archivingPeriodText", ajy);
             }
         }
         
@@ -385,7 +385,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string ARCHIVMESICNI {
             get {
-                return ResourceManager.GetString("ARCHIVMESICNI", resourceCulture);
+                return ResourceManager.GetString("ARCHIVMESICNI", ajy);
             }
         }
         
@@ -394,7 +394,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string ARCHIVNASTAVENI {
             get {
-                return ResourceManager.GetString("ARCHIVNASTAVENI", resourceCulture);
+                return ResourceManager.GetString("ARCHIVNASTAVENI", ajy);
             }
         }
         
@@ -403,7 +403,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string ARCHIVRYCHLY1 {
             get {
-                return ResourceManager.GetString("ARCHIVRYCHLY1", resourceCulture);
+                return ResourceManager.GetString("ARCHIVRYCHLY1", ajy);
             }
         }
         
@@ -412,7 +412,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string ARCHIVRYCHLY2 {
             get {
-                return ResourceManager.GetString("ARCHIVRYCHLY2", resourceCulture);
+                return ResourceManager.GetString("ARCHIVRYCHLY2", ajy);
             }
         }
         
@@ -421,7 +421,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string ARCHIVSLOZENIPLYNU {
             get {
-                return ResourceManager.GetString("ARCHIVSLOZENIPLYNU", resourceCulture);
+                return ResourceManager.GetString("ARCHIVSLOZENIPLYNU", ajy);
             }
         }
         
@@ -430,7 +430,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string ARCHIVSTATUSU {
             get {
-                return ResourceManager.GetString("ARCHIVSTATUSU", resourceCulture);
+                return ResourceManager.GetString("ARCHIVSTATUSU", ajy);
             }
         }
         
@@ -439,7 +439,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string authenticationText {
             get {
-                return ResourceManager.GetString("authenticationText", resourceCulture);
+                return ResourceManager.GetString("authenticationText", ajy);
             }
         }
         
@@ -449,7 +449,7 @@ namespace GarvoTo.Properties {
         public static string backText {
             get {
                 // As with Abort, the '&' gives this text the Alt+B access key.
-                return ResourceManager.GetString("backText", resourceCulture);
+                return ResourceManager.GetString("backText", ajy);
             }
         }
         
@@ -458,7 +458,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string baseCounterStateIsNotValidText {
             get {
-                return ResourceManager.GetString("baseCounterStateIsNotValidText", resourceCulture);
+                return ResourceManager.GetString("baseCounterStateIsNotValidText", ajy);
             }
         }
         
@@ -467,7 +467,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string baseValuesText {
             get {
-                return ResourceManager.GetString("baseValuesText", resourceCulture);
+                return ResourceManager.GetString("baseValuesText", ajy);
             }
         }
         
@@ -476,7 +476,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static System.Drawing.Icon BaterieKapacita {
             get {
-                object obj = ResourceManager.GetObject("BaterieKapacita", resourceCulture);
+                object obj = ResourceManager.GetObject("BaterieKapacita", ajy);
                 return ((System.Drawing.Icon)(obj));
             }
         }
@@ -486,7 +486,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static System.Drawing.Icon BaterieNapeti {
             get {
-                object obj = ResourceManager.GetObject("BaterieNapeti", resourceCulture);
+                object obj = ResourceManager.GetObject("BaterieNapeti", ajy);
                 return ((System.Drawing.Icon)(obj));
             }
         }
@@ -496,7 +496,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static System.Drawing.Icon BinarVypocet {
             get {
-                object obj = ResourceManager.GetObject("BinarVypocet", resourceCulture);
+                object obj = ResourceManager.GetObject("BinarVypocet", ajy);
                 return ((System.Drawing.Icon)(obj));
             }
         }
@@ -506,7 +506,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static System.Drawing.Icon BinStav {
             get {
-                object obj = ResourceManager.GetObject("BinStav", resourceCulture);
+                object obj = ResourceManager.GetObject("BinStav", ajy);
                 return ((System.Drawing.Icon)(obj));
             }
         }
@@ -520,7 +520,7 @@ namespace GarvoTo.Properties {
                 // than a line break. callMapNotExistText, by contrast, spans two lines. If shown
                 // unchanged, those two characters appear literally; a break appears only if the
                 // caller replaces them.
-                return ResourceManager.GetString("callMapFor_CTR_Text", resourceCulture);
+                return ResourceManager.GetString("callMapFor_CTR_Text", ajy);
             }
         }
         
@@ -532,7 +532,7 @@ namespace GarvoTo.Properties {
             get {
                 // The stored text contains a real line break between its two sentences, so it
                 // shows on two lines with no processing by the caller.
-                return ResourceManager.GetString("callMapNotExistText", resourceCulture);
+                return ResourceManager.GetString("callMapNotExistText", ajy);
             }
         }
         
@@ -541,7 +541,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string callToDispatchingDoesNotExistText {
             get {
-                return ResourceManager.GetString("callToDispatchingDoesNotExistText", resourceCulture);
+                return ResourceManager.GetString("callToDispatchingDoesNotExistText", ajy);
             }
         }
         
@@ -550,7 +550,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string callToDispatchingExistText {
             get {
-                return ResourceManager.GetString("callToDispatchingExistText", resourceCulture);
+                return ResourceManager.GetString("callToDispatchingExistText", ajy);
             }
         }
         
@@ -559,7 +559,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string callToDispatchingTestButtonText {
             get {
-                return ResourceManager.GetString("callToDispatchingTestButtonText", resourceCulture);
+                return ResourceManager.GetString("callToDispatchingTestButtonText", ajy);
             }
         }
         
@@ -568,7 +568,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string callToDispatchingText {
             get {
-                return ResourceManager.GetString("callToDispatchingText", resourceCulture);
+                return ResourceManager.GetString("callToDispatchingText", ajy);
             }
         }
         
@@ -577,7 +577,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string calorificValueLabelText {
             get {
-                return ResourceManager.GetString("calorificValueLabelText", resourceCulture);
+                return ResourceManager.GetString("calorificValueLabelText", ajy);
             }
         }
         
@@ -587,7 +587,7 @@ namespace GarvoTo.Properties {
         public static string Cancel {
             get {
                 // As with Abort, the '&' gives this text the Alt+C access key.
-                return ResourceManager.GetString("Cancel", resourceCulture);
+                return ResourceManager.GetString("Cancel", ajy);
             }
         }
         
@@ -596,7 +596,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string changeLanguageText {
             get {
-                return ResourceManager.GetString("changeLanguageText", resourceCulture);
+                return ResourceManager.GetString("changeLanguageText", ajy);
             }
         }
         
@@ -605,7 +605,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string channelText {
             get {
-                return ResourceManager.GetString("channelText", resourceCulture);
+                return ResourceManager.GetString("channelText", ajy);
             }
         }
         
@@ -614,7 +614,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string chooseAdjustTypeText {
             get {
-                return ResourceManager.GetString("chooseAdjustTypeText", resourceCulture);
+                return ResourceManager.GetString("chooseAdjustTypeText", ajy);
             }
         }
         
@@ -623,7 +623,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string choosedFileToViewLabelText {
             get {
-                return ResourceManager.GetString("choosedFileToViewLabelText", resourceCulture);
+                return ResourceManager.GetString("choosedFileToViewLabelText", ajy);
             }
         }
         
@@ -632,7 +632,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string chooseFileGroupBoxText {
             get {
-                return ResourceManager.GetString("chooseFileGroupBoxText", resourceCulture);
+                return ResourceManager.GetString("chooseFileGroupBoxText", ajy);
             }
         }
         
@@ -641,7 +641,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static System.Drawing.Icon Chyba {
             get {
-                object obj = ResourceManager.GetObject("Chyba", resourceCulture);
+                object obj = ResourceManager.GetObject("Chyba", ajy);
                 return ((System.Drawing.Icon)(obj));
             }
         }
@@ -651,7 +651,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static System.Drawing.Icon CitacStat {
             get {
-                object obj = ResourceManager.GetObject("CitacStat", resourceCulture);
+                object obj = ResourceManager.GetObject("CitacStat", ajy);
                 return ((System.Drawing.Icon)(obj));
             }
         }
@@ -661,7 +661,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string clearSummaryStatusText {
             get {
-                return ResourceManager.GetString("clearSummaryStatusText", resourceCulture);
+                return ResourceManager.GetString("clearSummaryStatusText", ajy);
             }
         }
         
@@ -670,7 +670,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string close {
             get {
-                return ResourceManager.GetString("close", resourceCulture);
+                return ResourceManager.GetString("close", ajy);
             }
         }
         
@@ -679,7 +679,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string closeAppQuestionText {
             get {
-                return ResourceManager.GetString("closeAppQuestionText", resourceCulture);
+                return ResourceManager.GetString("closeAppQuestionText", ajy);
             }
         }
         
@@ -690,7 +690,7 @@ namespace GarvoTo.Properties {
             get {
                 // This text changes with the culture. A comparison against the literal "-- select
                 // --" therefore matches only while the English resources are in use.
-                return ResourceManager.GetString("comboBoxDefaultSelect", resourceCulture);
+                return ResourceManager.GetString("comboBoxDefaultSelect", ajy);
             }
         }
         
@@ -699,7 +699,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string commandWasExecutedText {
             get {
-                return ResourceManager.GetString("commandWasExecutedText", resourceCulture);
+                return ResourceManager.GetString("commandWasExecutedText", ajy);
             }
         }
         
@@ -708,7 +708,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string Communication {
             get {
-                return ResourceManager.GetString("Communication", resourceCulture);
+                return ResourceManager.GetString("Communication", ajy);
             }
         }
         
@@ -717,7 +717,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string communicationProtocolLabelText {
             get {
-                return ResourceManager.GetString("communicationProtocolLabelText", resourceCulture);
+                return ResourceManager.GetString("communicationProtocolLabelText", ajy);
             }
         }
         
@@ -726,7 +726,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string communicationSpeedIRHeadLabelText {
             get {
-                return ResourceManager.GetString("communicationSpeedIRHeadLabelText", resourceCulture);
+                return ResourceManager.GetString("communicationSpeedIRHeadLabelText", ajy);
             }
         }
         
@@ -735,7 +735,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string communicationSpeedLabel {
             get {
-                return ResourceManager.GetString("communicationSpeedLabel", resourceCulture);
+                return ResourceManager.GetString("communicationSpeedLabel", ajy);
             }
         }
         
@@ -744,7 +744,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string comPortLabelText {
             get {
-                return ResourceManager.GetString("comPortLabelText", resourceCulture);
+                return ResourceManager.GetString("comPortLabelText", ajy);
             }
         }
         
@@ -753,7 +753,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string Compressibility {
             get {
-                return ResourceManager.GetString("Compressibility", resourceCulture);
+                return ResourceManager.GetString("Compressibility", ajy);
             }
         }
         
@@ -762,7 +762,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string confirmNewPasswordText {
             get {
-                return ResourceManager.GetString("confirmNewPasswordText", resourceCulture);
+                return ResourceManager.GetString("confirmNewPasswordText", ajy);
             }
         }
         
@@ -771,7 +771,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string confirmResetOfArchivesText {
             get {
-                return ResourceManager.GetString("confirmResetOfArchivesText", resourceCulture);
+                return ResourceManager.GetString("confirmResetOfArchivesText", ajy);
             }
         }
         
@@ -780,7 +780,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string connectionFrom_PC_by_IR_head {
             get {
-                return ResourceManager.GetString("connectionFrom_PC_by_IR_head", resourceCulture);
+                return ResourceManager.GetString("connectionFrom_PC_by_IR_head", ajy);
             }
         }
         
@@ -789,7 +789,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string connectionSettingsText {
             get {
-                return ResourceManager.GetString("connectionSettingsText", resourceCulture);
+                return ResourceManager.GetString("connectionSettingsText", ajy);
             }
         }
         
@@ -798,7 +798,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string connectToDeviceTabStripButtonText {
             get {
-                return ResourceManager.GetString("connectToDeviceTabStripButtonText", resourceCulture);
+                return ResourceManager.GetString("connectToDeviceTabStripButtonText", ajy);
             }
         }
         
@@ -807,7 +807,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string connectToDeviceText {
             get {
-                return ResourceManager.GetString("connectToDeviceText", resourceCulture);
+                return ResourceManager.GetString("connectToDeviceText", ajy);
             }
         }
         
@@ -816,7 +816,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string contactText {
             get {
-                return ResourceManager.GetString("contactText", resourceCulture);
+                return ResourceManager.GetString("contactText", ajy);
             }
         }
         
@@ -825,7 +825,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string conversionFactorDoesNotExistText {
             get {
-                return ResourceManager.GetString("conversionFactorDoesNotExistText", resourceCulture);
+                return ResourceManager.GetString("conversionFactorDoesNotExistText", ajy);
             }
         }
         
@@ -834,7 +834,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string counterStateIsNotValidText {
             get {
-                return ResourceManager.GetString("counterStateIsNotValidText", resourceCulture);
+                return ResourceManager.GetString("counterStateIsNotValidText", ajy);
             }
         }
         
@@ -843,7 +843,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string counterStateText {
             get {
-                return ResourceManager.GetString("counterStateText", resourceCulture);
+                return ResourceManager.GetString("counterStateText", ajy);
             }
         }
         
@@ -852,7 +852,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static System.Drawing.Icon CPU {
             get {
-                object obj = ResourceManager.GetObject("CPU", resourceCulture);
+                object obj = ResourceManager.GetObject("CPU", ajy);
                 return ((System.Drawing.Icon)(obj));
             }
         }
@@ -862,7 +862,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static System.Drawing.Icon Ctecka {
             get {
-                object obj = ResourceManager.GetObject("Ctecka", resourceCulture);
+                object obj = ResourceManager.GetObject("Ctecka", ajy);
                 return ((System.Drawing.Icon)(obj));
             }
         }
@@ -875,7 +875,7 @@ namespace GarvoTo.Properties {
                 // This is the first of seven keys whose names differ only in a final digit from 0
                 // to 6. Each property looks up exactly its own key. Nothing in this class maps a
                 // number to one of these texts.
-                return ResourceManager.GetString("CTR_TypeDateTimeL0", resourceCulture);
+                return ResourceManager.GetString("CTR_TypeDateTimeL0", ajy);
             }
         }
         
@@ -884,7 +884,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string CTR_TypeDateTimeL1 {
             get {
-                return ResourceManager.GetString("CTR_TypeDateTimeL1", resourceCulture);
+                return ResourceManager.GetString("CTR_TypeDateTimeL1", ajy);
             }
         }
         
@@ -893,7 +893,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string CTR_TypeDateTimeL2 {
             get {
-                return ResourceManager.GetString("CTR_TypeDateTimeL2", resourceCulture);
+                return ResourceManager.GetString("CTR_TypeDateTimeL2", ajy);
             }
         }
         
@@ -902,7 +902,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string CTR_TypeDateTimeL3 {
             get {
-                return ResourceManager.GetString("CTR_TypeDateTimeL3", resourceCulture);
+                return ResourceManager.GetString("CTR_TypeDateTimeL3", ajy);
             }
         }
         
@@ -911,7 +911,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string CTR_TypeDateTimeL4 {
             get {
-                return ResourceManager.GetString("CTR_TypeDateTimeL4", resourceCulture);
+                return ResourceManager.GetString("CTR_TypeDateTimeL4", ajy);
             }
         }
         
@@ -920,7 +920,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string CTR_TypeDateTimeL5 {
             get {
-                return ResourceManager.GetString("CTR_TypeDateTimeL5", resourceCulture);
+                return ResourceManager.GetString("CTR_TypeDateTimeL5", ajy);
             }
         }
         
@@ -929,7 +929,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string CTR_TypeDateTimeL6 {
             get {
-                return ResourceManager.GetString("CTR_TypeDateTimeL6", resourceCulture);
+                return ResourceManager.GetString("CTR_TypeDateTimeL6", ajy);
             }
         }
         
@@ -938,7 +938,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static System.Drawing.Icon Cut_ {
             get {
-                object obj = ResourceManager.GetObject("Cut_", resourceCulture);
+                object obj = ResourceManager.GetObject("Cut_", ajy);
                 return ((System.Drawing.Icon)(obj));
             }
         }
@@ -948,7 +948,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static System.Drawing.Icon DaesungKlient {
             get {
-                object obj = ResourceManager.GetObject("DaesungKlient", resourceCulture);
+                object obj = ResourceManager.GetObject("DaesungKlient", ajy);
                 return ((System.Drawing.Icon)(obj));
             }
         }
@@ -958,7 +958,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string dailyText {
             get {
-                return ResourceManager.GetString("dailyText", resourceCulture);
+                return ResourceManager.GetString("dailyText", ajy);
             }
         }
         
@@ -967,7 +967,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static System.Drawing.Icon DatabazeBinArchiv {
             get {
-                object obj = ResourceManager.GetObject("DatabazeBinArchiv", resourceCulture);
+                object obj = ResourceManager.GetObject("DatabazeBinArchiv", ajy);
                 return ((System.Drawing.Icon)(obj));
             }
         }
@@ -977,7 +977,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static System.Drawing.Icon DatabazeDatArchiv {
             get {
-                object obj = ResourceManager.GetObject("DatabazeDatArchiv", resourceCulture);
+                object obj = ResourceManager.GetObject("DatabazeDatArchiv", ajy);
                 return ((System.Drawing.Icon)(obj));
             }
         }
@@ -987,7 +987,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static System.Drawing.Icon DatabazeDenArchiv {
             get {
-                object obj = ResourceManager.GetObject("DatabazeDenArchiv", resourceCulture);
+                object obj = ResourceManager.GetObject("DatabazeDenArchiv", ajy);
                 return ((System.Drawing.Icon)(obj));
             }
         }
@@ -997,7 +997,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static System.Drawing.Icon DatabazeDT {
             get {
-                object obj = ResourceManager.GetObject("DatabazeDT", resourceCulture);
+                object obj = ResourceManager.GetObject("DatabazeDT", ajy);
                 return ((System.Drawing.Icon)(obj));
             }
         }
@@ -1007,7 +1007,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static System.Drawing.Icon DatabazeExtrArchiv {
             get {
-                object obj = ResourceManager.GetObject("DatabazeExtrArchiv", resourceCulture);
+                object obj = ResourceManager.GetObject("DatabazeExtrArchiv", ajy);
                 return ((System.Drawing.Icon)(obj));
             }
         }
@@ -1017,7 +1017,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static System.Drawing.Icon DatabazeFaktArchiv {
             get {
-                object obj = ResourceManager.GetObject("DatabazeFaktArchiv", resourceCulture);
+                object obj = ResourceManager.GetObject("DatabazeFaktArchiv", ajy);
                 return ((System.Drawing.Icon)(obj));
             }
         }
@@ -1027,7 +1027,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static System.Drawing.Icon DatabazeFast1 {
             get {
-                object obj = ResourceManager.GetObject("DatabazeFast1", resourceCulture);
+                object obj = ResourceManager.GetObject("DatabazeFast1", ajy);
                 return ((System.Drawing.Icon)(obj));
             }
         }
@@ -1037,7 +1037,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static System.Drawing.Icon DatabazeFast2 {
             get {
-                object obj = ResourceManager.GetObject("DatabazeFast2", resourceCulture);
+                object obj = ResourceManager.GetObject("DatabazeFast2", ajy);
                 return ((System.Drawing.Icon)(obj));
             }
         }
@@ -1047,7 +1047,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static System.Drawing.Icon DatabazeGasArchiv {
             get {
-                object obj = ResourceManager.GetObject("DatabazeGasArchiv", resourceCulture);
+                object obj = ResourceManager.GetObject("DatabazeGasArchiv", ajy);
                 return ((System.Drawing.Icon)(obj));
             }
         }
@@ -1057,7 +1057,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static System.Drawing.Icon DatabazeMesArchiv {
             get {
-                object obj = ResourceManager.GetObject("DatabazeMesArchiv", resourceCulture);
+                object obj = ResourceManager.GetObject("DatabazeMesArchiv", ajy);
                 return ((System.Drawing.Icon)(obj));
             }
         }
@@ -1067,7 +1067,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static System.Drawing.Icon DatabazeSetupArchiv {
             get {
-                object obj = ResourceManager.GetObject("DatabazeSetupArchiv", resourceCulture);
+                object obj = ResourceManager.GetObject("DatabazeSetupArchiv", ajy);
                 return ((System.Drawing.Icon)(obj));
             }
         }
@@ -1077,7 +1077,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static System.Drawing.Icon DatabazeUdalArchiv {
             get {
-                object obj = ResourceManager.GetObject("DatabazeUdalArchiv", resourceCulture);
+                object obj = ResourceManager.GetObject("DatabazeUdalArchiv", ajy);
                 return ((System.Drawing.Icon)(obj));
             }
         }
@@ -1087,7 +1087,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string dataGridViewEmptyDataText {
             get {
-                return ResourceManager.GetString("dataGridViewEmptyDataText", resourceCulture);
+                return ResourceManager.GetString("dataGridViewEmptyDataText", ajy);
             }
         }
         
@@ -1096,7 +1096,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static System.Drawing.Icon DATCOM {
             get {
-                object obj = ResourceManager.GetObject("DATCOM", resourceCulture);
+                object obj = ResourceManager.GetObject("DATCOM", ajy);
                 return ((System.Drawing.Icon)(obj));
             }
         }
@@ -1106,7 +1106,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static System.Drawing.Icon Datcom2 {
             get {
-                object obj = ResourceManager.GetObject("Datcom2", resourceCulture);
+                object obj = ResourceManager.GetObject("Datcom2", ajy);
                 return ((System.Drawing.Icon)(obj));
             }
         }
@@ -1116,7 +1116,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static System.Drawing.Icon DatcomAMR {
             get {
-                object obj = ResourceManager.GetObject("DatcomAMR", resourceCulture);
+                object obj = ResourceManager.GetObject("DatcomAMR", ajy);
                 return ((System.Drawing.Icon)(obj));
             }
         }
@@ -1126,7 +1126,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static System.Drawing.Icon DatcomK4 {
             get {
-                object obj = ResourceManager.GetObject("DatcomK4", resourceCulture);
+                object obj = ResourceManager.GetObject("DatcomK4", ajy);
                 return ((System.Drawing.Icon)(obj));
             }
         }
@@ -1136,7 +1136,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static System.Drawing.Icon DatcomRTU {
             get {
-                object obj = ResourceManager.GetObject("DatcomRTU", resourceCulture);
+                object obj = ResourceManager.GetObject("DatcomRTU", ajy);
                 return ((System.Drawing.Icon)(obj));
             }
         }
@@ -1149,7 +1149,7 @@ namespace GarvoTo.Properties {
                 // Inside this class the name DateTime refers to this string property and hides
                 // System.DateTime. Code added to the partial class that needs the type must write
                 // System.DateTime or global::System.DateTime.
-                return ResourceManager.GetString("DateTime", resourceCulture);
+                return ResourceManager.GetString("DateTime", ajy);
             }
         }
         
@@ -1158,7 +1158,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string DayLightSavingTimeText {
             get {
-                return ResourceManager.GetString("DayLightSavingTimeText", resourceCulture);
+                return ResourceManager.GetString("DayLightSavingTimeText", ajy);
             }
         }
         
@@ -1167,7 +1167,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string dayText {
             get {
-                return ResourceManager.GetString("dayText", resourceCulture);
+                return ResourceManager.GetString("dayText", ajy);
             }
         }
         
@@ -1176,7 +1176,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string decimalSeparatorErrorText {
             get {
-                return ResourceManager.GetString("decimalSeparatorErrorText", resourceCulture);
+                return ResourceManager.GetString("decimalSeparatorErrorText", ajy);
             }
         }
         
@@ -1185,7 +1185,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string DecodeStatusText {
             get {
-                return ResourceManager.GetString("DecodeStatusText", resourceCulture);
+                return ResourceManager.GetString("DecodeStatusText", ajy);
             }
         }
         
@@ -1194,7 +1194,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string defaultPasswordIncorrectText {
             get {
-                return ResourceManager.GetString("defaultPasswordIncorrectText", resourceCulture);
+                return ResourceManager.GetString("defaultPasswordIncorrectText", ajy);
             }
         }
         
@@ -1205,7 +1205,7 @@ namespace GarvoTo.Properties {
             get {
                 // The key Communication has the same English text, "Communication". The two keys
                 // are separate and are translated independently.
-                return ResourceManager.GetString("deviceCommunicationDescriptionLabelText", resourceCulture);
+                return ResourceManager.GetString("deviceCommunicationDescriptionLabelText", ajy);
             }
         }
         
@@ -1214,7 +1214,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string deviceDiagnosticStateOfTestText {
             get {
-                return ResourceManager.GetString("deviceDiagnosticStateOfTestText", resourceCulture);
+                return ResourceManager.GetString("deviceDiagnosticStateOfTestText", ajy);
             }
         }
         
@@ -1223,7 +1223,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string deviceDiagnosticTestOkText {
             get {
-                return ResourceManager.GetString("deviceDiagnosticTestOkText", resourceCulture);
+                return ResourceManager.GetString("deviceDiagnosticTestOkText", ajy);
             }
         }
         
@@ -1232,7 +1232,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string deviceDiagnosticTestText {
             get {
-                return ResourceManager.GetString("deviceDiagnosticTestText", resourceCulture);
+                return ResourceManager.GetString("deviceDiagnosticTestText", ajy);
             }
         }
         
@@ -1243,7 +1243,7 @@ namespace GarvoTo.Properties {
             get {
                 // diagnosticsText has the same English text, "Diagnostic". Editing one key does
                 // not change the other.
-                return ResourceManager.GetString("deviceDiagnosticText", resourceCulture);
+                return ResourceManager.GetString("deviceDiagnosticText", ajy);
             }
         }
         
@@ -1252,7 +1252,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string deviceSerialNoLabelText {
             get {
-                return ResourceManager.GetString("deviceSerialNoLabelText", resourceCulture);
+                return ResourceManager.GetString("deviceSerialNoLabelText", ajy);
             }
         }
         
@@ -1261,7 +1261,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string deviceSettingsTabStripButtonText {
             get {
-                return ResourceManager.GetString("deviceSettingsTabStripButtonText", resourceCulture);
+                return ResourceManager.GetString("deviceSettingsTabStripButtonText", ajy);
             }
         }
         
@@ -1270,7 +1270,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string deviceStateText {
             get {
-                return ResourceManager.GetString("deviceStateText", resourceCulture);
+                return ResourceManager.GetString("deviceStateText", ajy);
             }
         }
         
@@ -1279,7 +1279,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string deviceTypeLabelText {
             get {
-                return ResourceManager.GetString("deviceTypeLabelText", resourceCulture);
+                return ResourceManager.GetString("deviceTypeLabelText", ajy);
             }
         }
         
@@ -1288,7 +1288,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string diagnosticsText {
             get {
-                return ResourceManager.GetString("diagnosticsText", resourceCulture);
+                return ResourceManager.GetString("diagnosticsText", ajy);
             }
         }
         
@@ -1297,7 +1297,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static System.Drawing.Icon Diagnostika {
             get {
-                object obj = ResourceManager.GetObject("Diagnostika", resourceCulture);
+                object obj = ResourceManager.GetObject("Diagnostika", ajy);
                 return ((System.Drawing.Icon)(obj));
             }
         }
@@ -1307,7 +1307,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string dialNoText {
             get {
-                return ResourceManager.GetString("dialNoText", resourceCulture);
+                return ResourceManager.GetString("dialNoText", ajy);
             }
         }
         
@@ -1316,7 +1316,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string digitalSensorsAreNotConnectedText {
             get {
-                return ResourceManager.GetString("digitalSensorsAreNotConnectedText", resourceCulture);
+                return ResourceManager.GetString("digitalSensorsAreNotConnectedText", ajy);
             }
         }
         
@@ -1325,7 +1325,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static System.Drawing.Icon DigitVystup {
             get {
-                object obj = ResourceManager.GetObject("DigitVystup", resourceCulture);
+                object obj = ResourceManager.GetObject("DigitVystup", ajy);
                 return ((System.Drawing.Icon)(obj));
             }
         }
@@ -1335,7 +1335,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static System.Drawing.Icon DoplnenDenArchiv {
             get {
-                object obj = ResourceManager.GetObject("DoplnenDenArchiv", resourceCulture);
+                object obj = ResourceManager.GetObject("DoplnenDenArchiv", ajy);
                 return ((System.Drawing.Icon)(obj));
             }
         }
@@ -1345,7 +1345,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static System.Drawing.Icon DoplnenFaktArchiv {
             get {
-                object obj = ResourceManager.GetObject("DoplnenFaktArchiv", resourceCulture);
+                object obj = ResourceManager.GetObject("DoplnenFaktArchiv", ajy);
                 return ((System.Drawing.Icon)(obj));
             }
         }
@@ -1355,7 +1355,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static System.Drawing.Icon DoplnenFast1 {
             get {
-                object obj = ResourceManager.GetObject("DoplnenFast1", resourceCulture);
+                object obj = ResourceManager.GetObject("DoplnenFast1", ajy);
                 return ((System.Drawing.Icon)(obj));
             }
         }
@@ -1365,7 +1365,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static System.Drawing.Icon DoplnenFast2 {
             get {
-                object obj = ResourceManager.GetObject("DoplnenFast2", resourceCulture);
+                object obj = ResourceManager.GetObject("DoplnenFast2", ajy);
                 return ((System.Drawing.Icon)(obj));
             }
         }
@@ -1375,7 +1375,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static System.Drawing.Icon DoplnenGasArchiv {
             get {
-                object obj = ResourceManager.GetObject("DoplnenGasArchiv", resourceCulture);
+                object obj = ResourceManager.GetObject("DoplnenGasArchiv", ajy);
                 return ((System.Drawing.Icon)(obj));
             }
         }
@@ -1385,7 +1385,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static System.Drawing.Icon DoplneniBinArchiv {
             get {
-                object obj = ResourceManager.GetObject("DoplneniBinArchiv", resourceCulture);
+                object obj = ResourceManager.GetObject("DoplneniBinArchiv", ajy);
                 return ((System.Drawing.Icon)(obj));
             }
         }
@@ -1395,7 +1395,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static System.Drawing.Icon DoplneniDatArchiv {
             get {
-                object obj = ResourceManager.GetObject("DoplneniDatArchiv", resourceCulture);
+                object obj = ResourceManager.GetObject("DoplneniDatArchiv", ajy);
                 return ((System.Drawing.Icon)(obj));
             }
         }
@@ -1405,7 +1405,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static System.Drawing.Icon DoplnenMesArchiv {
             get {
-                object obj = ResourceManager.GetObject("DoplnenMesArchiv", resourceCulture);
+                object obj = ResourceManager.GetObject("DoplnenMesArchiv", ajy);
                 return ((System.Drawing.Icon)(obj));
             }
         }
@@ -1415,7 +1415,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static System.Drawing.Icon DoplnenNastArchiv {
             get {
-                object obj = ResourceManager.GetObject("DoplnenNastArchiv", resourceCulture);
+                object obj = ResourceManager.GetObject("DoplnenNastArchiv", ajy);
                 return ((System.Drawing.Icon)(obj));
             }
         }
@@ -1425,7 +1425,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static System.Drawing.Icon DoplnenUdalArchiv {
             get {
-                object obj = ResourceManager.GetObject("DoplnenUdalArchiv", resourceCulture);
+                object obj = ResourceManager.GetObject("DoplnenUdalArchiv", ajy);
                 return ((System.Drawing.Icon)(obj));
             }
         }
@@ -1435,7 +1435,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static System.Drawing.Icon DoplnenVsechArchiv {
             get {
-                object obj = ResourceManager.GetObject("DoplnenVsechArchiv", resourceCulture);
+                object obj = ResourceManager.GetObject("DoplnenVsechArchiv", ajy);
                 return ((System.Drawing.Icon)(obj));
             }
         }
@@ -1445,7 +1445,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static System.Drawing.Icon DoPristr {
             get {
-                object obj = ResourceManager.GetObject("DoPristr", resourceCulture);
+                object obj = ResourceManager.GetObject("DoPristr", ajy);
                 return ((System.Drawing.Icon)(obj));
             }
         }
@@ -1455,7 +1455,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string downExporterButtonText {
             get {
-                return ResourceManager.GetString("downExporterButtonText", resourceCulture);
+                return ResourceManager.GetString("downExporterButtonText", ajy);
             }
         }
         
@@ -1464,7 +1464,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static System.Drawing.Icon Download {
             get {
-                object obj = ResourceManager.GetObject("Download", resourceCulture);
+                object obj = ResourceManager.GetObject("Download", ajy);
                 return ((System.Drawing.Icon)(obj));
             }
         }
@@ -1474,7 +1474,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string DoYouReallyWantToSaveParametersToDevice {
             get {
-                return ResourceManager.GetString("DoYouReallyWantToSaveParametersToDevice", resourceCulture);
+                return ResourceManager.GetString("DoYouReallyWantToSaveParametersToDevice", ajy);
             }
         }
         
@@ -1483,7 +1483,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string DoYouReallyWantToSaveParametersToFile {
             get {
-                return ResourceManager.GetString("DoYouReallyWantToSaveParametersToFile", resourceCulture);
+                return ResourceManager.GetString("DoYouReallyWantToSaveParametersToFile", ajy);
             }
         }
         
@@ -1492,7 +1492,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static System.Drawing.Icon dresserMC2 {
             get {
-                object obj = ResourceManager.GetObject("dresserMC2", resourceCulture);
+                object obj = ResourceManager.GetObject("dresserMC2", ajy);
                 return ((System.Drawing.Icon)(obj));
             }
         }
@@ -1504,7 +1504,7 @@ namespace GarvoTo.Properties {
             // Like callMapFor_CTR_Text, this text carries backslash-n sequences rather than line
             // breaks, here two in a row.
             get {
-                return ResourceManager.GetString("druckTemperatureSensorsText", resourceCulture);
+                return ResourceManager.GetString("druckTemperatureSensorsText", ajy);
             }
         }
         
@@ -1516,7 +1516,7 @@ namespace GarvoTo.Properties {
                 // The "DoStatus0000:" prefix and the backslash-n sequences are part of the stored
                 // text. This getter adds nothing, so what a translation stores is exactly what the
                 // caller receives.
-                return ResourceManager.GetString("DSAkumulatorNabity", resourceCulture);
+                return ResourceManager.GetString("DSAkumulatorNabity", ajy);
             }
         }
         
@@ -1527,7 +1527,7 @@ namespace GarvoTo.Properties {
             get {
                 // This text has the same "DoStatus0000:" prefix as DSAkumulatorNabity. The code
                 // before the colon therefore does not tell these two texts apart.
-                return ResourceManager.GetString("DSAkumulatorVybity", resourceCulture);
+                return ResourceManager.GetString("DSAkumulatorVybity", ajy);
             }
         }
         
@@ -1536,7 +1536,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string DSAlarm {
             get {
-                return ResourceManager.GetString("DSAlarm", resourceCulture);
+                return ResourceManager.GetString("DSAlarm", ajy);
             }
         }
         
@@ -1545,7 +1545,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string DSAnalogInterni {
             get {
-                return ResourceManager.GetString("DSAnalogInterni", resourceCulture);
+                return ResourceManager.GetString("DSAnalogInterni", ajy);
             }
         }
         
@@ -1554,7 +1554,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string DSAnalogStat {
             get {
-                return ResourceManager.GetString("DSAnalogStat", resourceCulture);
+                return ResourceManager.GetString("DSAnalogStat", ajy);
             }
         }
         
@@ -1563,7 +1563,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string DSAnalogVstup {
             get {
-                return ResourceManager.GetString("DSAnalogVstup", resourceCulture);
+                return ResourceManager.GetString("DSAnalogVstup", ajy);
             }
         }
         
@@ -1572,7 +1572,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string DSAnalogVystup {
             get {
-                return ResourceManager.GetString("DSAnalogVystup", resourceCulture);
+                return ResourceManager.GetString("DSAnalogVystup", ajy);
             }
         }
         
@@ -1581,7 +1581,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string DSBarometrickyTlak {
             get {
-                return ResourceManager.GetString("DSBarometrickyTlak", resourceCulture);
+                return ResourceManager.GetString("DSBarometrickyTlak", ajy);
             }
         }
         
@@ -1590,7 +1590,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string DSBaterie {
             get {
-                return ResourceManager.GetString("DSBaterie", resourceCulture);
+                return ResourceManager.GetString("DSBaterie", ajy);
             }
         }
         
@@ -1599,7 +1599,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string DSBaterieVybita {
             get {
-                return ResourceManager.GetString("DSBaterieVybita", resourceCulture);
+                return ResourceManager.GetString("DSBaterieVybita", ajy);
             }
         }
         
@@ -1608,7 +1608,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string DSBinarInterni {
             get {
-                return ResourceManager.GetString("DSBinarInterni", resourceCulture);
+                return ResourceManager.GetString("DSBinarInterni", ajy);
             }
         }
         
@@ -1617,7 +1617,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string DSBinarVstup {
             get {
-                return ResourceManager.GetString("DSBinarVstup", resourceCulture);
+                return ResourceManager.GetString("DSBinarVstup", ajy);
             }
         }
         
@@ -1626,7 +1626,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string DSBinarVystup {
             get {
-                return ResourceManager.GetString("DSBinarVystup", resourceCulture);
+                return ResourceManager.GetString("DSBinarVystup", ajy);
             }
         }
         
@@ -1635,7 +1635,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string DSChybaPristroje {
             get {
-                return ResourceManager.GetString("DSChybaPristroje", resourceCulture);
+                return ResourceManager.GetString("DSChybaPristroje", ajy);
             }
         }
         
@@ -1644,7 +1644,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string DSChybaZarizeni {
             get {
-                return ResourceManager.GetString("DSChybaZarizeni", resourceCulture);
+                return ResourceManager.GetString("DSChybaZarizeni", ajy);
             }
         }
         
@@ -1653,7 +1653,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string DSCitacInterni {
             get {
-                return ResourceManager.GetString("DSCitacInterni", resourceCulture);
+                return ResourceManager.GetString("DSCitacInterni", ajy);
             }
         }
         
@@ -1662,7 +1662,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string DSCitacKor {
             get {
-                return ResourceManager.GetString("DSCitacKor", resourceCulture);
+                return ResourceManager.GetString("DSCitacKor", ajy);
             }
         }
         
@@ -1671,7 +1671,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string DSCitacNahradni {
             get {
-                return ResourceManager.GetString("DSCitacNahradni", resourceCulture);
+                return ResourceManager.GetString("DSCitacNahradni", ajy);
             }
         }
         
@@ -1680,7 +1680,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string DSCitacNormovany {
             get {
-                return ResourceManager.GetString("DSCitacNormovany", resourceCulture);
+                return ResourceManager.GetString("DSCitacNormovany", ajy);
             }
         }
         
@@ -1689,7 +1689,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string DSCitacNormovanyNahradni {
             get {
-                return ResourceManager.GetString("DSCitacNormovanyNahradni", resourceCulture);
+                return ResourceManager.GetString("DSCitacNormovanyNahradni", ajy);
             }
         }
         
@@ -1698,7 +1698,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string DSCitacPrepRozdil {
             get {
-                return ResourceManager.GetString("DSCitacPrepRozdil", resourceCulture);
+                return ResourceManager.GetString("DSCitacPrepRozdil", ajy);
             }
         }
         
@@ -1707,7 +1707,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string DSCitacPrepStat {
             get {
-                return ResourceManager.GetString("DSCitacPrepStat", resourceCulture);
+                return ResourceManager.GetString("DSCitacPrepStat", ajy);
             }
         }
         
@@ -1716,7 +1716,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string DSCitacPrepTarif {
             get {
-                return ResourceManager.GetString("DSCitacPrepTarif", resourceCulture);
+                return ResourceManager.GetString("DSCitacPrepTarif", ajy);
             }
         }
         
@@ -1725,7 +1725,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string DSCitacRozdil {
             get {
-                return ResourceManager.GetString("DSCitacRozdil", resourceCulture);
+                return ResourceManager.GetString("DSCitacRozdil", ajy);
             }
         }
         
@@ -1734,7 +1734,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string DSCitacStat {
             get {
-                return ResourceManager.GetString("DSCitacStat", resourceCulture);
+                return ResourceManager.GetString("DSCitacStat", ajy);
             }
         }
         
@@ -1743,7 +1743,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string DSCitacTarif {
             get {
-                return ResourceManager.GetString("DSCitacTarif", resourceCulture);
+                return ResourceManager.GetString("DSCitacTarif", ajy);
             }
         }
         
@@ -1752,7 +1752,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string DSCitacVstupni {
             get {
-                return ResourceManager.GetString("DSCitacVstupni", resourceCulture);
+                return ResourceManager.GetString("DSCitacVstupni", ajy);
             }
         }
         
@@ -1761,7 +1761,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string DSCitacVystupni {
             get {
-                return ResourceManager.GetString("DSCitacVystupni", resourceCulture);
+                return ResourceManager.GetString("DSCitacVystupni", ajy);
             }
         }
         
@@ -1770,7 +1770,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string DSDaesungKlient {
             get {
-                return ResourceManager.GetString("DSDaesungKlient", resourceCulture);
+                return ResourceManager.GetString("DSDaesungKlient", ajy);
             }
         }
         
@@ -1779,7 +1779,7 @@ namespace GarvoTo.Properties {
         /// </summary>
         public static string DSDifTlak {
             get {
-                return ResourceManager.GetString("DSDifTlak", resourceCulture);
+                return ResourceManager.GetString("DSDifTlak", ajy);
             }
         }
         
@@ -1790,7 +1790,7 @@ namespace GarvoTo.Properties {
             get {
                 // Unlike every other DS key here, this text is a single word with no DoStatus
                 // prefix and no colon.
-                return ResourceManager.GetString("DSEnergie", resourceCulture);
+                return ResourceManager.GetString("DSEnergie", ajy);
             }
         }
     }
