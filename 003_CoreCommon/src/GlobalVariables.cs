@@ -42,7 +42,10 @@ namespace Core.Common
         public static string SpareConstantTemperatureValue { get; set; }
         public static int LastSETUP_ARCHIVE_ID { get; set; }
         public static DataTable FilteredSubTableSource { get; set; }
-        public enum TabStripNames {Advanced, Connect, Read, View, Simple, Welcome}
+        public enum TabStripNames {Advanced, Connect, Read, View, Simple, Welcome,
+            PressDeviceSettingsButton = Advanced, DeviceSettings = Advanced, PressConnectToDeviceButton = Connect, ConnectToDevice = Connect,
+            Communication = Connect, ParameterSetup = Connect, RS485 = Connect, ReadFromDeviceTabStripButton = Read,
+            TabStripFromFile = View, ViewDataFromFile = View, TabStripSetupWizard = Simple, TabStripWelcome = Welcome}
         public static TabStripNames TabStripDeselectedButton { get; set; }
         public static bool ViewArchiveTabControlVisibility { get; set; }
         public static bool ViewArchiveChooseFilePanelVisibility { get; set; }

@@ -7,7 +7,6 @@ using System.IO.Ports;
 using System.Data.SqlServerCe;
 using System.Data;
 using GarvoTo;
-using System.Data.Entity.Infrastructure;
 
 namespace JalnoNor {
     public partial class Views {

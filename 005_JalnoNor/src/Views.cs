@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using global::GarvoTo;
+using INSPEKTOR_VERZEPRISTROJE = GarvoTo.PARAM.KONST.INSPEKTOR_VERZEPRISTROJE;
 
 using System.IO;
 using System.Data;

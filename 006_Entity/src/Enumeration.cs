@@ -38,6 +38,7 @@ namespace Entity
         Underflow = 0,
         [LocalizedDescription("Overflow", typeof(Resources))]
         Overflow = 1,
+        HighLevel = Overflow,
     }
 
     public enum Criterium
@@ -46,6 +47,8 @@ namespace Entity
         Classical = 0,
         [LocalizedDescription("Diff. volume", typeof(Resources))]
         Diff_volume = 1,
+        Greater = Classical,
+        GreaterOrEqual = Diff_volume,
     }
 
     public class LocalizedDescriptionAttribute : DescriptionAttribute

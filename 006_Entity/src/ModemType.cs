@@ -22,6 +22,15 @@ namespace Entity
         /// <summary>
         /// GPRS bez povelu
         /// </summary>
-        SGPRSModem
+        SGPRSModem,
+        NotInstalled = SModemZadny,
+        GPRSSMSModem = SGPRSSMSModem,
+        RadioVPDN = SGPRSSMSModem,
+        GSMModem = SGSMModem,
+        FastDataConnection = SGSMModem,
+        NewGSMModem = SGSMSMSModem,
+        FastDataConnectionForSMSModeSupport = SGSMSMSModem,
+        NewGPRSModem = SGPRSModem,
+        RadioAPN = SGPRSModem
     }
 }

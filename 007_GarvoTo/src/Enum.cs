@@ -172,6 +172,7 @@ namespace GarvoTo
         MODBUS_TCP = 14,
         GAZ_MODEM = 15,
         CTR_EN = 16,
+        TCP = MODBUS_TCP,
     };
     #region Sestavovani paketu
 
@@ -452,6 +453,10 @@ namespace GarvoTo
         ENCODER_GWF_SCR,
         ENCODER_HF_DESKA,
         INDEXER,
+        RAINMETER = NENIENCODER,
+        ENKODER = ENCODER_GWF_SCR,
+        PULSEMETER = ENCODER_GWF_SCR,
+        PRIMARY_VSTUP_HF = ENCODER_HF_DESKA,
     };
 
     /// <summary>
@@ -473,6 +478,11 @@ namespace GarvoTo
         ZNACKU_PORADI = 0x1,
         ZNACKU_PORADI_KONCOVKA = 0x2,
         ZNACKU_PORADI_KONCOVKA_VSTUP = 0x3,
+        NIC = ZNACKU,
+        jenNazev = ZNACKU_PORADI,
+        V = ZNACKU_PORADI_KONCOVKA_VSTUP,
+        bez = ZNACKU_PORADI_KONCOVKA_VSTUP,
+        ZNACKA_1_CISLO__NAZEV = ZNACKU_PORADI_KONCOVKA_VSTUP,
     };
     public enum REGIONDST
     {
@@ -490,6 +500,14 @@ namespace GarvoTo
         PREPOCETAGA8G2 = 5,
         PREPOCETAGA8_92DC = 6,
         PREPOCETGOSTNX19MOD = 7,
+        DRUH_PREP_KONST = PREPOCETKONST,
+        DRUH_PREP_NX19 = PREPOCETAGANX19,
+        DRUH_PREP_USA = PREPOCETSGERG,
+        DRUH_PREP_AGA3_1992 = PREPOCETAGANX19MOD,
+        DRUH_PREP_AGA5_1992 = PREPOCETAGA8G1,
+        DRUH_NORMA_GERG_2008 = PREPOCETAGA8G2,
+        DRUH_NORMA_ISO_12213_2 = PREPOCETAGA8_92DC,
+        DRUH_PREP_AGA10_2001 = PREPOCETGOSTNX19MOD,
     };
     /// <summary>
     /// Numbering starts at 1, so default(OEM_Version), which is 0, matches no member and
@@ -512,6 +530,7 @@ namespace GarvoTo
         PELMELIO_BEZ_CZ = 13,
         PRIRELIO = 14,
         CYVAZA = 15,
+        DalviLin = PELMELIO,
     };
     public enum MODBUS_RW
     {

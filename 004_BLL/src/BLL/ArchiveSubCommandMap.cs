@@ -18,20 +18,20 @@ namespace BLL
 
         private void GetArchiveNameTypeSubCommnad()
         {
-            _list.Add(new Threesome{CommunicationArchives = ARCHIVES.DAY, CommunicationSubCommand = SUB_COMMAND.READ_ARC_DAY, Archivetype = GarvoTo.ARCHIVETYPE.D});
-            _list.Add(new Threesome{CommunicationArchives = ARCHIVES.MONTH, CommunicationSubCommand = SUB_COMMAND.READ_ARC_MONTH, Archivetype = GarvoTo.ARCHIVETYPE.M});
-            _list.Add(new Threesome{CommunicationArchives = ARCHIVES.PERIOD, CommunicationSubCommand = SUB_COMMAND.READ_ARC_PERIOD, Archivetype = GarvoTo.ARCHIVETYPE.P});
-            _list.Add(new Threesome{CommunicationArchives = ARCHIVES.RESET_CMD, CommunicationSubCommand = SUB_COMMAND.READ_RESET_CMD, Archivetype = GarvoTo.ARCHIVETYPE.R_CMD});
-            _list.Add(new Threesome{CommunicationArchives = ARCHIVES.TPDEFECT_D, CommunicationSubCommand = SUB_COMMAND.READ_TPDEFECT_D, Archivetype = GarvoTo.ARCHIVETYPE.TPDEFECT_D});
-            _list.Add(new Threesome{CommunicationArchives = ARCHIVES.TPDEFECT_M, CommunicationSubCommand = SUB_COMMAND.READ_TPDEFECT_M, Archivetype = GarvoTo.ARCHIVETYPE.TPDEFECT_M});
-            _list.Add(new Threesome{CommunicationArchives = ARCHIVES.TPMONTH, CommunicationSubCommand = SUB_COMMAND.READ_TPMONTH_ARC, Archivetype = GarvoTo.ARCHIVETYPE.TPMONTH});
-            _list.Add(new Threesome{CommunicationArchives = ARCHIVES.GEO_D, CommunicationSubCommand = SUB_COMMAND.READ_GEO_D_ARC, Archivetype = GarvoTo.ARCHIVETYPE.GEO_D});
-            // Both POWER_24H entries share READ_POW24_ARC and POW24. A lookup by POW24 returns
-            // POWER_24H_V1 because it is added first.
-            _list.Add(new Threesome{CommunicationArchives = ARCHIVES.POWER_24H_V1, CommunicationSubCommand = SUB_COMMAND.READ_POW24_ARC, Archivetype = GarvoTo.ARCHIVETYPE.POW24});
-            _list.Add(new Threesome{CommunicationArchives = ARCHIVES.POWER_24H_V2, CommunicationSubCommand = SUB_COMMAND.READ_POW24_ARC, Archivetype = GarvoTo.ARCHIVETYPE.POW24});
-            _list.Add(new Threesome{CommunicationArchives = ARCHIVES.MAXIMASMONTH, CommunicationSubCommand = SUB_COMMAND.MAX_MONTH_ARC, Archivetype = GarvoTo.ARCHIVETYPE.MAXIMASMONTH});
-            _list.Add(new Threesome{CommunicationArchives = ARCHIVES.PWR_HOUR, CommunicationSubCommand = SUB_COMMAND.PWR_HOUR_ARC, Archivetype = GarvoTo.ARCHIVETYPE.PWR_HOUR});
+            _list.Add(new Threesome{CommunicationArchives = ARCHIVES.DAILY_ARCHIVE, CommunicationSubCommand = SUB_COMMAND.ARCHIVDENNI, Archivetype = GarvoTo.ARCHIVETYPE.ARCHIVDENNI});
+            _list.Add(new Threesome{CommunicationArchives = ARCHIVES.MONTHLY_ARCHIVE, CommunicationSubCommand = SUB_COMMAND.ARCHIVMESICNI, Archivetype = GarvoTo.ARCHIVETYPE.ARCHIVMESICNI});
+            _list.Add(new Threesome{CommunicationArchives = ARCHIVES.DATA_ARCHIVE, CommunicationSubCommand = SUB_COMMAND.ARCHIVDATOVY, Archivetype = GarvoTo.ARCHIVETYPE.ARCHIVDATOVY});
+            _list.Add(new Threesome{CommunicationArchives = ARCHIVES.STATUS_ARCHIVE, CommunicationSubCommand = SUB_COMMAND.ARCHIVSTATUSU, Archivetype = GarvoTo.ARCHIVETYPE.ARCHIVSTATUSU});
+            _list.Add(new Threesome{CommunicationArchives = ARCHIVES.FAST_ARCHIVE_1, CommunicationSubCommand = SUB_COMMAND.ARCHIVRYCHLY1, Archivetype = GarvoTo.ARCHIVETYPE.ARCHIVRYCHLY1});
+            _list.Add(new Threesome{CommunicationArchives = ARCHIVES.FAST_ARCHIVE_2, CommunicationSubCommand = SUB_COMMAND.ARCHIVRYCHLY2, Archivetype = GarvoTo.ARCHIVETYPE.ARCHIVRYCHLY2});
+            _list.Add(new Threesome{CommunicationArchives = ARCHIVES.BILLING_ARCHIVE, CommunicationSubCommand = SUB_COMMAND.ARCHIVFAKTURACNI, Archivetype = GarvoTo.ARCHIVETYPE.ARCHIVFAKTURACNI});
+            _list.Add(new Threesome{CommunicationArchives = ARCHIVES.GAS_COMPOSITION_ARCHIVE, CommunicationSubCommand = SUB_COMMAND.ARCHIVSLOZENIPLYNU, Archivetype = GarvoTo.ARCHIVETYPE.ARCHIVSLOZENIPLYNU});
+            // Both setup entries share ARCHIVNASTAVENI. A lookup by ARCHIVNASTAVENI returns
+            // SETUP_ARCHIVE because it is added first.
+            _list.Add(new Threesome{CommunicationArchives = ARCHIVES.SETUP_ARCHIVE, CommunicationSubCommand = SUB_COMMAND.ARCHIVNASTAVENI, Archivetype = GarvoTo.ARCHIVETYPE.ARCHIVNASTAVENI});
+            _list.Add(new Threesome{CommunicationArchives = ARCHIVES.SETUP_ARCHIVE_DETAIL, CommunicationSubCommand = SUB_COMMAND.ARCHIVNASTAVENI, Archivetype = GarvoTo.ARCHIVETYPE.ARCHIVNASTAVENI});
+            _list.Add(new Threesome{CommunicationArchives = ARCHIVES.EXTREME_ARCHIVE, CommunicationSubCommand = SUB_COMMAND.ARCHIVEXTREMU, Archivetype = GarvoTo.ARCHIVETYPE.ARCHIVEXTREMU});
+            _list.Add(new Threesome{CommunicationArchives = ARCHIVES.BINARY_ARCHIVE, CommunicationSubCommand = SUB_COMMAND.ARCHIVBINARNI, Archivetype = GarvoTo.ARCHIVETYPE.ARCHIVBINARNI});
         }
 
         public ARCHIVES GetCommunicationArchivesByArchiveType(GarvoTo.ARCHIVETYPE typArchivu)

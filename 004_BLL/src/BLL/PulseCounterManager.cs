@@ -5,7 +5,7 @@ using DAL;
 
 namespace BLL
 {
-    public class PulseCounterManager
+    public partial class PulseCounterManager
     {
         private PulseCounterRepository_Device _pulseCounterRepositoryDevice = new PulseCounterRepository_Device();
 

@@ -10,7 +10,7 @@ namespace Telemetry.Classes
     /// <summary>
     /// One compressibility standard. Its name is a resource key until it is localized.
     /// </summary>
-    public class CompressStandard
+    public partial class CompressStandard
     {
         public int CompressStandardID { get; set; }
 
