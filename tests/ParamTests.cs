@@ -9,7 +9,7 @@ namespace Tests
     /// <summary>The device model: parameter images, .dt streams and the helpers they rest on.</summary>
     public class ParamTests
     {
-        static TreeNodeStructure Uzel(TreeNodeStructure rodic, OBJEKTDATA o, TreeStructure s)
+        internal static TreeNodeStructure Uzel(TreeNodeStructure rodic, OBJEKTDATA o, TreeStructure s)
         {
             var n = new TreeNodeStructure(rodic) { Tag = o };
             o.OwnerTreeStructure = s;

@@ -109,6 +109,8 @@ namespace Telemetry
             const int f = (0x1 | 0x2 | 0x400);
             // The border is drawn through a device context from GetDCEx instead of e.Graphics,
             // after base painting so it lies on top.
+            // Mono has no User32.dll: there the frame drawn through GetDCEx is left out.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT) return;
             IntPtr hDC = GetDCEx(hWnd, hrgn, f);
 
             using (Graphics g = Graphics.FromHdc(hDC))

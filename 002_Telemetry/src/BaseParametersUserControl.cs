@@ -222,6 +222,8 @@ namespace Telemetry
             // Base painting runs first so the border drawn below lands on top of it.
             base.OnPaint(e);
 
+            // Mono has no User32.dll: there the frame drawn through GetDCEx is left out.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT) return;
             IntPtr hDC = GetDCEx(Handle, IntPtr.Zero, 1027);
             using (Graphics g = Graphics.FromHdc(hDC))
             {

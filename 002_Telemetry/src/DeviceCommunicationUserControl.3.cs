@@ -9,14 +9,13 @@ using Entity;
 using GarvoTo;
 using Core.Common;
 using Telemetry.Properties;
-using ZedGraph;
 using BLL;
 using NLog;
 using Logger = NLog.Logger;
 using Microsoft.Win32;
 using System.CodeDom.Compiler;
-using System.Configuration.Install;
 using System.Threading;
+using Utility = Telemetry.Classes.Utility;
 
 
 namespace Telemetry

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using Genghis.Windows.Forms;
 using System.Text.RegularExpressions;
 using NLog;
+using Utility = Telemetry.Classes.Utility;
 
 namespace Telemetry
 {

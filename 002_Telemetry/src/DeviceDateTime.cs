@@ -6,6 +6,7 @@ using GarvoTo.Properties;
 using static GarvoTo.PARAM;
 using Glass;
 using System.Collections.Generic;
+using Utility = Telemetry.Classes.Utility;
 
 namespace Telemetry
 {

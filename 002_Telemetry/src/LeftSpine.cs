@@ -301,6 +301,8 @@ namespace Telemetry
             base.OnPaint(e);
             IntPtr windowHdc = Handle;
             IntPtr hRgn = IntPtr.Zero;
+            // Mono has no User32.dll: there the frame drawn through GetDCEx is left out.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT) return;
             IntPtr hdc = GetDCEx(windowHdc, hRgn, 0x403);
             using (Graphics g = Graphics.FromHdc(hdc))
             {

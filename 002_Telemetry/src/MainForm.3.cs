@@ -17,7 +17,6 @@ using DAL.ArchiveRepository;
 using Entity;
 using Telemetry.Classes;
 using Telemetry.UserControls.Parameters;
-using ZedGraph;
 using Telemetry.Properties;
 
 using BLL;

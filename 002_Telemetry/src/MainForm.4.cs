@@ -14,7 +14,7 @@ using Genghis.Windows.Forms;
 using Telemetry.Properties;
 using Telemetry.UserControls;
 using Telemetry.UserControls.Parameters;
-using Utility = GarvoTo.Utility;
+using Utility = Telemetry.Classes.Utility;
 using Resources = GarvoTo.Properties.Resources;
 
 namespace Telemetry

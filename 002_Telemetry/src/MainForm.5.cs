@@ -16,10 +16,9 @@ using ExceptionHandling;
 using ProgressTest;
 using BLL;
 using Telemetry.Classes;
-using Utility = TelGuide.Utility;
+using Utility = Telemetry.Classes.Utility;
 using BLL.ActualValue;
 using GarvoTo.Properties;
-using ZedGraph;
 using static GarvoTo.PARAM.CompleteProject;
 // ReSharper disable UnusedMember.Local
 

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using GarvoTo;
 using Telemetry.Classes;
 using Telemetry.Properties;
-using Utility = GarvoTo.Utility;
+using Utility = Telemetry.Classes.Utility;
 using System.Diagnostics;
 using TabStrip = Messir.Windows.Forms.TabStrip;
 

@@ -14,6 +14,7 @@ using DAL;
 using Telemetry.Properties;
 using System.Reflection;
 using System.Windows.Forms.Integration;
+using Utility = Telemetry.Classes.Utility;
 
 namespace Telemetry
 {
@@ -125,7 +126,8 @@ namespace Telemetry
             // Raising TopMost and then dropping it brings the window in front of other
             // applications without leaving it always on top.
             TopMost = true;
-            ShowWindow(myProcess.MainWindowHandle, 9);
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT) // Mono has no User32.dll
+                ShowWindow(myProcess.MainWindowHandle, 9);
             TopMost = false;
             Activate();
         }

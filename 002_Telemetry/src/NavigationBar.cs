@@ -15,6 +15,7 @@ namespace Telemetry
 
     using Point = System.Drawing.Point;
     using Size = System.Drawing.Size;
+    using Utility = Telemetry.Classes.Utility;
 
     /// <summary>
     /// Bottom bar of the setup wizard. Back moves to the previous page by itself. Next only raises

@@ -13,6 +13,7 @@ using BLL;
 using GarvoTo;
 using Core.Common;
 using System.IO.Ports;
+using Utility = Telemetry.Classes.Utility;
 
 namespace Telemetry
 {
@@ -187,6 +188,8 @@ namespace Telemetry
             var _hRgn = IntPtr.Zero;
             var _flags = 0x403;
 
+            // Mono has no User32.dll: there the frame drawn through GetDCEx is left out.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT) return;
             var hDC = GetDCEx(_hDC, _hRgn, _flags);
 
             using (var g = System.Drawing.Graphics.FromHdc(hDC))

@@ -2,7 +2,6 @@ using Telemetry.Properties;
 
 namespace Telemetry
 {
-    using System.Windows.Controls;
 
     partial class ParametersFromDeviceOrFile
     {

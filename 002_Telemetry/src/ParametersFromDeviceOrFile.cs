@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Core.Common;
 using Glass;
 using GarvoTo.Properties;
+using Utility = Telemetry.Classes.Utility;
 
 
 namespace Telemetry
@@ -101,6 +102,8 @@ namespace Telemetry
 
             IntPtr hrgnClip = IntPtr.Zero;
 
+            // Mono has no User32.dll: there the frame drawn through GetDCEx is left out.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT) return;
             IntPtr hdcWnd = GetDCEx(hdc, hrgnClip, 0x0403);
             // Create a Graphics object from it and draw the border.
             using (Graphics g = Graphics.FromHdc(hdcWnd))

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using Telemetry;
 using Core.Common;
+using Utility = Telemetry.Classes.Utility;
 
 
 namespace Telemetry

@@ -4,6 +4,7 @@ using static GarvoTo.Communication;
 using System.Linq;
 using static GarvoTo.PARAM;
 using Entity;
+using Utility = Telemetry.Classes.Utility;
 
 namespace Telemetry
 {

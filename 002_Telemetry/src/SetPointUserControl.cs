@@ -10,6 +10,7 @@ namespace Telemetry
     using WPF_Controls.ViewModel;
 
     using UserControl = System.Windows.Forms.UserControl;
+    using Utility = Telemetry.Classes.Utility;
 
     /// <summary>
     /// Wizard page hosting the WPF set-point editor in elementHost1. Before either kind of save, it

@@ -8,6 +8,7 @@ using VBCustomTabControl;
 using GarvoTo;
 using Genghis.Windows.Forms;
 using BSE.Windows.Forms;
+using Utility = Telemetry.Classes.Utility;
 
 namespace Telemetry
 {

@@ -1,9 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows;
-using System.Windows.Controls;
 using System.Windows.Forms.Integration;
-using System.Windows.Media;
 using GarvoTo;
 using static GarvoTo.PARAM;
 using GarvoTo.Properties;
@@ -12,8 +10,8 @@ using BLL;
 using WPF_Controls.View;
 using WPF_Controls.ViewModel;
 using DAL.ActualValue;
-using Panel = System.Windows.Controls.Panel;
 using TextBox = System.Windows.Forms.TextBox;
+using Utility = Telemetry.Classes.Utility;
 
 namespace Telemetry
 {

@@ -130,7 +130,7 @@ namespace JalnoNor
                                         dataGridViews[i].Columns[j].HeaderText = PARAM.resourceManager.GetString("minimum");
                                         break;
                                     case "Maximum":
-                                        dataGridViews[i].Columns[j].HeaderText = PARAM.resourceManager.GetString("maximum");
+                                        dataGridViews[i].Columns[j].HeaderText = PARAM.resourceManager.GetString("Maximum");
                                         break;
                                     case "AdrZarizeni":
                                         dataGridViews[i].Columns[j].HeaderText = PARAM.resourceManager.GetString("adrZarizeni");

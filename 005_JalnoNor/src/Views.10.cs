@@ -170,8 +170,8 @@ namespace JalnoNor
                 this.ParameterComboBox.Name = "cbPodTyp";
                 this.ParameterComboBox.Size = new Size(0xd0, 0x15);
                 this.ParameterComboBox.TabIndex = 2;
-                this.ParameterComboBox.DisplayMember = "NAME";
-                this.ParameterComboBox.ValueMember = "OPERAND";
+                this.ParameterComboBox.DisplayMember = "Text";
+                this.ParameterComboBox.ValueMember = "ID";
                 this.ParameterComboBox.SelectedIndexChanged += new EventHandler(this.ValueComboSelectionChanged);
                 this.rightPanel.BorderStyle = BorderStyle.FixedSingle;
                 this.rightPanel.Controls.Add(this.ObjectNameTextBox);
@@ -229,8 +229,8 @@ namespace JalnoNor
                 this.TypeComboBox.Name = "cbVeliciny";
                 this.TypeComboBox.Size = new Size(160, 0x15);
                 this.TypeComboBox.TabIndex = 3;
-                this.TypeComboBox.DisplayMember = "NAME";
-                this.TypeComboBox.ValueMember = "OPERAND";
+                this.TypeComboBox.DisplayMember = "Text";
+                this.TypeComboBox.ValueMember = "ID";
                 this.ValueTextBox.Location = new Point(190, 0x96);
                 this.ValueTextBox.Name = "txbStc";
                 this.ValueTextBox.Size = new Size(0x61, 20);

@@ -161,21 +161,21 @@ namespace JalnoNor
                         ((OBJEKTCISLODATA)data).Cislo = (byte)((AtributGrupy>>8)&0xff);
                         msg += string.Format ( resourceManager.GetString("Equat_parser_err2"), DejCelouZnackuPromennych ( data, MODDEJCELOUZNACKUPROMENNYCH.jenNazev, strk.Nodes[0], false));
                     }
-                    if (ERMSGR.Length>0) msg += string.Format ( "Equat_parser_err3", ERMSGR);
+                    if (ERMSGR.Length>0) msg += string.Format ( resourceManager.GetString("Equat_parser_err3"), ERMSGR);
                 }
                 else  {
                     msg = string.Format ( resourceManager.GetString("Equat_parser_err4"), ArrayStringJazykFromTo.getString (((ROVNICEDATA)Argumenty.context.Instance).MatVyraz));
                     // The last count is the operations outside the condition and its body; 10
                     // total, 3 condition and 2 body give 5.
                     msg += string.Format ( resourceManager.GetString("Equat_parser_err5"), dekodRovnice.PocetOperaci, dekodRovnice.PocetOperaciPodminky, dekodRovnice.PocetOperaciTelaPodminky, dekodRovnice.PocetOperaci-dekodRovnice.PocetOperaciPodminky-dekodRovnice.PocetOperaciTelaPodminky);
-                    msg += "Equat_parser_err6" + resourceManager.GetString("Equat_parser_err7") + nl;
+                    msg += resourceManager.GetString("Equat_parser_err6") + resourceManager.GetString("Equat_parser_err7") + nl;
                     if (dekodRovnice.PocetOperaciPodminky > 0) msg += resourceManager.GetString("Equat_parser_err8") + nl;
                     // Operations are ordered as condition [0, P), body [P, P+B), then the rest;
                     // the section headers are added only when a condition exists.
                     for ( int i = 0; i < dekodRovnice.PocetOperaci; i++) {
                         if ( i == dekodRovnice.PocetOperaciPodminky && dekodRovnice.PocetOperaciPodminky > 0) msg += resourceManager.GetString("Equat_parser_err9") + nl;
                         if ( i == dekodRovnice.PocetOperaciPodminky+dekodRovnice.PocetOperaciTelaPodminky && dekodRovnice.PocetOperaciPodminky > 0) msg += resourceManager.GetString("Equat_parser_err10") + nl;
-                        msg += "Equat_parser_err6" + ROVNICEDATA.DejPopisOperandu ( (ROVNICEDATA)Argumenty.context.Instance, dekodRovnice.VyjadreniVyrazu[i].TypOperandu1, (uint)dekodRovnice.VyjadreniVyrazu[i].Operand1);
+                        msg += resourceManager.GetString("Equat_parser_err6") + ROVNICEDATA.DejPopisOperandu ( (ROVNICEDATA)Argumenty.context.Instance, dekodRovnice.VyjadreniVyrazu[i].TypOperandu1, (uint)dekodRovnice.VyjadreniVyrazu[i].Operand1);
                         // Codes outside 1..23 add no operator text.
                         switch ( dekodRovnice.VyjadreniVyrazu[i].TypOperace) {
                             case 1: msg += "=";     break;
@@ -202,13 +202,13 @@ namespace JalnoNor
                             case 22: msg += "tan"; break;
                             case 23: msg += "ctan"; break;
                         }
-                        msg += "Equat_parser_err12"; 
+                        msg += resourceManager.GetString("Equat_parser_err12"); 
                         msg += ROVNICEDATA.DejPopisOperandu ( (ROVNICEDATA)Argumenty.context.Instance, dekodRovnice.VyjadreniVyrazu[i].TypOperandu2, (uint)dekodRovnice.VyjadreniVyrazu[i].Operand2);
                         msg += ROVNICEDATA.DejPopisOperandu ( (ROVNICEDATA)Argumenty.context.Instance, dekodRovnice.VyjadreniVyrazu[i].TypVysledku, 0);
                         msg += nl;
                     } 
                 }
-                MessageBox.Show (msg, "Equation_valid", MessageBoxButtons.OK);
+                MessageBox.Show (msg, resourceManager.GetString("Equation_valid"), MessageBoxButtons.OK);
             }
             else if ( Argumenty.context.PropertyDescriptor.Name == "Relat_veli"){
                 for ( int i = 0; i < ((OBJEKTDATA)Argumenty.context.Instance).OwnerTreeStructure.GetNodeCount (true); i++){

@@ -830,7 +830,7 @@ namespace JalnoNor
     /// </summary>
     private static void SetAttributeBrowsable(BrowsableAttribute browsableAttr, bool browsable)
     {
-        FieldInfo browsableFieldInfo = browsableAttr.GetType().GetField("browsable", BindingFlags.NonPublic | BindingFlags.Instance);
+        FieldInfo browsableFieldInfo = browsableAttr.GetType().GetField("browsable", BindingFlags.NonPublic | BindingFlags.Instance) ?? browsableAttr.GetType().GetField("<Browsable>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance);
         browsableFieldInfo.SetValue(browsableAttr, browsable);
     }
 
@@ -862,7 +862,8 @@ namespace JalnoNor
         {
             // The field names used here and in the two setters below are private members of the
             // .NET Framework attribute classes, and these lookups depend on them.
-            FieldInfo browsableFieldInfo = browsableAttr.GetType().GetField("browsable", BindingFlags.NonPublic | BindingFlags.Instance);
+            // Mono keeps the same values in the auto-property backing fields named second.
+            FieldInfo browsableFieldInfo = browsableAttr.GetType().GetField("browsable", BindingFlags.NonPublic | BindingFlags.Instance) ?? browsableAttr.GetType().GetField("<Browsable>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance);
             if ((bool)browsableFieldInfo.GetValue(browsableAttr) != browsable || descOld == null)
                 browsableFieldInfo.SetValue(browsableAttr, browsable);
         }
@@ -873,7 +874,7 @@ namespace JalnoNor
         ReadOnlyAttribute readOnlyAttr = (ReadOnlyAttribute)desc.Attributes[typeof(ReadOnlyAttribute)];
         if (readOnlyAttr != null)
         {
-            FieldInfo readOnlyFieldInfo = readOnlyAttr.GetType().GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance);
+            FieldInfo readOnlyFieldInfo = readOnlyAttr.GetType().GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance) ?? readOnlyAttr.GetType().GetField("<IsReadOnly>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance);
             readOnlyFieldInfo.SetValue(readOnlyAttr, readOnly);
         }
     }
@@ -883,7 +884,7 @@ namespace JalnoNor
         DisplayNameAttribute displayAttr = (DisplayNameAttribute)desc.Attributes[typeof(DisplayNameAttribute)];
         if (displayAttr != null)
         {
-            FieldInfo displayFieldInfo = displayAttr.GetType().GetField("_displayName", BindingFlags.NonPublic | BindingFlags.Instance);
+            FieldInfo displayFieldInfo = displayAttr.GetType().GetField("_displayName", BindingFlags.NonPublic | BindingFlags.Instance) ?? displayAttr.GetType().GetField("<DisplayNameValue>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance);
             if (displayFieldInfo != null)
                 displayFieldInfo.SetValue(displayAttr, displayName);
         }

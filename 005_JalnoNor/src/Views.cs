@@ -302,7 +302,7 @@ namespace JalnoNor
             imageList.Images.Add("Group", new System.Drawing.Icon(((System.Drawing.Icon)(GarvoTo.PARAM.resourceManager.GetObject("Group"))), 16, 16));
             imageList.Images.Add("Vetve", new System.Drawing.Icon(((System.Drawing.Icon)(GarvoTo.PARAM.resourceManager.GetObject("Vetve"))), 16, 16));
             imageList.Images.Add("Sonda", new System.Drawing.Icon(((System.Drawing.Icon)(GarvoTo.PARAM.resourceManager.GetObject("Sonda"))), 16, 16));
-            imageList.Images.Add("Ant", new System.Drawing.Icon(((System.Drawing.Icon)(GarvoTo.PARAM.resourceManager.GetObject("Ant"))), 16, 16));
+            imageList.Images.Add("Ant", new System.Drawing.Icon(((System.Drawing.Icon)(GarvoTo.PARAM.resourceManager.GetObject("ANT"))), 16, 16));
             imageList.Images.Add("GBC", new System.Drawing.Icon(((System.Drawing.Icon)(GarvoTo.PARAM.resourceManager.GetObject("GBC"))), 16, 16));
             imageList.Images.Add("GSCm2", new System.Drawing.Icon(((System.Drawing.Icon)(GarvoTo.PARAM.resourceManager.GetObject("GSCm2"))), 16, 16));
             imageList.Images.Add("GSCm3", new System.Drawing.Icon(((System.Drawing.Icon)(GarvoTo.PARAM.resourceManager.GetObject("GSCm3"))), 16, 16));

@@ -70,7 +70,31 @@ namespace GarvoTo
             REWRITE_PARAMETERS_DWNL_PARAMETERS,
             ADJUSTMENT_ANALOG,
             READ_TRANSMITTER_DIGIT_OFFSET,
-            INIT_FTP
+            INIT_FTP,
+            // Names the Telemetry program uses for the commands above.
+            WRITE_SPECIFIC_RECORD, // no request of the program sends it
+            CMD_TEST = TEST,
+            MEASURED_VALUES = READ_PARAMETERS_ACTUAL_VALUES,
+            READ_PARAMETERS = READ_PARAMETERS_ACTUAL_VALUES,
+            CMD_DEFINE_DATA_ADRESS = READ_PARAMETERS_ACTUAL_VALUES,
+            READ_KONST_PARAMETERS = READ_PARAMETERS_KONST,
+            GET_CONST_PARAMETERS = READ_PARAMETERS_KONST,
+            WRITE_ALL_DATA = WRITE_PARAMETERS,
+            DATE_TIME_DEVICE = READ_TIME,
+            CMD_TIME_SYNCHRONIZATION = WRITE_TIME,
+            DIAGNOSTICS = READ_FACTORY_DIAGNOSTICS,
+            CMD_DIAGNOSTIKA = RESET_FACTORY_DIAGNOSTICS,
+            GET_SENSOR_DIGIT_OFFSET = READ_TRANSMITTER_DIGIT_OFFSET,
+            ADJUSTMENT = ADJUSTMENT_ANALOG,
+            GAS_METER_EXCHANGE = EXCHANGE_ENCODER,
+            FTP_DEVICE_INIT = INIT_FTP,
+            CMD_SEND_COUNTER_STATE = WRITE_VALUES,
+            CMD_CLEAR_ARCHIVES = RESET_ARCHIVES_ALL,
+            CMD_CALL_TO_DISPECING = CTR_EN,
+            MAIN = READ_ALL,
+            ARCHIVE = READ_SOME,
+            CMD_CALL_BASIC = READ_SOME,
+            CMD_SEND_DATA_ACK = READ_SOME
         }
 
         /// <summary>
@@ -134,6 +158,34 @@ namespace GarvoTo
             /// </summary>
             ONE_POINT_ADJUST = 501,
             TWO_POINT_ADJUST = 502,
+
+            /// <summary>
+            /// Names the Telemetry program uses. Each archive has a long and a short name, and one
+            /// switch has a case for both: the short one carries bit 30, which no flag uses, so the
+            /// archive bit test still finds its archive.
+            /// </summary>
+            NULL_SUBCOMMAND = NONE,
+            NULL_COMMAND = NONE,
+            BASIC_COMMAND = NONE,
+            READ_ARCHIVE_RECORDS = NONE,
+            DATA_ARCHIVE = ARCHIVDATOVY, DAT_REZ = ARCHIVDATOVY | 1u << 30,
+            EVENT_LOG = ARCHIVEXTREMU, EXT = ARCHIVEXTREMU | 1u << 30,
+            STATUS_ARCHIVE = ARCHIVSTATUSU, SR = ARCHIVSTATUSU | 1u << 30,
+            MINUTE_ARCHIVE = ARCHIVRYCHLY1, MIN = ARCHIVRYCHLY1 | 1u << 30,
+            HOURLY_ARCHIVE = ARCHIVRYCHLY2, HOU_REZ = ARCHIVRYCHLY2 | 1u << 30,
+            DAILY_ARCHIVE = ARCHIVDENNI, DER_REZ = ARCHIVDENNI | 1u << 30,
+            MONTHLY_ARCHIVE = ARCHIVMESICNI, MER = ARCHIVMESICNI | 1u << 30,
+            BILLING_ARCHIVE = ARCHIVFAKTURACNI, BRE = ARCHIVFAKTURACNI | 1u << 30,
+            BINARY_ARCHIVE = ARCHIVBINARNI, BIN = ARCHIVBINARNI | 1u << 30,
+            SETUP_RECORD = ARCHIVNASTAVENI, SER = ARCHIVNASTAVENI | 1u << 30,
+            GAS_COMPOSITION_ARCHIVE = ARCHIVSLOZENIPLYNU, ZMR = ARCHIVSLOZENIPLYNU | 1u << 30,
+            SET_AD_OFFSET = ONE_POINT_ADJUST,
+            SET_AD_DIGIT = TWO_POINT_ADJUST,
+            DIAGNOSTIKA_B15 = RESET_FACTORY_DIAGNOSTICS,
+            TELEGRAM_01_REQ = ACTUAL_VALUES,
+            // Pages of the archive view, not archives: no archive bit.
+            READ_CURRENT_ARCHIVE = 1u << 28,
+            READ_WHOLE_ARCHIVE = 1u << 29,
         }
 
         public partial class INFORMACEDOWNLOADU
@@ -241,6 +293,15 @@ namespace GarvoTo
         }
 
         /// <summary>
+        /// Typy bloku stromu parametru (PARAM.GetNodeStructure), jmena z programu Telemetry
+        /// </summary>
+        public enum BLOK : byte
+        {
+            DISPATCH_BLOCK = (byte)TYPEOBJEKT.VOLANIMAPA,
+            FLOWMETER_CONVERSION = (byte)TYPEOBJEKT.KOEFPREP,
+        }
+
+        /// <summary>
         /// Kdy odpojit modem
         /// </summary>
         public enum KDYODPOJIT : int
@@ -273,7 +334,15 @@ namespace GarvoTo
             FAST_ARCHIVE_2,
             STATUS_ARCHIVE,
             BILLING_ARCHIVE,
-            GAS_COMPOSITION_ARCHIVE
+            GAS_COMPOSITION_ARCHIVE,
+            /// <summary>
+            /// Names the Telemetry program uses. ToString() names the database table, so each has
+            /// its own value; loops over all archives stop at FastArchive_2_read.
+            /// </summary>
+            FastArchive_2_read,
+            SETUP_ARCH_EL_MECH,
+            SETUP_ARCH_EL_ELEC,
+            INSTALACE
         }
 
         /// <summary>
@@ -529,6 +598,8 @@ namespace GarvoTo
             CTR_EN_BUTTONEVENT,
             CTR_EN_BUTTONENDSESSION,
             CTR_EN_RADIORCAS,
+            LONGSPAN_ARCHIVE_READ, // Telemetry's long-span archive read: no CTR code of its own
+            TEST_FIELD = CTR_EN_RADIOTESTOBJEKTU,
             /// <summary>
             /// Members above are numbered implicitly from 0 to 34, so up to 45 more can be appended
             /// before they reach the fixed value 80.

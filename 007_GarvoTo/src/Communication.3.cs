@@ -329,7 +329,7 @@ public partial class Communication : IDisposable
                     ii[0] = 4;
                 }
 
-                ii[1] = (byte)((((PARAM.ZARIZENIDATA)((PARAM.TreeStructure)Parameters.DataObject).SelectedNode.Tag).BitControl & 24) >> 3);
+                ii[1] = (byte)((((((PARAM.TreeStructure)Parameters.DataObject).SelectedNode.Tag as PARAM.ZARIZENIDATA)?.BitControl ?? 0) & 24) >> 3);
                 packetLength += 2;
                 packetCommand = 33934;
             }
@@ -573,7 +573,7 @@ public partial class Communication : IDisposable
                 ii[0] = 4;
             }
 
-            ii[1] = (byte)((((PARAM.ZARIZENIDATA)((PARAM.TreeStructure)Parameters.DataObject).SelectedNode.Tag).BitControl & 24) >> 3);
+            ii[1] = (byte)((((((PARAM.TreeStructure)Parameters.DataObject).SelectedNode.Tag as PARAM.ZARIZENIDATA)?.BitControl ?? 0) & 24) >> 3);
             packetLength += 2;
             packetCommand = 33934;
         }

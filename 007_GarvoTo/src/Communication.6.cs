@@ -265,6 +265,11 @@ namespace GarvoTo
         {
             ProvedOperaci(serverUdalosti, command, SUB_COMMAND.NONE);
         }
+        /// <summary>Subcommand komunikacni centraly jede v obalce (Parameters.DataObject).</summary>
+        public void ProvedOperaci(bool serverUdalosti, COMMAND command, SUB_COMMAND_CTR subCommandCtr)
+        {
+            ProvedOperaci(serverUdalosti, command);
+        }
         public void ProvedOperaci(bool serverUdalosti, COMMAND command, SUB_COMMAND subCommand)
         {
             // These fields are read by ProvedOperaceKomunikace on the worker thread, so they must

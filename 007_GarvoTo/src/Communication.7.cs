@@ -770,7 +770,7 @@ namespace GarvoTo
             {
 
                 adresaDownloadu = InformaceDownloadu.AdresaDownloadu;
-                while (adresaDownloadu <= 0x110000)
+                while (adresaDownloadu < 0x110000)
                 {
                     // Progress runs from 5 to 90 across the application range. For example,
                     // halfway through gives 5 + 42 = 47.

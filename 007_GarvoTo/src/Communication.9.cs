@@ -1506,7 +1506,7 @@ namespace GarvoTo
                                 for (Int32 j = 0; j < nstrom.Nodes[0].Nodes.Count; j++)
                                 {
                                     if (((PARAM.OBJEKTDATA)nstrom.Nodes[0].Nodes[j].Tag).Typ == ((PARAM.OBJEKTDATA)strom.SelectedNode.Tag).Typ &&
-                                        ((PARAM.DISPLAYDATA)nstrom.Nodes[0].Nodes[j].Tag).Adresa == ((PARAM.DISPLAYDATA)strom.SelectedNode.Tag).Adresa)
+                                        ((PARAM.ZARIZENIDATA)nstrom.Nodes[0].Nodes[j].Tag).Adresa == ((PARAM.ZARIZENIDATA)strom.SelectedNode.Tag).Adresa)
                                         nstrom.SelectedNode = nstrom.Nodes[0].Nodes[j];
                                 }
 

@@ -61,7 +61,7 @@ namespace GarvoTo
             {
                 if ((((OBJEKTDATA)e.Nodes[0].Nodes[n].Tag).Typ != 42) &&
                     (((OBJEKTDATA)q.Tag).Typ != 42) &&
-                    (((OBJEKTDATA)e.Nodes[0].Nodes[n].Tag).Typ == ((OBJEKTDATA)q.Tag).Typ) && (((DISPLAYDATA)e.Nodes[0].Nodes[n].Tag).Adresa == ((DISPLAYDATA)q.Tag).Adresa))
+                    (((OBJEKTDATA)e.Nodes[0].Nodes[n].Tag).Typ == ((OBJEKTDATA)q.Tag).Typ) && (((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).Adresa == ((ZARIZENIDATA)q.Tag).Adresa))
                 {
                     // bSwitch starts true for each matched node. The CPU module section relies on
                     // it before setting instant-value addresses.

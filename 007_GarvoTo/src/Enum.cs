@@ -209,6 +209,18 @@ namespace GarvoTo
         END_NO_CLOSE = 15,
         SAVE_INFO_TO_DATABASE =16,
         INFORMATION_GET_VALUE =17,
+        // Names the Telemetry program uses.
+        START_MESSAGE = START,
+        UPDATE_MESSAGE = RECEIVE,
+        PROCESS_MESSAGE = SEND,
+        CANCEL = BREAK,
+        END_COMMUNICATION = END,
+        DATA = DATA_RECEIVED,
+        ERR_COMM_MESSAGE = ERROR_YES_NO,
+        STOP_MESSAGE = INFORMATION_YES_NO,
+        COMM_EXC_MESSAGE = OK,
+        OK_BSE = 18,    // not sent here
+        ERROR_BSE = 19, // not sent here
     }
 
     /// <summary>
@@ -421,6 +433,14 @@ namespace GarvoTo
         PARAMETERS_INFO_END_BAD,
         DOWNLOAD_INFO_STARTED,
         DOWNLOAD_INFO_ENDED,  //116
+        // Names the Telemetry program uses.
+        NULL = NONE,
+        PASSWORD_NECESSARY = PASSWORD,
+        PROTOCOL_ERROR = UNKNOWN_PROTOCOL,
+        ZERO_ADJUST_OK = ENTER_ADJUSTED_VALUE1,
+        ZERO_ADJUST_LOW = ENTER_ADJUSTED_VALUE2,
+        CONSECUTIVE_NO_IR = NOT_FOUND_TRANSMITTER,
+        OVERWRITE_DATETIME = ERROR_SETUP_TIME,
     }
     /// <summary>
     /// Values follow declaration order from 0 to 3, so reordering members changes their numeric

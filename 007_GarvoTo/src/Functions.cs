@@ -275,8 +275,8 @@ namespace GarvoTo
     public static DataTable GetPasswordGroups()
     {
       DataTable dataTable = new DataTable();
-      dataTable.Columns.Add(new DataColumn("nazevBezpecnostnihoKodu", typeof (string)));
-      dataTable.Columns.Add(new DataColumn("ID_bezpecnostnihoKodu", typeof (int)));
+      dataTable.Columns.Add(new DataColumn("PasswordIDName", typeof (string)));
+      dataTable.Columns.Add(new DataColumn("PasswordIDValue", typeof (int)));
       dataTable.Rows.Add(dataTable.NewRow());
       dataTable.Rows.Add(dataTable.NewRow());
       dataTable.Rows.Add(dataTable.NewRow());

@@ -15,6 +15,7 @@ namespace GarvoTo
                 base("name=T_DB_PARAMETERSEntities", "T_DB_PARAMETERSEntities")
         {
             this.ContextOptions.LazyLoadingEnabled = true;
+            OnContextCreated();
         }
     }
 }

@@ -11,6 +11,11 @@ namespace System.Data.SqlServerCe
     {
         public static readonly SqlCeProviderFactory Instance = new SqlCeProviderFactory();
 
+        static SqlCeProviderFactory()
+        {
+            SqlCeProviderServices.InstallEdmResources();
+        }
+
         public override bool CanCreateDataSourceEnumerator { get { return false; } }
 
         public override DbCommand CreateCommand() { return new SqlCeCommand(); }
@@ -26,8 +31,8 @@ namespace System.Data.SqlServerCe
         public override DbParameter CreateParameter() { return new SqlCeParameter(); }
 
         /// <summary>
-        /// Entity Framework asks here for its DbProviderServices. None is built in; a host may set
-        /// one (an EF store provider for this stand-in) through ProviderServices.
+        /// Entity Framework asks here for its DbProviderServices: SqlCeProviderServices unless a
+        /// host sets another through ProviderServices.
         /// </summary>
         public object GetService(Type serviceType)
         {
@@ -38,6 +43,6 @@ namespace System.Data.SqlServerCe
         }
 
         /// <summary>The object answered to GetService for Entity Framework's DbProviderServices.</summary>
-        public static object ProviderServices { get; set; }
+        public static object ProviderServices { get; set; } = SqlCeProviderServices.Instance;
     }
 }

@@ -12,6 +12,8 @@ namespace VBCustomTabControl
         public CustomTabControl()
         {
             DrawMode = TabDrawMode.OwnerDrawFixed;
+            // An empty list: Mono's TabPage.ImageKey setter reads its tab control's ImageList.
+            ImageList = new ImageList();
         }
 
         protected override void OnDrawItem(DrawItemEventArgs e)

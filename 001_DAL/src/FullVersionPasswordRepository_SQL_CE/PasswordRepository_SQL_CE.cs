@@ -17,7 +17,7 @@ namespace DAL.FullVersionPasswordRepository_SQL_CE
             _passwordContext = new T_DB2Entities();
         }
 
-        private T_FULL_VERSION_PASSWORDS PasswordRight(string oldPasswordText)
+        public T_FULL_VERSION_PASSWORDS PasswordRight(string oldPasswordText)
         {
             // Matches on the default password and returns null when none matches.
             return _passwordContext.T_FULL_VERSION_PASSWORDS.FirstOrDefault(c => c.DEFAULT_PASSWORD == oldPasswordText);
@@ -27,7 +27,7 @@ namespace DAL.FullVersionPasswordRepository_SQL_CE
         /// Only the row whose default password equals the old text receives the new full-version
         /// password.
         /// </summary>
-        private void ChangePassword(string oldPasswordText, string newPasswordText)
+        public void ChangePassword(string oldPasswordText, string newPasswordText)
         {
             T_FULL_VERSION_PASSWORDS password = _passwordContext.T_FULL_VERSION_PASSWORDS.FirstOrDefault(c => c.DEFAULT_PASSWORD == oldPasswordText);
             if (password.FULL_VERSION_PASSWORD != null)

@@ -55,14 +55,14 @@ namespace DAL.SQL_CE_Repository
         }
 
         /// <summary>
-        /// Accepts either a full connection string (one containing "DataSource=") or a name from
-        /// the connectionStrings section.
+        /// Accepts either a full connection string (one containing "Datasource=", the spelling
+        /// Functions.OpenDatabase tests) or a name from the connectionStrings section.
         /// </summary>
         public static SqlCeConnection OpenDatabase(string connectionStringName)
         {
             SqlCeConnection conn;
 
-            if (connectionStringName.Contains("DataSource="))
+            if (connectionStringName.Contains("Datasource="))
             {
                 conn = new SqlCeConnection(connectionStringName);
             }
@@ -121,7 +121,7 @@ namespace DAL.SQL_CE_Repository
 
             // The path is quoted so spaces survive. The lock timeout is 10000 ms and the file may
             // grow to 4000 MB.
-            resultString = string.Format(@"DataSource=""{0}"";default lock timeout = 10000;Max Database Size=4000;", databaseName);
+            resultString = string.Format(@"Datasource=""{0}"";default lock timeout = 10000;Max Database Size=4000;", databaseName);
 
             return resultString;
         }

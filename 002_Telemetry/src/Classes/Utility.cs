@@ -1,6 +1,6 @@
 namespace Telemetry.Classes
 {
-    public class Utility
+    public partial class Utility
     {
         public static string Config1
         {

@@ -159,6 +159,7 @@ namespace GarvoTo
             /// The equation that relates to this quantity (shown in the grid; editing it selects the
             /// equation in the tree): its mark, or an empty text.
             /// </summary>
+            [Editor(typeof(PARAM.FormEditor), typeof(System.Drawing.Design.UITypeEditor))]
             public string Relat_veli
             {
                 get
@@ -200,6 +201,7 @@ namespace GarvoTo
             public class Unit_type_range_UTR : TypJednotkyRozsah { }
 
             /// <summary>Unit type and measuring range; setting it writes all three fields.</summary>
+            [Editor(typeof(PARAM.FormEditor), typeof(System.Drawing.Design.UITypeEditor))]
             public TypJednotkyRozsah RozsahJednotky
             {
                 get { return new Unit_type_range_UTR { TypJednotky = TypJednotky, MinMericiRozsah = MinMericiRozsah, MaxMericiRozsah = MaxMericiRozsah }; }

@@ -79,6 +79,7 @@ namespace GarvoTo
             }
 
             /// <summary>The equation as text (MatVyraz in the code page of the device).</summary>
+            [Editor(typeof(PARAM.FormEditor), typeof(System.Drawing.Design.UITypeEditor))]
             public string Equat_PRLT
             {
                 get { return ArrayStringJazykFromTo.getString(MatVyraz); }

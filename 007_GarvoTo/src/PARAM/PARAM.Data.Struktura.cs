@@ -661,6 +661,7 @@ namespace GarvoTo
                 case (byte)TYPEOBJEKT.VELICINABIN: return new VELICINABINDATA(buff, offset);
                 case (byte)TYPEOBJEKT.SETPOINT: return new SETPOINTDATA(buff, offset);
                 case (byte)TYPEOBJEKT.MODEM: return new MODEMDATA(buff, offset);
+                case (byte)TYPEOBJEKT.RYCHLYARCHIV: return new RYCHLYARCHIVDATA(buff, offset);
                 case (byte)TYPEOBJEKT.OKNO: return new OKNODATA(buff, offset);
                 case (byte)TYPEOBJEKT.OKNOTARIF: return new OKNOTARIFNOVYDATA(buff, offset);
                 case (byte)TYPEOBJEKT.VOLANIMAPA: return new VOLANIMAPADATA(buff, offset);

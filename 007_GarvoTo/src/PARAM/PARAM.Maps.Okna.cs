@@ -102,6 +102,7 @@ namespace GarvoTo
             public RADKYOKEN[] RadkyOken { get { return radkyOken; } set { radkyOken = value ?? new RADKYOKEN[0]; } }
 
             /// <summary>The rows in the property grid (see VOLANIMAPADATA.mapaHodnotVlastnost).</summary>
+            [Editor(typeof(PARAM.FormEditor), typeof(System.Drawing.Design.UITypeEditor))]
             public object mapaHodnotVlastnost { get { return PocetRadkuOken; } set { } }
 
             void NactiOkno()
@@ -209,6 +210,7 @@ namespace GarvoTo
             public RADKYOKENTARIF[] RadkyOkenTarif { get { return radkyOkenTarif; } set { radkyOkenTarif = value ?? new RADKYOKENTARIF[0]; } }
 
             /// <summary>The rows in the property grid (see VOLANIMAPADATA.mapaHodnotVlastnost).</summary>
+            [Editor(typeof(PARAM.FormEditor), typeof(System.Drawing.Design.UITypeEditor))]
             public object mapaHodnotVlastnost { get { return PocetRadku(); } set { } }
 
             /// <summary>Rows of all blocks of both tariff sets.</summary>

@@ -154,7 +154,7 @@ namespace GarvoTo
         /// </summary>
         public partial class RYCHLYARCHIVDATA : VELICINADATA
         {
-            const byte TYP = 71;
+            const byte TYP = (byte)TYPEOBJEKT.RYCHLYARCHIV;
             const int OffsetTypPodminky = KonecVELICINADATA;
             /// <summary>Length of a new record of this class.</summary>
             public const int KonecRYCHLYARCHIVDATA = OffsetTypPodminky + 1;

@@ -203,6 +203,7 @@ namespace GarvoTo
             /// The map in the property grid. Its editor (FormMapa) writes the map into this object,
             /// so the value (the number of elements) only stands for the map; setting it changes nothing.
             /// </summary>
+            [Editor(typeof(PARAM.FormEditor), typeof(System.Drawing.Design.UITypeEditor))]
             public object mapaHodnotVlastnost { get { return PocetPrvkuMapy; } set { } }
 
             void NactiMapu()
@@ -294,6 +295,7 @@ namespace GarvoTo
             public PRVEKMAPY[] MapaHodnot { get { return mapaHodnot; } set { mapaHodnot = value ?? new PRVEKMAPY[0]; } }
 
             /// <summary>The map in the property grid (see VOLANIMAPADATA.mapaHodnotVlastnost).</summary>
+            [Editor(typeof(PARAM.FormEditor), typeof(System.Drawing.Design.UITypeEditor))]
             public object mapaHodnotVlastnost { get { return PocetPrvkuMapy; } set { } }
 
             void NactiMapu()
@@ -381,6 +383,7 @@ namespace GarvoTo
             public PRVEKMAPY[] MapaHodnot { get { return mapaHodnot; } set { mapaHodnot = value ?? new PRVEKMAPY[0]; } }
 
             /// <summary>The map in the property grid (see VOLANIMAPADATA.mapaHodnotVlastnost).</summary>
+            [Editor(typeof(PARAM.FormEditor), typeof(System.Drawing.Design.UITypeEditor))]
             public object mapaHodnotVlastnost { get { return PocetPrvkuMapy; } set { } }
 
             void NactiMapu()
@@ -482,6 +485,7 @@ namespace GarvoTo
             public QUICKBUTTONPRVEKMAPY[] MapaHodnot { get { return mapaHodnot; } set { mapaHodnot = value ?? new QUICKBUTTONPRVEKMAPY[0]; } }
 
             /// <summary>The map in the property grid (see VOLANIMAPADATA.mapaHodnotVlastnost).</summary>
+            [Editor(typeof(PARAM.FormEditor), typeof(System.Drawing.Design.UITypeEditor))]
             public object mapaHodnotVlastnost { get { return PocetPrvkuMapy; } set { } }
 
             void NactiMapu()
@@ -552,6 +556,7 @@ namespace GarvoTo
             public QUICKBUTTONMAPADATA.QUICKBUTTONPRVEKMAPY[] MapaHodnot { get { return mapaHodnot; } set { mapaHodnot = value ?? new QUICKBUTTONMAPADATA.QUICKBUTTONPRVEKMAPY[0]; } }
 
             /// <summary>The map in the property grid (see VOLANIMAPADATA.mapaHodnotVlastnost).</summary>
+            [Editor(typeof(PARAM.FormEditor), typeof(System.Drawing.Design.UITypeEditor))]
             public object mapaHodnotVlastnost { get { return PocetPrvkuMapy; } set { } }
 
             void NactiMapu()
@@ -695,6 +700,7 @@ namespace GarvoTo
             public TABLE_FRAME_ELEMENT[] TableFrameObject { get { return tableFrameObject; } set { tableFrameObject = value ?? new TABLE_FRAME_ELEMENT[0]; } }
 
             /// <summary>The map in the property grid (see VOLANIMAPADATA.mapaHodnotVlastnost); the value is the number of profiles.</summary>
+            [Editor(typeof(PARAM.FormEditor), typeof(System.Drawing.Design.UITypeEditor))]
             public object mapaSMSHodnotVlastnost { get { return PocetProfilu; } set { } }
 
             void NactiMapu()

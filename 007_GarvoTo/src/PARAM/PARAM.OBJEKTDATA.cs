@@ -97,6 +97,7 @@ namespace GarvoTo
             protected void NastavPole(int o, int length, byte[] v)
             {
                 byte[] a = Pole(o, length);
+                if (ReferenceEquals(a, v)) return;
                 Array.Clear(a, 0, length);
                 if (v != null) Buffer.BlockCopy(v, 0, a, 0, Math.Min(length, v.Length));
             }

@@ -46,7 +46,7 @@ namespace GarvoTo.Properties {
                     // not, lookups fail with MissingManifestResourceException instead of returning
                     // null. Satellite assemblies for other cultures are searched for under the
                     // same base name.
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("GarvoTo.Properties.Resources", typeof(Resources).Assembly);
+                    global::System.Resources.ResourceManager temp = new KeyResourceManager("GarvoTo.Properties.Resources", typeof(Resources).Assembly);
                     // The manager is built in a local first and only then assigned, so only a
                     // fully constructed instance is ever stored in the shared field.
                     resourceMan = temp;

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using GarvoTo.Properties;
 using WPF_Controls.ViewModel;
 using WPF_Controls.View;
+using Utility = Telemetry.Classes.Utility;
 
 namespace Telemetry.UserControls.Parameters
 {

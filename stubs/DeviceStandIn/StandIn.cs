@@ -1,0 +1,299 @@
+// Stand-in for the device: a gas volume corrector reached over TCP/IP. The real device is a host
+// these machines lack; this program listens on 127.0.0.1 and answers the protocol-0 frames that
+// GarvoTo.Communication sends (STX, 254, command, length, target and source address/port, data,
+// three check bytes, escapes 1B 0E / 1B 0F / 1B 1B, CR; reply command = request + 0x0200 with the
+// addresses swapped). Every answer is computed from the request and from the memory image kept
+// in Zarizeni (station info, parameter image with its CRC, clock, quantities, archives 0-13,
+// firmware blocks), and what is written stays written. With the program's Modbus protocol over
+// TCP (protocol 14) the same commands come wrapped in Modbus function 83, with the CTR protocol
+// (12, new frame layout) in CTR frames, and are answered the same way.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+
+namespace DeviceStandIn
+{
+    /// <summary>The device stand-in: Start(port) listens on 127.0.0.1, Stop() ends it.</summary>
+    public class StandIn
+    {
+        TcpListener listener;
+        Thread vlakno;
+        volatile bool bezi;
+        readonly List<TcpClient> klienti = new List<TcpClient>();
+
+        /// <summary>The device's memory image (read and changed by the frames).</summary>
+        public Zarizeni Zarizeni { get; private set; }
+
+        /// <summary>The port listened on (the one given, or the one the system chose for 0).</summary>
+        public int Port { get; private set; }
+
+        /// <summary>Command codes received, in order (for the tests and the console log).</summary>
+        public List<ushort> Prikazy { get; } = new List<ushort>();
+
+        /// <summary>Where each received and answered frame is reported (the console in the program).</summary>
+        public Action<string> Log;
+
+        /// <summary>
+        /// Fault injection for tests of the error paths: Mlcet drops every request unanswered,
+        /// SpatnaKontrola answers with a wrong check byte.
+        /// </summary>
+        public bool Mlcet, SpatnaKontrola;
+
+        public StandIn() : this(new Zarizeni()) { }
+
+        public StandIn(Zarizeni zarizeni) { Zarizeni = zarizeni; }
+
+        public void Start(int port)
+        {
+            listener = new TcpListener(IPAddress.Loopback, port);
+            listener.Start();
+            Port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            bezi = true;
+            vlakno = new Thread(Prijimej) { IsBackground = true, Name = "DeviceStandIn" };
+            vlakno.Start();
+        }
+
+        public void Stop()
+        {
+            bezi = false;
+            try { listener.Stop(); } catch (SocketException) { }
+            lock (klienti)
+                foreach (var k in klienti) try { k.Close(); } catch (Exception) { }
+        }
+
+        /// <summary>
+        /// The device calls the program (server mode, GPRS): connects to 127.0.0.1:port, sends its
+        /// registration (0x8487: address, protocol, serial number, station name) and then answers
+        /// the requests that come on that connection.
+        /// </summary>
+        public void Zavolej(int port)
+        {
+            var klient = new TcpClient();
+            klient.Connect(IPAddress.Loopback, port);
+            lock (klienti) klienti.Add(klient);
+            byte[] registrace;
+            byte[] adresy = new byte[11];
+            lock (Zarizeni)
+            {
+                registrace = Zarizeni.Registrace();
+                Buffer.BlockCopy(BitConverter.GetBytes(Zarizeni.Adresa), 0, adresy, 5, 2);   // from the device, to address 0 port 0
+            }
+            byte[] ven = Ramec(0x8487, registrace, adresy);
+            klient.GetStream().Write(ven, 0, ven.Length);
+            Zapis("-> 0x8487 registration " + registrace.Length + " B");
+            new Thread(() => Obsluz(klient)) { IsBackground = true }.Start();
+        }
+
+        void Prijimej()
+        {
+            while (bezi)
+            {
+                TcpClient klient;
+                try { klient = listener.AcceptTcpClient(); }
+                catch (Exception) { return; }
+                lock (klienti) klienti.Add(klient);
+                new Thread(() => Obsluz(klient)) { IsBackground = true }.Start();
+            }
+        }
+
+        void Obsluz(TcpClient klient)
+        {
+            var ramec = new List<byte>();
+            bool escape = false, uvnitr = false;
+            byte[] buf = new byte[8192];
+            try
+            {
+                NetworkStream st = klient.GetStream();
+                int n;
+                var mbap = new List<byte>();
+                int rezim = -1;                          // 0: protocol 0 (STX .. CR), 1: Modbus TCP (function 83)
+                while (bezi && (n = st.Read(buf, 0, buf.Length)) > 0)
+                {
+                    if (rezim < 0) rezim = buf[0] == 2 ? 0 : buf[0] == 0x0A ? 2 : 1;
+                    if (rezim == 2)
+                    {
+                        for (int i = 0; i < n; i++) mbap.Add(buf[i]);
+                        while (mbap.Count >= 9 && mbap.Count >= (mbap[7] | mbap[8] << 8) + 16)
+                        {
+                            byte[] f = mbap.GetRange(0, (mbap[7] | mbap[8] << 8) + 16).ToArray();
+                            mbap.RemoveRange(0, f.Length);
+                            ZpracujCtr(st, f);
+                        }
+                        continue;
+                    }
+                    if (rezim == 1)
+                    {
+                        for (int i = 0; i < n; i++) mbap.Add(buf[i]);
+                        while (mbap.Count >= 6 && mbap.Count >= 6 + (mbap[4] << 8 | mbap[5]))
+                        {
+                            byte[] f = mbap.GetRange(0, 6 + (mbap[4] << 8 | mbap[5])).ToArray();
+                            mbap.RemoveRange(0, f.Length);
+                            ZpracujModbus(st, f);
+                        }
+                        continue;
+                    }
+                    for (int i = 0; i < n; i++)
+                    {
+                        byte b = buf[i];
+                        if (b == 2 && !uvnitr) { uvnitr = true; ramec.Clear(); escape = false; continue; }
+                        if (!uvnitr) continue;
+                        if (b == 13) { uvnitr = false; Zpracuj(st, ramec.ToArray()); continue; }
+                        if (escape)
+                        {
+                            ramec.Add(b == 0x0E ? (byte)0x0D : b == 0x0F ? (byte)0x8D : b);
+                            escape = false;
+                        }
+                        else if (b == 0x1B) escape = true;
+                        else ramec.Add(b);
+                    }
+                }
+            }
+            catch (Exception) { }
+            finally
+            {
+                lock (klienti) klienti.Remove(klient);
+                klient.Close();
+            }
+        }
+
+        /// <summary>Three check bytes of the protocol: XOR, sum, and a left-rotating XOR.</summary>
+        public static void Kontrola(byte[] b, int od, int delka, out byte x, out byte s, out byte r)
+        {
+            x = 0; s = 0; r = 0;
+            for (int i = od; i < od + delka; i++)
+            {
+                x ^= b[i];
+                s += b[i];
+                int rot = r << 1;
+                if (rot >= 256) rot += 1;
+                r = (byte)((byte)rot ^ b[i]);
+            }
+        }
+
+        /// <summary>One unescaped frame without STX and CR: [254][cmd hi][cmd lo][len][target][source][data][check].</summary>
+        void Zpracuj(NetworkStream st, byte[] f)
+        {
+            if (f.Length < 14 || f[0] != 254) return;
+            int delka = f[3] | f[4] << 8;               // counts STX .. check bytes
+            if (delka != f.Length + 1) { Zapis("frame length mismatch"); return; }
+            byte x, s, r;
+            Kontrola(f, 0, f.Length - 3, out x, out s, out r);
+            if (x != f[f.Length - 3] || s != f[f.Length - 2] || r != f[f.Length - 1]) { Zapis("bad check, ignored"); return; }
+            ushort prikaz = (ushort)(f[1] << 8 | f[2]);
+            byte[] data = new byte[f.Length - 14];
+            Buffer.BlockCopy(f, 11, data, 0, data.Length);
+            lock (Prikazy) Prikazy.Add(prikaz);
+            byte[] odpoved;
+            lock (Zarizeni) odpoved = Zarizeni.Odpovez(prikaz, data);
+            Zapis(string.Format("<- 0x{0:X4} {1} B -> {2}", prikaz, data.Length, odpoved == null ? "no answer" : odpoved.Length + " B"));
+            if (odpoved == null || Mlcet) return;
+            byte[] ven = Ramec((ushort)(prikaz + 0x0200), odpoved, f);
+            st.Write(ven, 0, ven.Length);
+        }
+
+        /// <summary>
+        /// A Modbus TCP frame carrying a device command in function 83: [transaction][0 0][length
+        /// BE][unit][83][UInt16 command length + 3][command BE][port][data]. The answer goes back
+        /// the same way with the reply command and the same transaction, unit and port.
+        /// </summary>
+        void ZpracujModbus(NetworkStream st, byte[] f)
+        {
+            if (f.Length < 13 || f[7] != 83) { Zapis("Modbus frame without function 83, ignored"); return; }
+            int delka = f[8] | f[9] << 8;
+            if (delka + 10 != f.Length) { Zapis("Modbus frame length mismatch"); return; }
+            ushort prikaz = (ushort)(f[10] << 8 | f[11]);
+            byte[] data = new byte[delka - 3];
+            Buffer.BlockCopy(f, 13, data, 0, data.Length);
+            lock (Prikazy) Prikazy.Add(prikaz);
+            byte[] odpoved;
+            lock (Zarizeni) odpoved = Zarizeni.Odpovez(prikaz, data);
+            Zapis(string.Format("<- Modbus 0x{0:X4} {1} B -> {2}", prikaz, data.Length, odpoved == null ? "no answer" : odpoved.Length + " B"));
+            if (odpoved == null || Mlcet) return;
+            byte[] ven = new byte[13 + odpoved.Length];
+            ven[0] = f[0]; ven[1] = f[1];
+            int l = odpoved.Length + 3 + 4;
+            ven[4] = (byte)(l >> 8); ven[5] = (byte)l;
+            ven[6] = f[6]; ven[7] = 83;
+            ven[8] = (byte)(odpoved.Length + 3); ven[9] = (byte)((odpoved.Length + 3) >> 8);
+            ushort r = (ushort)(prikaz + 0x0200);
+            ven[10] = (byte)(r >> 8); ven[11] = (byte)r; ven[12] = f[12];
+            Buffer.BlockCopy(odpoved, 0, ven, 13, odpoved.Length);
+            st.Write(ven, 0, ven.Length);
+        }
+
+        /// <summary>CRC of the CTR frames: table crc16_ctr_table from 0, stored inverted, low byte first.</summary>
+        static ushort CrcCtr(byte[] b, int od, int delka)
+        {
+            ushort crc = 0;
+            for (int i = od; i < od + delka; i++)
+                crc = (ushort)((crc >> 8) ^ GarvoTo.PARAM.KONST.crc16_ctr_table[(crc ^ b[i]) & 0xFF]);
+            return (ushort)~crc;
+        }
+
+        /// <summary>
+        /// A CTR frame (the program's protocol 12, new layout): [0x0A][address BE][0][0x18][0xF0][0]
+        /// [UInt16 length + 3][command BE][port][data][4 zero bytes][CRC][CR]. The answer has the
+        /// same head with the reply command, two zero bytes after the data, the CRC and CR.
+        /// </summary>
+        void ZpracujCtr(NetworkStream st, byte[] f)
+        {
+            int delka = (f[7] | f[8] << 8) - 3;
+            if (f[4] != 0x18 || f[5] != 0xF0 || f[f.Length - 1] != 13 ||
+                BitConverter.ToUInt16(f, delka + 16) != CrcCtr(f, 1, delka + 15)) { Zapis("CTR frame refused"); return; }
+            ushort prikaz = (ushort)(f[9] << 8 | f[10]);
+            byte[] data = new byte[delka];
+            Buffer.BlockCopy(f, 12, data, 0, delka);
+            lock (Prikazy) Prikazy.Add(prikaz);
+            byte[] odpoved;
+            lock (Zarizeni) odpoved = Zarizeni.Odpovez(prikaz, data);
+            Zapis(string.Format("<- CTR 0x{0:X4} {1} B -> {2}", prikaz, data.Length, odpoved == null ? "no answer" : odpoved.Length + " B"));
+            if (odpoved == null || Mlcet) return;
+            byte[] ven = new byte[odpoved.Length + 17];
+            Buffer.BlockCopy(f, 0, ven, 0, 7);
+            ven[7] = (byte)(odpoved.Length + 3); ven[8] = (byte)((odpoved.Length + 3) >> 8);
+            ushort r = (ushort)(prikaz + 0x0200);
+            ven[9] = (byte)(r >> 8); ven[10] = (byte)r; ven[11] = f[11];
+            Buffer.BlockCopy(odpoved, 0, ven, 12, odpoved.Length);
+            BitConverter.GetBytes(CrcCtr(ven, 1, odpoved.Length + 13)).CopyTo(ven, odpoved.Length + 14);
+            ven[odpoved.Length + 16] = 13;
+            st.Write(ven, 0, ven.Length);
+        }
+
+        /// <summary>The reply frame: the request's source becomes the target and its target the source.</summary>
+        byte[] Ramec(ushort prikaz, byte[] data, byte[] pozadavek)
+        {
+            byte[] h = new byte[11 + data.Length + 3];
+            h[0] = 254;
+            h[1] = (byte)(prikaz >> 8);
+            h[2] = (byte)prikaz;
+            int l = data.Length + 15;
+            h[3] = (byte)l; h[4] = (byte)(l >> 8);
+            h[5] = pozadavek[8]; h[6] = pozadavek[9]; h[7] = pozadavek[10];
+            h[8] = pozadavek[5]; h[9] = pozadavek[6]; h[10] = pozadavek[7];
+            Buffer.BlockCopy(data, 0, h, 11, data.Length);
+            byte x, s, r;
+            Kontrola(h, 0, 11 + data.Length, out x, out s, out r);
+            h[11 + data.Length] = x; h[12 + data.Length] = s; h[13 + data.Length] = (byte)(SpatnaKontrola ? r ^ 0x5A : r);
+            var ven = new MemoryStream();
+            ven.WriteByte(2);
+            foreach (byte b in h)
+            {
+                if (b == 13) { ven.WriteByte(0x1B); ven.WriteByte(0x0E); }
+                else if (b == 0x8D) { ven.WriteByte(0x1B); ven.WriteByte(0x0F); }
+                else if (b == 0x1B) { ven.WriteByte(0x1B); ven.WriteByte(0x1B); }
+                else ven.WriteByte(b);
+            }
+            ven.WriteByte(13);
+            return ven.ToArray();
+        }
+
+        void Zapis(string text)
+        {
+            var l = Log;
+            if (l != null) l(text);
+        }
+    }
+}
