@@ -18,7 +18,7 @@ namespace Tests
     public class TelemetryTests
     {
         /// <summary>Runs the action on its own STA thread, as the program's UI thread; a hang fails.</summary>
-        private static void OnUiThread(Action action)
+        internal static void OnUiThread(Action action)
         {
             Exception error = null;
             var thread = new Thread(() =>
@@ -33,17 +33,17 @@ namespace Tests
             if (error != null) throw new Exception("on the UI thread", error);
         }
 
-        private static void Pump()
+        internal static void Pump()
         {
             for (int i = 0; i < 20; i++) Application.DoEvents();
         }
 
-        private static T Field<T>(object owner, string name) where T : class
+        internal static T Field<T>(object owner, string name) where T : class
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
         }
 
-        private static Control Page(Form form, string name)
+        internal static Control Page(Form form, string name)
         {
             return form.Controls.Find(name, true).Single();
         }
