@@ -1,7 +1,6 @@
 -- Empty schema of the program database T_DB2 (T_DB2Entities, connection strings T_DB2Entities and
 -- T_DB2ConnectionString), one table per entity set of T_DB2.ssdl. T_DB2Entities creates the file and
--- the tables that are missing when it is first made (T_DB2Entities.Schema.cs); an INSERT runs only
--- right after its table was created.
+-- the tables that are missing when it is first made (T_DB2Entities.Schema.cs).
 CREATE TABLE Export_VersionOEM (
   ID int NOT NULL,
   InstallDirectory nvarchar(4000) NULL,

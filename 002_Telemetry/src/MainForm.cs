@@ -49,6 +49,7 @@ namespace Telemetry
             };
             splashThread.Start();
             PARAM.RegisterUserReq(this, this.UserReq);
+            PARAM.RegisterUserReqForm(this, JalnoNor.Views.UserReqForm);
             InitializeComponent();
             // Double buffering with all painting done in WM_PAINT reduces flicker when the many
             // user controls are swapped.

@@ -748,6 +748,7 @@ namespace Telemetry
                         return;
                     }
                 }
+                else { memoryStreamKeys.Close(); return; }
             }
 
             // This must come after both decrypt attempts, because GetArrayOfKeys closes

@@ -25,10 +25,10 @@ namespace GarvoTo
         }
 
         /// <summary>
-        /// Runs the CREATE TABLE statements of the script whose table is not in the database yet,
-        /// and an INSERT INTO only right after its table was created.
+        /// Runs the CREATE TABLE statements of the script whose table is not in the database yet
+        /// (also for T_DB2Entities).
         /// </summary>
-        internal static void CreateMissingTables(string connectionString, string script)
+        public static void CreateMissingTables(string connectionString, string script)
         {
             if (!File.Exists(new SqlCeConnection(connectionString).DataSource))
             {
@@ -38,7 +38,6 @@ namespace GarvoTo
             using (SqlCeConnection connection = new SqlCeConnection(connectionString))
             {
                 connection.Open();
-                var created = new System.Collections.Generic.HashSet<string>(StringComparer.OrdinalIgnoreCase);
                 foreach (string part in DropComments(script).Split(';'))
                 {
                     string statement = part.Trim();
@@ -52,11 +51,6 @@ namespace GarvoTo
                         exists.Parameters.AddWithValue("@table", table);
                         if (Convert.ToInt32(exists.ExecuteScalar()) > 0)
                             continue;
-                        new SqlCeCommand(statement, connection).ExecuteNonQuery();
-                        created.Add(table);
-                    }
-                    else if (words[0].Equals("INSERT", StringComparison.OrdinalIgnoreCase) && created.Contains(table))
-                    {
                         new SqlCeCommand(statement, connection).ExecuteNonQuery();
                     }
                 }

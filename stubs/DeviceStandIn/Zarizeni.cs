@@ -285,10 +285,32 @@ namespace DeviceStandIn
         bool HesloSedi(byte[] heslo)
         {
             if (string.IsNullOrEmpty(HesloZarizeni)) return true;
+            return HesloSedi(heslo, 0) || heslo.Length >= 10 && HesloSedi(Odkoduj(heslo), 2);
+        }
+
+        bool HesloSedi(byte[] heslo, int od)
+        {
             byte[] h = Encoding.ASCII.GetBytes(HesloZarizeni);
             for (int i = 0; i < 6; i++)
-                if (heslo.Length <= i || heslo[i] != (i < h.Length ? h[i] : (byte)0)) return false;
+                if (heslo.Length <= od + i || heslo[od + i] != (i < h.Length ? h[i] : (byte)0)) return false;
             return true;
+        }
+
+        /// <summary>
+        /// A password block coded with the device time (MOD_HESLO_ZAPIS_KODOVAT: the password in bytes
+        /// 2..7, the ID in 8..9, the words XORed with the minutes, bytes 2..9 with the key row and the
+        /// BCD year): undone with the year of the device clock.
+        /// </summary>
+        byte[] Odkoduj(byte[] heslo)
+        {
+            byte[] o = (byte[])heslo.Clone();
+            byte[] klic = XORProKlice[(int)HaspInfo.VariantaSWProPuzitiHesla];
+            byte rok = BcdToHex((byte)(Cas.Year % 100));
+            for (int i = 0; i < 8; i++) o[2 + i] ^= (byte)(klic[i] ^ (byte)(rok + 132));
+            ushort minuty = (ushort)(BitConverter.ToUInt16(o, 0) ^ BitConverter.ToUInt16(o, 8));
+            for (int k = 2; k < 8; k += 2)
+                BitConverter.GetBytes((ushort)(BitConverter.ToUInt16(o, k) ^ minuty)).CopyTo(o, k);
+            return o;
         }
         #endregion
 
@@ -310,6 +332,8 @@ namespace DeviceStandIn
             {
                 case 0x8466:                                    // station info
                     Konst.OkamzityStatus = BitConverter.GetBytes(Status);
+                    if (!string.IsNullOrEmpty(HesloZarizeni))      // access bit 0: commands that change need the password
+                        Konst.PristupNaData |= 1;
                     return Konst.ArrayKonstParametry;
                 case 0x846C:                                    // time
                     {
@@ -351,8 +375,8 @@ namespace DeviceStandIn
                     stavPovelu = hesloOk ? Proved(BitConverter.ToUInt32(d, 0)) : (ushort)0x20;
                     return new byte[] { 1, 0x80, 0 };          // taken, being carried out
                 case 0x8462:                                    // state of the last set command
-                    if (hesloChybi || !hesloOk)
-                        return new byte[] { 0x20, 0, 0, 0, 0, 0, 0 };   // password demanded (not the switch)
+                    if (hesloChybi)                             // asked with the read password block (empty when the
+                        return new byte[] { 0x20, 0, 0, 0, 0, 0, 0 };   // device asks none for reading): password demanded (not the switch)
                     return BitConverter.GetBytes(stavPovelu);
                 case 0x846B:                                    // reload configuration
                     if (!hesloOk) return new byte[] { 0x01 };

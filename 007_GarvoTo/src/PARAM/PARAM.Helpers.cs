@@ -971,7 +971,7 @@ namespace GarvoTo
         {
             /// <summary>
             /// data is the payload: a ProgressInfo, the data object, or the error text (a string or
-            /// a list of strings, then also in stringCommError, one a line).
+            /// a list of strings, then also in stringCommError, one a line, or an exception, its message).
             /// </summary>
             public MyProgressChangedEventArgs(TYPEMESSAGE typeMessage, TYPEERRORCOMMUNICATION typeCommError, MemoryStream streamDat, object data)
                 : this(typeMessage, typeCommError, streamDat, data, false)
@@ -989,6 +989,8 @@ namespace GarvoTo
                     this.stringCommError = (string)data;
                 else if (data is IEnumerable<string>)
                     this.stringCommError = string.Join("\r\n", (IEnumerable<string>)data);
+                else if (data is Exception)
+                    this.stringCommError = ((Exception)data).Message;
                 else
                     this.stringCommError = string.Empty;
                 this.YesNo = yesNo;
