@@ -50,7 +50,8 @@ namespace GarvoTo
                             if (!Parameters.Asynchronous)
                             {
                                 this.SeriovyPort.ReadTimeout = receiveTimeOut;
-                                ib = (ushort)this.SeriovyPort.Read(ik, 0, this.SeriovyPort.ReceivedBytesThreshold);
+                                // Mono has no ReceivedBytesThreshold (NotImplementedException): there one byte is read.
+                                ib = (ushort)this.SeriovyPort.Read(ik, 0, Environment.OSVersion.Platform != PlatformID.Win32NT ? 1 : this.SeriovyPort.ReceivedBytesThreshold);
                             }
                             break;
 

@@ -81,7 +81,8 @@ namespace Telemetry.Classes
                 ToType<UInt16>(address1),
                 ToType<byte>(address2),
                 GlobalVariables.passwordID,
-                GlobalVariables.passwordValue,
+                // No password stored yet (null until LoginForm or Test connection sets it): the PC configuration's field.
+                GlobalVariables.passwordValue ?? pc.DevicePasswordValue,
                 pc.EncryptCommunicationValue,
                 pc.KeyIDValue,
                 pc.EncryptionKeys);
