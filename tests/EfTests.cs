@@ -88,5 +88,15 @@ namespace Tests
             Assert.False(repo.LoginToFullVersion(""));
             Assert.Null(repo.PasswordRight("x"));
         }
+
+        [Fact]
+        public void OemRowOfTheProgramIsThereOnAFreshDatabase()
+        {
+            // The first read makes T_DB2 with its schema and the program's OEM row (no dialog).
+            Assert.False(File.Exists(Path.Combine(slozka, "T_DB2.sdf")));
+            var oem = GetVersionOEM(Telemetry.Classes.Utility.GetManufacturer());
+            Assert.Equal(1, oem.Rows.Count);
+            Assert.False(string.IsNullOrEmpty(oem.Rows[0]["Website"].ToString()));
+        }
     }
 }

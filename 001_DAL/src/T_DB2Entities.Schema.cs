@@ -1,5 +1,4 @@
 using System.Data.EntityClient;
-using System.IO;
 
 namespace DAL
 {
@@ -13,9 +12,7 @@ namespace DAL
         partial void OnContextCreated()
         {
             string connectionString = ((EntityConnection)this.Connection).StoreConnection.ConnectionString;
-            using (Stream script = typeof(T_DB2Entities).Assembly.GetManifestResourceStream("T_DB2.sql"))
-            using (StreamReader reader = new StreamReader(script))
-                GarvoTo.T_DB_PARAMETERSEntities.CreateMissingTables(connectionString, reader.ReadToEnd());
+            GarvoTo.T_DB_PARAMETERSEntities.CreateMissingTables(connectionString, "T_DB2.sql");
         }
     }
 }

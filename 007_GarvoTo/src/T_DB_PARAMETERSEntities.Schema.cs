@@ -19,17 +19,19 @@ namespace GarvoTo
             string connectionString = ((EntityConnection)this.Connection).StoreConnection.ConnectionString;
             if (!File.Exists(new SqlCeConnection(connectionString).DataSource))
                 Functions.CreatSDFDatabasePARAMETERS();
-            using (Stream script = typeof(T_DB_PARAMETERSEntities).Assembly.GetManifestResourceStream("T_DB_PARAMETERS.sql"))
-            using (StreamReader reader = new StreamReader(script))
-                CreateMissingTables(connectionString, reader.ReadToEnd());
+            CreateMissingTables(connectionString, "T_DB_PARAMETERS.sql");
         }
 
         /// <summary>
-        /// Runs the CREATE TABLE statements of the script whose table is not in the database yet
-        /// (also for T_DB2Entities).
+        /// Runs the CREATE TABLE statements of the embedded script whose table is not in the database
+        /// yet, and the INSERTs into a table made now (also for T_DB2Entities and PARAM.GetVersionOEM).
         /// </summary>
-        public static void CreateMissingTables(string connectionString, string script)
+        public static void CreateMissingTables(string connectionString, string scriptName)
         {
+            string script;
+            using (StreamReader reader = new StreamReader(typeof(T_DB_PARAMETERSEntities).Assembly.GetManifestResourceStream(scriptName)))
+                script = reader.ReadToEnd();
+            var made = new System.Collections.Generic.HashSet<string>();
             if (!File.Exists(new SqlCeConnection(connectionString).DataSource))
             {
                 using (SqlCeEngine engine = new SqlCeEngine(connectionString))
@@ -51,8 +53,11 @@ namespace GarvoTo
                         exists.Parameters.AddWithValue("@table", table);
                         if (Convert.ToInt32(exists.ExecuteScalar()) > 0)
                             continue;
-                        new SqlCeCommand(statement, connection).ExecuteNonQuery();
+                        made.Add(table);
                     }
+                    else if (!made.Contains(table))
+                        continue;
+                    new SqlCeCommand(statement, connection).ExecuteNonQuery();
                 }
             }
         }

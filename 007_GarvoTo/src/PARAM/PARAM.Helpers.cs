@@ -705,6 +705,8 @@ namespace GarvoTo
             IDbConnection spojeni = null;
             try
             {
+                T_DB_PARAMETERSEntities.CreateMissingTables(T_DB2ConnectionStringName.Contains("Datasource") ? T_DB2ConnectionStringName
+                    : Functions.GetConnectionStringByName(T_DB2ConnectionStringName), "T_DB2.sql");
                 spojeni = (IDbConnection)(object)Functions.OpenDatabase(T_DB2ConnectionStringName);
                 if (spojeni == null || spojeni.State != ConnectionState.Open) return dt;
                 using (IDbCommand prikaz = spojeni.CreateCommand())

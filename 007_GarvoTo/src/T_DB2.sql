@@ -1,6 +1,7 @@
--- Empty schema of the program database T_DB2 (T_DB2Entities, connection strings T_DB2Entities and
--- T_DB2ConnectionString), one table per entity set of T_DB2.ssdl. T_DB2Entities creates the file and
--- the tables that are missing when it is first made (T_DB2Entities.Schema.cs).
+-- Schema of the program database T_DB2 (T_DB2Entities, connection strings T_DB2Entities and
+-- T_DB2ConnectionString), one table per entity set of T_DB2.ssdl. T_DB2Entities and PARAM.GetVersionOEM
+-- create the file and the tables that are missing (T_DB_PARAMETERSEntities.CreateMissingTables); an
+-- INSERT runs only when its table is created: the program's OEM row (Utility.GetManufacturer), neutral.
 CREATE TABLE Export_VersionOEM (
   ID int NOT NULL,
   InstallDirectory nvarchar(4000) NULL,
@@ -88,6 +89,7 @@ CREATE TABLE Export_VersionOEM (
   IconPICODATCOM smallint NULL,
   CONSTRAINT PK_Export_VersionOEM PRIMARY KEY (ID)
 );
+INSERT INTO Export_VersionOEM (ID, Website, NameProtocolPELMELIO) VALUES (1, 'http://127.0.0.1/', 'Protocol 0');
 CREATE TABLE T_AHVES (
   AHVES_ID int NOT NULL,
   AHVES_NAME nvarchar(4000) NULL,
