@@ -85,6 +85,15 @@ namespace Telemetry
         public PCConfiguration()
         {
             InitializeComponent();
+            // Mono sizes an AutoSize GroupBox from its Dock=Fill child's bounds plus its font height, so
+            // each layout pass grew the boxes: there the inner tables keep their own size, the outer one
+            // shrinks back to them and the page scrolls in a narrow window.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+            {
+                tableLayoutPanel1.Dock = tableLayoutPanel3.Dock = tableLayoutPanel5.Dock = DockStyle.None;
+                tableLayoutPanel2.AutoSizeMode = AutoSizeMode.GrowAndShrink;
+                pcSerialPortConfigurationTabPage.AutoScroll = true;
+            }
             // Double buffering with user paint keeps the frame drawn in OnPaint from flickering.
             SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.DoubleBuffer, true);
             GetPasswordTypes();
@@ -115,6 +124,9 @@ namespace Telemetry
         private void LoadAppSettings()
         {
             com_IR_HeadSpeed.Text = Settings.Default.ComSpeed;
+            // Mono saves a setting still at its default as an empty value: the box then takes the default.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT && com_IR_HeadSpeed.SelectedIndex == -1)
+                com_IR_HeadSpeed.Text = (string)Settings.Default.Properties["ComSpeed"].DefaultValue;
 
             // "-1" is what ProtocolValue returns when no protocol is selected. A stored "-1" is
             // therefore treated like an unset setting and falls back to value 0.
