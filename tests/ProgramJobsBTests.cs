@@ -14,9 +14,6 @@ using Telemetry;
 using Xunit;
 using static Tests.TelemetryTests;
 
-// The main-window test classes (TelemetryTests, ProgramJobsA/B/C) must not run side by side: Mono's
-// libgdiplus crashes when two UI threads measure text at once (SIGSEGV in GdipMeasureString).
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Tests
 {

@@ -17,20 +17,35 @@ namespace Tests
     /// </summary>
     public class TelemetryTests
     {
-        /// <summary>Runs the action on its own STA thread, as the program's UI thread; a hang fails.</summary>
+        /// <summary>
+        /// Runs the action on the tests' one STA thread, the program's UI thread for the whole run
+        /// (Mono's WinForms hands a BackgroundWorker's reports to the first UI thread of a process);
+        /// a hang fails.
+        /// </summary>
         internal static void OnUiThread(Action action)
         {
             Exception error = null;
-            var thread = new Thread(() =>
+            var done = new ManualResetEventSlim();
+            UiActions.Add(() =>
             {
                 try { action(); }
                 catch (Exception e) { error = e; }
+                finally { done.Set(); }
             });
+            Assert.True(done.Wait(TimeSpan.FromMinutes(5)), "the window did not answer (a modal dialog?)");
+            if (error != null) throw new Exception("on the UI thread", error);
+        }
+
+        static readonly System.Collections.Concurrent.BlockingCollection<Action> UiActions = StartUiThread();
+
+        static System.Collections.Concurrent.BlockingCollection<Action> StartUiThread()
+        {
+            var actions = new System.Collections.Concurrent.BlockingCollection<Action>();
+            var thread = new Thread(() => { foreach (var a in actions.GetConsumingEnumerable()) a(); });
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
             thread.Start();
-            Assert.True(thread.Join(TimeSpan.FromMinutes(3)), "the window did not answer (a modal dialog?)");
-            if (error != null) throw new Exception("on the UI thread", error);
+            return actions;
         }
 
         internal static void Pump()

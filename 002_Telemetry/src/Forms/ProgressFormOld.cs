@@ -8,7 +8,7 @@ namespace Telemetry
     /// Modal progress window of a communication with the device. The communication reports
     /// through SetProgressBar (from any thread). Closing the window by the user (Cancel or the
     /// close box) stops the communication; MainForm closes it with ClosedFromMainForm set when the
-    /// communication has ended by itself.
+    /// communication has ended by itself, or hidden when a chained step replaces it.
     /// </summary>
     public partial class ProgressFormOld : BaseForm
     {
@@ -51,7 +51,8 @@ namespace Telemetry
 
         private void ProgressFormOld_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (ClosedFromMainForm) return;
+            // MainForm hides the window before it closes it to show the next step's (GetProgressBar).
+            if (ClosedFromMainForm || !Visible) return;
             // Closed by the user: the communication is stopped.
             MainForm mainForm = Owner as MainForm;
             if (mainForm != null)

@@ -71,7 +71,7 @@ namespace Telemetry.UserControls.Parameters
             protocolComboBox.DataSource = _protocolRepository.GeProtocolsBySystemType(Telemetry.Classes.Utility.GetManufacturer());
             protocolComboBox.DisplayMember = "PROTOCOLS_NAME";
             protocolComboBox.ValueMember = "PROTOCOLS_VALUE";
-            protocolComboBox.SelectedValue = systemData.Protokol;
+            protocolComboBox.SelectedValue = (int)systemData.Protokol;
 
             // Stored speed codes 3-6 are list items 0-3; another code leaves the selection.
             if (systemData.RychlostIRHlavice >= 3 && systemData.RychlostIRHlavice <= 6)
