@@ -354,4 +354,59 @@ namespace Tests
             Assert.Equal(TYPEERRORCOMMUNICATION.PASSWORD, k.TypChybyKomunikace);
         }
     }
+
+    /// <summary>
+    /// Communication's modem jobs over the serial line (ProgramJobs: a pseudo-terminal joined to the
+    /// stand-in, whose connection answers as a GSM modem when it begins with 'A').
+    /// </summary>
+    public class ModemCommunicationTests : ProgramJobs
+    {
+        readonly System.Collections.Generic.List<TYPEMESSAGE> hlaseni = new System.Collections.Generic.List<TYPEMESSAGE>();
+
+        Communication Spojeni(byte kanal)
+        {
+            var k = new Communication((s, e) => { lock (hlaseni) hlaseni.Add(e.typeMessage); return true; });
+            k.Parameters.TypKomunikacnihoKanalu = kanal;
+            k.Parameters.SeriovyPort = Linka;
+            k.Parameters.Rychlost = 38400;
+            k.Parameters.Protokol = 0;
+            k.Parameters.TimeOut = 1500;
+            k.Parameters.TimeOutModem = 1500;
+            k.Parameters.Opakovani = 1;
+            k.Parameters.CreateFileDT = false;
+            return k;
+        }
+
+        [Fact]
+        public void TheModemChannelStopsAtItsHiddenInitCommand()
+        {
+            var k = Spojeni(1);
+            k.Parameters.TelCislo = "123456789";
+            Assert.False(k.ProvedOperaciSynchr(false, COMMAND.TEST));
+            Assert.Empty(zarizeni.Modem.Radky);              // its first line comes through w.dg: no AT command
+            Assert.Empty(zarizeni.Prikazy);                  // no dialling, no device frame
+        }
+
+        [Fact]
+        public void SmsReadingStopsAtItsHiddenReadCommand()
+        {
+            var k = Spojeni(0);
+            k.Parameters.InitStringModemSMS = "ATE0;AT+CMGF=0";
+            Assert.False(k.ProvedOperaciSynchr(false, COMMAND.MODEM_SMS, SUB_COMMAND.MODEM_SMS_CONFIG | SUB_COMMAND.MODEM_SMS_READ));
+            var radky = zarizeni.Modem.Radky;
+            Assert.Equal(new[] { "ATE0", "AT+CMGF=0" }, radky.Take(2));   // each answered OK, so the next one came
+            Assert.Equal(3, radky.Count);
+            Assert.False(radky[2].StartsWith("AT"));          // the read command comes through w.dg
+            Assert.DoesNotContain(TYPEMESSAGE.DATA_RECEIVED, hlaseni);
+        }
+
+        [Fact]
+        public void AnSmsIsDeleted()
+        {
+            foreach (int i in new[] { 1, 2, 3 }) zarizeni.Modem.Zpravy[i] = "stav " + i;
+            Assert.True(Spojeni(0).ProvedOperaciSynchr(false, COMMAND.MODEM_SMS_DELETE, (SUB_COMMAND)2));
+            Assert.Equal(new[] { "AT+CMGD=2" }, zarizeni.Modem.Radky);
+            Assert.Equal(new[] { 1, 3 }, zarizeni.Modem.Zpravy.Keys);
+        }
+    }
 }

@@ -6,7 +6,8 @@
 // in Zarizeni (station info, parameter image with its CRC, clock, quantities, archives 0-13,
 // firmware blocks), and what is written stays written. With the program's Modbus protocol over
 // TCP (protocol 14) the same commands come wrapped in Modbus function 83, with the CTR protocol
-// (12, new frame layout) in CTR frames, and are answered the same way.
+// (12, new frame layout) in CTR frames, and are answered the same way. A connection beginning
+// with 'A' is a GSM modem's serial line: its AT commands are answered by Modem.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -29,6 +30,9 @@ namespace DeviceStandIn
 
         /// <summary>The port listened on (the one given, or the one the system chose for 0).</summary>
         public int Port { get; private set; }
+
+        /// <summary>The GSM modem answering AT commands (its SMS memory).</summary>
+        public Modem Modem { get; } = new Modem();
 
         /// <summary>Command codes received, in order (for the tests and the console log).</summary>
         public List<ushort> Prikazy { get; } = new List<ushort>();
@@ -109,10 +113,27 @@ namespace DeviceStandIn
                 NetworkStream st = klient.GetStream();
                 int n;
                 var mbap = new List<byte>();
-                int rezim = -1;                          // 0: protocol 0 (STX .. CR), 1: Modbus TCP (function 83)
+                var radek = new System.Text.StringBuilder();
+                int rezim = -1;                          // 0: protocol 0 (STX .. CR), 1: Modbus TCP (function 83), 2: CTR, 3: AT
                 while (bezi && (n = st.Read(buf, 0, buf.Length)) > 0)
                 {
-                    if (rezim < 0) rezim = buf[0] == 2 ? 0 : buf[0] == 0x0A ? 2 : 1;
+                    if (rezim < 0) rezim = buf[0] == 2 ? 0 : buf[0] == 0x0A ? 2 : buf[0] == 'A' ? 3 : 1;
+                    if (rezim == 3)
+                    {
+                        for (int i = 0; i < n; i++)
+                        {
+                            if (buf[i] == 10) continue;                 // the LF after CR
+                            if (buf[i] != 13) { radek.Append((char)buf[i]); continue; }
+                            string odpoved;
+                            lock (Modem) odpoved = Modem.Odpovez(radek.ToString());
+                            Zapis("<- " + radek + " -> " + (odpoved == null ? "no answer" : odpoved.Trim()));
+                            radek.Clear();
+                            if (odpoved == null) continue;
+                            byte[] ven = System.Text.Encoding.ASCII.GetBytes(odpoved);
+                            st.Write(ven, 0, ven.Length);
+                        }
+                        continue;
+                    }
                     if (rezim == 2)
                     {
                         for (int i = 0; i < n; i++) mbap.Add(buf[i]);
