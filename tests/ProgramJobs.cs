@@ -61,6 +61,7 @@ namespace Tests
         {
             zarizeni.Stop();
             if (socat != null && !socat.HasExited) socat.Kill();
+            if (File.Exists(Linka) || Directory.GetFiles("/dev", Path.GetFileName(Linka)).Any()) File.Delete(Linka);
         }
 
         /// <summary>Joins a new pseudo-terminal to the stand-in (socat) at a free /dev/ttyS&lt;n&gt;.</summary>
