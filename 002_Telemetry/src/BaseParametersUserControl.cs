@@ -236,6 +236,27 @@ namespace Telemetry
         }
        
         /// <summary>
+        /// Mono sizes an AutoSize GroupBox from its Dock=Fill child's bounds plus its font height, so
+        /// each layout pass grew the page's boxes until their contents lay out of sight: there the
+        /// tables inside such boxes keep their own size.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT) KeepTablesInGroupBoxes(Controls);
+            base.OnLoad(e);
+        }
+
+        private static void KeepTablesInGroupBoxes(Control.ControlCollection controls)
+        {
+            foreach (Control c in controls)
+            {
+                if (c is TableLayoutPanel && c.Dock == DockStyle.Fill && c.Parent is GroupBox && c.Parent.AutoSize)
+                    c.Dock = DockStyle.None;
+                KeepTablesInGroupBoxes(c.Controls);
+            }
+        }
+
+        /// <summary>
         /// Sets the border colour before OnPaint draws the border, so the border uses the scheme
         /// chosen in the same paint.
         /// </summary>
