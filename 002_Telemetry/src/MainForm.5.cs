@@ -562,6 +562,7 @@ namespace Telemetry
         public void GetAllArchivesLastMonth(RecordsFromArchiveParams commands)
         {
             _archiveParameter = commands;
+            _exportedFfileName = commands.FileName;
             _actionType = DeviceAction.GetAllArchivesLastMonth;
             CommunicationWithDevice(new DeviceCommandParameter(COMMAND.CMD_DEFINE_DATA_ADRESS, commands.SubCommandType, null, "Reading parameters from device...", commands.DateTimeFrom, commands.DateTimeTo, Utility.CommunicationUserControlType.PC));
         }

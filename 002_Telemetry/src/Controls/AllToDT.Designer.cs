@@ -17,6 +17,7 @@ namespace Telemetry
         {
             this.allToDTTabControl = new VBCustomTabControl.CustomTabControl();
             this.allToDTTabPage = new System.Windows.Forms.TabPage();
+            this.readAllToDTButton = new Glass.GlassButton();
             this.resultOfReadingLabel = new System.Windows.Forms.Label();
             this.allToDTTabControl.SuspendLayout();
             this.allToDTTabPage.SuspendLayout();
@@ -38,6 +39,7 @@ namespace Telemetry
             // allToDTTabPage
             // 
             this.allToDTTabPage.BackColor = System.Drawing.Color.FromArgb(242, 242, 242);
+            this.allToDTTabPage.Controls.Add(this.readAllToDTButton);
             this.allToDTTabPage.Controls.Add(this.resultOfReadingLabel);
             this.allToDTTabPage.Font = new System.Drawing.Font("Microsoft Sans Serif", 10.75F);
             this.allToDTTabPage.Location = new System.Drawing.Point(4, 21);
@@ -46,10 +48,23 @@ namespace Telemetry
             this.allToDTTabPage.TabIndex = 0;
             this.allToDTTabPage.Text = "All archives to file";
             // 
+            // readAllToDTButton
+            // 
+            this.readAllToDTButton.AutoSize = true;
+            this.readAllToDTButton.BackColor = System.Drawing.Color.DodgerBlue;
+            this.readAllToDTButton.ForeColor = System.Drawing.Color.Black;
+            this.readAllToDTButton.Location = new System.Drawing.Point(20, 20);
+            this.readAllToDTButton.MinimumSize = new System.Drawing.Size(0, 40);
+            this.readAllToDTButton.Name = "readAllToDTButton";
+            this.readAllToDTButton.Size = new System.Drawing.Size(220, 40);
+            this.readAllToDTButton.TabIndex = 0;
+            this.readAllToDTButton.Text = "Read";
+            this.readAllToDTButton.Click += new System.EventHandler(this.readAllToDTButton_Click);
+            // 
             // resultOfReadingLabel
             // 
             this.resultOfReadingLabel.AutoSize = true;
-            this.resultOfReadingLabel.Location = new System.Drawing.Point(20, 20);
+            this.resultOfReadingLabel.Location = new System.Drawing.Point(20, 75);
             this.resultOfReadingLabel.MaximumSize = new System.Drawing.Size(900, 0);
             this.resultOfReadingLabel.Name = "resultOfReadingLabel";
             this.resultOfReadingLabel.TabIndex = 1;
@@ -71,6 +86,7 @@ namespace Telemetry
 
         private VBCustomTabControl.CustomTabControl allToDTTabControl;
         private System.Windows.Forms.TabPage allToDTTabPage;
+        private Glass.GlassButton readAllToDTButton;
         private System.Windows.Forms.Label resultOfReadingLabel;
     }
 }

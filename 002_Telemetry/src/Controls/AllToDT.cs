@@ -1,17 +1,26 @@
 using System;
 using GarvoTo.Properties;
+using static GarvoTo.Communication;
 
 namespace Telemetry
 {
     /// <summary>
-    /// Result page of reading all archives into a .dt_all file: shows where MainForm stored the
-    /// file.
+    /// Reads all archives of the device (the last month) into a .dt_all file and shows where
+    /// MainForm stored it.
     /// </summary>
     public partial class AllToDT : BaseUserControl
     {
         public AllToDT()
         {
             InitializeComponent();
+        }
+
+        private void readAllToDTButton_Click(object sender, EventArgs e)
+        {
+            MainForm mainForm = ParentForm as MainForm;
+            if (mainForm == null) return;
+            ShowResultOfReading(string.Empty);
+            mainForm.GetAllArchivesLastMonth(new RecordsFromArchiveParams(SUB_COMMAND.BASIC_COMMAND, null, null, ".dt_all", false));
         }
 
         /// <summary>
@@ -32,6 +41,7 @@ namespace Telemetry
         public void ChangeResourcesAllToDT()
         {
             allToDTTabPage.Text = Resources.readDeviceTabStripButtonText.Replace("\r\n", " ") + Classes.Utility.GetStringForTabsText();
+            readAllToDTButton.Text = Resources.readDeviceTabStripButtonText.Replace("\r\n", " ");
         }
     }
 }

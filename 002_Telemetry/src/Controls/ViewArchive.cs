@@ -210,7 +210,20 @@ namespace Telemetry
             MainForm mainForm = ParentForm as MainForm;
             if (mainForm == null) return;
             if (openFileDialog.ShowDialog(this) != DialogResult.OK) return;
-            mainForm.ViewArchiveFromDTOrDB(openFileDialog.FileName, _archiveType, null);
+            // The file's panel opens; a .dt_all also holds the device's parameters and diagnostics,
+            // shown on their pages (SetTreeStructureFromDTFile without advanced settings keeps no
+            // tree to save).
+            bool dtAll = openFileDialog.FileName.Contains(".dt_all");
+            if (dtAll)
+                mainForm.SetTreeStructureFromDTFile(FileProcessor.LoadFile(openFileDialog.FileName), false);
+            foreach (ReadFromFileView view in mainForm.Controls.Find("readFromFileView1", true))
+            {
+                view.ViewDataArchiveToolStripButtonVisible = true;
+                view.ViewParametersToolStripButtonEnabled = view.ViewDiagnosticToolStripButtonEnabled = dtAll;
+            }
+            GlobalVariables.ChoosedFileToViewValue = openFileDialog.FileName;
+            mainForm.ShowReadDataFromFileUserControl(null);
+            mainForm.ViewArchiveFromDTOrDB(openFileDialog.FileName, _archiveType, KONST.MinTimeValue);
         }
 
         private void exportButton_Click(object sender, EventArgs e)
