@@ -188,8 +188,8 @@ namespace Tests
 
         /// <summary>
         /// Opens the main window on the UI thread, runs the test with a user who answers the modal
-        /// dialogs (Odpoved first; a message with Yes/OK, a file dialog with Soubor or Cancel,
-        /// another dialog with its accept button), then closes the window.
+        /// dialogs but the progress windows (Odpoved first; a message with Yes/OK, a file dialog with
+        /// Soubor or Cancel, another dialog with its accept button), then closes the window.
         /// </summary>
         protected void Okno(Action<MainForm> test)
         {
@@ -241,7 +241,7 @@ namespace Tests
                     d.Close();
                     continue;
                 }
-                if (!d.Modal || !d.Visible || d.IsDisposed || d is ProgressFormOld || vyrizene.Contains(d)) continue;
+                if (!d.Modal || !d.Visible || d.IsDisposed || d is ProgressFormOld || d is ProgressTest.ProgressForm || vyrizene.Contains(d)) continue;
                 vyrizene.Add(d);
                 d.VisibleChanged += (o, a) => { if (!d.Visible) vyrizene.Remove(d); };    // shown again: answered again
                 dialogy.Add(d.GetType().Name + ": " + string.Join(" | ", Vsechny(d).Where(c => (c is Label || c is TextBox) && !string.IsNullOrWhiteSpace(c.Text) && c.Visible).Select(c => c.Text)));

@@ -12,8 +12,7 @@ namespace Tests
     /// <summary>
     /// The program's jobs 9-12 (reading the device: actual values, one archive, all archives, all
     /// to a .dt_all file; reading from file) from the main window over the serial line to the
-    /// device stand-in. The archive structure's progress window (ProgressTest.ProgressForm) is left
-    /// to run, as a user waits for it.
+    /// device stand-in.
     /// </summary>
     public class ProgramJobsDTests : ProgramJobs
     {
@@ -48,7 +47,6 @@ namespace Tests
         {
             Okno(f =>
             {
-                Odpoved = d => d is ProgressTest.ProgressForm;
                 Konfigurace(f);
                 Klik(f, "readDeviceTabStripButton");
                 Strana(f, "DeviceDataArchiveReadDeviceViewClickedPropagateAbove");
@@ -75,7 +73,7 @@ namespace Tests
                     Assert.False(Field<Control>(stranka, "archiveDataGridView").Visible);
                     Assert.False(Field<Control>(stranka, "exportDataArchiveToExcelButton").Visible);
                 }
-                Assert.Empty(dialogy.Where(d => !d.StartsWith("ProgressForm")));
+                Assert.Empty(dialogy);
                 Assert.True(File.Exists(db), db);       // made when the last record stored was looked for
             });
         }
@@ -85,7 +83,6 @@ namespace Tests
         {
             Okno(f =>
             {
-                Odpoved = d => d is ProgressTest.ProgressForm;
                 Konfigurace(f);
                 Klik(f, "readDeviceTabStripButton");
                 string db = Databaze + "Stanice 1.sdf", dt = Databaze + "Stanice 1.dt_all";
@@ -110,7 +107,7 @@ namespace Tests
                 Assert.Contains((ushort)0x8491, zarizeni.Prikazy);
                 Assert.True(File.Exists(dt), dt);
                 Assert.EndsWith(dt, Field<Label>(Page(f, "allToDTFile1"), "resultOfReadingLabel").Text);
-                Assert.Empty(dialogy.Where(d => !d.StartsWith("ProgressForm")));
+                Assert.Empty(dialogy);
             });
         }
 
@@ -119,7 +116,6 @@ namespace Tests
         {
             Okno(f =>
             {
-                Odpoved = d => d is ProgressTest.ProgressForm;
                 // the files, as jobs 10 and 11 write them
                 Konfigurace(f);
                 Klik(f, "readDeviceTabStripButton");
