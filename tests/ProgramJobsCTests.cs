@@ -3,490 +3,330 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Core.Common;
-using DeviceStandIn;
 using GarvoTo;
 using Telemetry;
 using Xunit;
-using Timer = System.Windows.Forms.Timer;
 using static Tests.TelemetryTests;
 
 namespace Tests
 {
     /// <summary>
-    /// Jobs 13-17 of the program run from its main window against the device stand-in, started here
-    /// on a free loopback port; the address and port go through the program's settings.
+    /// The program's jobs 13-17 (setup wizard, device password, light/full switch with About,
+    /// Contacts and Exit, parameter tree and property grid, counter state, set points and FTP
+    /// initialisation) from the main window over the serial line to the device stand-in.
     /// </summary>
-    public class ProgramJobsCTests : IDisposable
+    public class ProgramJobsCTests : ProgramJobs
     {
-        readonly StandIn zarizeni = new StandIn();
-        readonly List<string> dialogy = new List<string>();
-        readonly HashSet<Form> vyrizene = new HashSet<Form>();
-
-        public ProgramJobsCTests()
+        /// <summary>The wizard page shown now (the one of splitContainer2's pages with a navigation bar).</summary>
+        static Control Krok(MainForm f)
         {
-            Environment.SetEnvironmentVariable("TELEMETRY_NO_DIALOGS", "1");
-            zarizeni.Start(0);
-            Port = zarizeni.Port;
+            return Vsechny(Page(f, "splitContainer2")).First(c => c is UserControl && c.Visible && c.Controls.Find("navigationBar1", true).Any());
         }
 
-        public void Dispose() { zarizeni.Stop(); }
-
-        static System.Configuration.ApplicationSettingsBase Settings
+        /// <summary>A button of the page's navigation bar (Next, Back, Save ...).</summary>
+        static void Dal(Control krok, string tlacitko = "navigationBarNextButton")
         {
-            get
-            {
-                return (System.Configuration.ApplicationSettingsBase)typeof(MainForm).Assembly
-                    .GetType("Telemetry.Properties.Settings")
-                    .GetProperty("Default", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).GetValue(null);
-            }
-        }
-
-        /// <summary>Screenshot of the screen when JC_SHOTS names a folder (run under xvfb-run).</summary>
-        static void Shot(string name)
-        {
-            string dir = Environment.GetEnvironmentVariable("JC_SHOTS");
-            if (string.IsNullOrEmpty(dir)) return;
-            Pump();
-            using (var p = Process.Start(new ProcessStartInfo("import", "-window root " + Path.Combine(dir, name + ".png")) { UseShellExecute = false }))
-                p.WaitForExit(20000);
-        }
-
-        static void Klik(object owner, string name)
-        {
-            var b = Field<object>(owner, name);
-            if (b is ToolStripItem) ((ToolStripItem)b).PerformClick();
-            else typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(b, new object[] { EventArgs.Empty });
-            Pump();
+            Klik(krok.Controls.Find("navigationBar1", true)[0], tlacitko);
         }
 
         /// <summary>
-        /// Answers the modal dialogs the program opens: every 150 ms the answer given for the
-        /// type of the active modal form fills and closes it; what was shown is kept in dialogy.
+        /// The view model of a page's WPF view (stubs/WpfStandIn: the view shows nothing), whose
+        /// commands are the view's buttons.
         /// </summary>
-        Timer Odpovidej(Func<Form, bool> odpoved)
+        static T Model<T>(Control stranka)
         {
-            var t = new Timer { Interval = 150 };
-            t.Tick += (s, e) =>
+            return (T)((System.Windows.FrameworkElement)((System.Windows.Forms.Integration.ElementHost)Get(stranka, "elementHost1")).Child).DataContext;
+        }
+
+        /// <summary>All items of the property grid (from the root of the one selected).</summary>
+        static IEnumerable<GridItem> Polozky(PropertyGrid mrizka)
+        {
+            var koren = mrizka.SelectedGridItem;
+            while (koren != null && koren.Parent != null) koren = koren.Parent;
+            var vse = new List<GridItem>();
+            Action<GridItem> projdi = null;
+            projdi = g => { vse.Add(g); foreach (GridItem d in g.GridItems) projdi(d); };
+            if (koren != null) projdi(koren);
+            return vse;
+        }
+
+        /// <summary>Adds an object of the type to the stand-in's parameters, under the node chosen.</summary>
+        void Pridej(byte typ, Func<PARAM.TreeStructure, PARAM.TreeNodeStructure> rodic, Action<PARAM.OBJEKTDATA> nastav)
+        {
+            var obraz = zarizeni.Zarizeni.StromParametru;
+            var o = (PARAM.OBJEKTDATA)PARAM.CreateClassData(typ, obraz);
+            var r = rodic(obraz);
+            var uzel = new PARAM.TreeNodeStructure(r) { Tag = o };
+            o.OwnerTreeStructure = obraz; o.OwnerTreeNodeStructure = uzel; o.Parent = r.Tag;
+            r.Nodes.Add(uzel);
+            nastav(o);
+            zarizeni.Zarizeni.Parametry = obraz.CreateParametersProperty((byte[])null).ParametersToSaveData;
+            zarizeni.Zarizeni.Konst.CRCPARAMETRU = BitConverter.ToUInt16(zarizeni.Zarizeni.Parametry, zarizeni.Zarizeni.Parametry.Length - 2);
+        }
+
+        [Fact]
+        public void Job13_SetupWizard_BackAndNextToTheEnd_ParametersAndVolumesSaved()
+        {
+            Okno(f =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    if (f.Modal && f.Visible && !f.IsDisposed && !vyrizene.Contains(f))
-                    {
-                        t.Stop();
-                        vyrizene.Add(f);
-                        f.VisibleChanged += (o, a) => { if (!f.Visible) vyrizene.Remove(f); };   // shown again: answer again
-                        string text = f.GetType().Name + ": " + string.Join(" | ", f.Controls.Cast<Control>().SelectMany(Vse).Where(c => c is Label || c is TextBox).Select(c => c.Text).Where(x => !string.IsNullOrWhiteSpace(x)));
-                        if (odpoved(f)) dialogy.Add(text);
-                        t.Start();
-                        break;
-                    }
-            };
-            t.Start();
-            return t;
-        }
-
-        static IEnumerable<Control> Vse(Control c)
-        {
-            yield return c;
-            foreach (Control d in c.Controls) foreach (var x in Vse(d)) yield return x;
-        }
-
-        static bool Standardne(Form f)
-        {
-            if (f is MessageForm)
-            {
-                foreach (string b in new[] { "yesButton", "okButton" })
+                Konfigurace(f);
+                Klik(f, "setupWizardTabStripButton");
+                var kroky = new List<string>();
+                bool zpet = false;
+                for (int i = 0; i < 16; i++)
                 {
-                    var btn = Field<Button>(f, b);
-                    if (btn.Visible) { btn.PerformClick(); return true; }
-                }
-            }
-            return false;
-        }
-
-        MainForm Otevri()
-        {
-            GlobalVariables.ProductNameValue = MainForm.AssemblyName;
-            Settings["IPAddress"] = "127.0.0.1";
-            Settings["IPPort"] = zarizeni.Port;
-            var form = new MainForm();
-            form.Show();
-            Pump();
-            return form;
-        }
-
-        static Control Viditelna(MainForm form)
-        {
-            return Page(form, "splitContainer2").Controls.Cast<Control>().SelectMany(c => c is SplitterPanel ? c.Controls.Cast<Control>() : new[] { c })
-                .First(c => c is UserControl && c.Visible && c.Controls.Find("navigationBar1", true).Any());
-        }
-
-        /// <summary>What the property grid hands to an editor: the object, the property, the dialog service.</summary>
-        sealed class Kontext : System.ComponentModel.ITypeDescriptorContext, System.Windows.Forms.Design.IWindowsFormsEditorService
-        {
-            public object Instance { get; set; }
-            public System.ComponentModel.PropertyDescriptor PropertyDescriptor { get; set; }
-            public System.ComponentModel.IContainer Container { get { return null; } }
-            public void OnComponentChanged() { }
-            public bool OnComponentChanging() { return true; }
-            public object GetService(Type t) { return t == typeof(System.Windows.Forms.Design.IWindowsFormsEditorService) ? this : null; }
-            public void CloseDropDown() { }
-            public void DropDownControl(Control c) { }
-            public DialogResult ShowDialog(Form f) { return f.ShowDialog(); }
-        }
-
-        sealed class OknoKontext : System.Threading.SynchronizationContext
-        {
-            readonly Control okno;
-            public OknoKontext(Control okno) { this.okno = okno; }
-            public override void Post(System.Threading.SendOrPostCallback d, object state) { okno.BeginInvoke(d, state); }
-            public override void Send(System.Threading.SendOrPostCallback d, object state) { okno.Invoke(d, state); }
-            public override System.Threading.SynchronizationContext CreateCopy() { return this; }
-        }
-
-        static void Nastav(object owner, string name, object value)
-        {
-            owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(owner, value);
-        }
-
-        /// <summary>The PC configuration filled in: protocol 0, its default addresses, IR speed.</summary>
-        static int Port;
-
-        static void Konfigurace(MainForm f)
-        {
-            Klik(f, "connectToDeviceTabStripButton");
-            var pc = (PCConfiguration)Page(f, "pcConfiguration1");
-            Field<ComboBox>(pc, "comProtocol").SelectedValue = 0;
-            Field<Button>(pc, "setDefaultAddressButton").PerformClick();
-            Field<ComboBox>(pc, "com_IR_HeadSpeed").SelectedItem = "38400";
-            Settings["IPAddress"] = "127.0.0.1";
-            Settings["IPPort"] = Port;
-            GlobalVariables.passwordID = 0;
-            GlobalVariables.passwordValue = "";                      // as the PC configuration's test button leaves it
-            Pump();
-        }
-
-        /// <summary>
-        /// One command as MainForm.CommunicationWithDevice sends it (parameters of the PC
-        /// configuration, MainForm.UserReq answering, the progress form until PerformAction closes
-        /// it), but over TCP/IP to the IPAddress/IPPort settings, since CommunicationWithDevice
-        /// fixes the serial channel (TypKomunikacnihoKanalu = 0).
-        /// </summary>
-        static void Proved(MainForm f, DeviceAction akce, Communication.COMMAND prikaz, Communication.SUB_COMMAND podprikaz, object data = null)
-        {
-            var p = new DeviceCommandParameter(prikaz, podprikaz, data, "", PARAM.KONST.MinTimeValue, DateTime.MaxValue, Telemetry.Classes.Utility.CommunicationUserControlType.PC);
-            Nastav(f, "_actionType", akce);
-            Nastav(f, "_commandParameters", p);
-            Assert.True(((PCConfiguration)Page(f, "pcConfiguration1")).ValidatePCConfigurationUserControl(), "PC configuration valid");
-            var cp = Telemetry.Classes.Utility.GetConnectionParameters(f, p.UsePCConfig);
-            var k = new Communication();
-            k.OnUserRequest += (PARAM.UserRequest)Delegate.CreateDelegate(typeof(PARAM.UserRequest), f, "UserReq");
-            k.Parameters.TypKomunikacnihoKanalu = 3;
-            k.Parameters.IPAdresa = (string)Settings["IPAddress"];
-            k.Parameters.SWPortData = (int)Settings["IPPort"];
-            k.Parameters.Protokol = cp.ComProtocol;
-            k.Parameters.AdresaCile = cp.Address1;
-            k.Parameters.PortCile = cp.Address2;
-            k.Parameters.IdPassword = cp.IDPassword;
-            k.Parameters.PasswordDevice = cp.PasswordDevice;
-            k.Parameters.Asynchronous = false;
-            k.Parameters.UseParametersDatabase = false;
-            k.Parameters.Opakovani = 1;
-            k.Parameters.TimeOut = 2000;
-            if (data != null) k.Parameters.DataObject = data;
-            k.Parameters.OdCasu = PARAM.KONST.MinTimeValue;
-            k.Parameters.DoCasu = DateTime.MaxValue;
-            Nastav(f, "_newCommunication", k);
-            var prubeh = new ProgressFormOld { StartPosition = FormStartPosition.Manual, Owner = f };
-            Nastav(f, "_progressFormOld", prubeh);
-            // the worker's reports go to this test's window (Mono's WindowsFormsSynchronizationContext
-            // posts to a control of the first UI thread of the process, gone after the first test)
-            System.Threading.SynchronizationContext.SetSynchronizationContext(new OknoKontext(f));
-            k.ProvedOperaci(false, prikaz, podprikaz);
-            var hlidac = new Timer { Interval = 30000 };
-            bool pozde = false;
-            hlidac.Tick += (o, a) => { hlidac.Stop(); pozde = true; prubeh.Close(); };
-            hlidac.Start();
-            prubeh.ShowDialog();
-            hlidac.Dispose();
-            Assert.False(pozde, "the communication did not end within 30 s");
-            Pump();
-        }
-
-        [Fact(Skip = "fails after other main-window tests in the same test process (the communication's progress reports go to an earlier UI thread under Mono); passes when its class runs alone")]
-        public void J14_DevicePassword_LoginFormAsks_RightOneReads_WrongOneIsRefused()
-        {
-            OnUiThread(() =>
-            {
-                zarizeni.Zarizeni.HesloZarizeni = "123456";
-                string heslo = "654321";                             // first a wrong one
-                var chybaVidet = new List<bool>();
-                var form = Otevri();
-                var t = Odpovidej(f =>
-                {
-                    if (f is LoginForm)
-                    {
-                        chybaVidet.Add(Field<Label>(f, "errorLabel").Visible);
-                        Shot("j14_login_" + chybaVidet.Count);
-                        Field<TextBox>(f, "passwordTextBox").Text = heslo;
-                        System.Threading.SynchronizationContext.SetSynchronizationContext(new OknoKontext(form));   // for MainForm's own resend
-                        Field<Button>(f, "okButton").PerformClick();
-                        return true;
-                    }
-                    if (f is ProgressFormOld) return false;
-                    Shot("j14_message_" + dialogy.Count);
-                    return Standardne(f);
-                });
-                try
-                {
-                    Konfigurace(form);
-                    GlobalVariables.passwordID = 0;
-                    GlobalVariables.passwordValue = "";
-                    // the device refuses the test without its password: LoginForm asks, MainForm
-                    // keeps the password and sends again through CommunicationWithDevice (serial)
-                    Proved(form, DeviceAction.TestConnectionToDevice, Communication.COMMAND.CMD_TEST, Communication.SUB_COMMAND.BASIC_COMMAND);
-                    Assert.Equal(new[] { false }, chybaVidet);
-                    Assert.Equal("654321", GlobalVariables.passwordValue);
-                    Assert.DoesNotContain(0x2000u, zarizeni.Zarizeni.Provedeno);
-
-                    // sent again with the wrong password: refused, LoginForm asks with its error line
-                    heslo = "123456";
-                    Proved(form, DeviceAction.TestConnectionToDevice, Communication.COMMAND.CMD_TEST, Communication.SUB_COMMAND.BASIC_COMMAND);
-                    Assert.Equal(new[] { false, true }, chybaVidet);
-                    Assert.DoesNotContain(0x2000u, zarizeni.Zarizeni.Provedeno);
-
-                    // with the right one the test is carried out
-                    int n = dialogy.Count;
-                    Proved(form, DeviceAction.TestConnectionToDevice, Communication.COMMAND.CMD_TEST, Communication.SUB_COMMAND.BASIC_COMMAND);
-                    Assert.Equal(2, chybaVidet.Count);
-                    Assert.Contains(0x2000u, zarizeni.Zarizeni.Provedeno);
-                    Assert.Contains(GarvoTo.Properties.Resources.testConnectionToDeviceText, string.Join(" ", dialogy.Skip(n)));
-                }
-                finally { t.Stop(); form.Dispose(); }
-            });
-        }
-
-        [Fact(Skip = "hangs when xunit runs it in parallel with the other MainForm test classes; passes alone: dotnet test --filter ProgramJobsCTests with the Skip removed")]
-        public void J16_ParameterTreeAndPropertyGridOfTheReadDevice_MapEditorStops()
-        {
-            OnUiThread(() =>
-            {
-                var form = Otevri();
-                var t = Odpovidej(f =>
-                {
-                    if (f is ProgressFormOld) return false;
-                    if (f.GetType().Name == "AnalogDataDialog") { Shot("j16_analog_range_editor"); f.DialogResult = DialogResult.Cancel; return true; }
-                    return Standardne(f);
-                });
-                try
-                {
-                    Konfigurace(form);
-                    Proved(form, DeviceAction.GetParameters, Communication.COMMAND.READ_PARAMETERS, Communication.SUB_COMMAND.NONE);
-                    Assert.True(form.ExistTreeStruct, "parameters read");
-                    var strom = Field<TreeView>(form, "treeView1");
-                    var mrizka = Field<PropertyGrid>(form, "propertyGrid1");
-                    typeof(MainForm).GetMethod("treeView1_ShowTreeStruct", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { strom, EventArgs.Empty });
-                    Pump();
-                    Assert.Equal(7, strom.GetNodeCount(true));      // station, pressure sensor + analog, corrector + analog, counter, flow
-                    var uzly = new List<TreeNode>();
-                    Action<TreeNodeCollection> projdi = null;
-                    projdi = c => { foreach (TreeNode n in c) { uzly.Add(n); projdi(n.Nodes); } };
-                    projdi(strom.Nodes);
-                    int rozsahy = 0;
-                    foreach (var n in uzly)
-                    {
-                        strom.SelectedNode = n;                      // AfterSelect: the grid edits the node's object
-                        Pump();
-                        Assert.Same(n.Tag, mrizka.SelectedObject);
-                        if (n.Level == 0) Shot("j16_tree_grid");
-                        var pd = System.ComponentModel.TypeDescriptor.GetProperties(n.Tag)["RozsahJednotky"];
-                        if (pd == null) continue;
-                        // the range of an analog quantity: its "..." (FormEditor, modal since MainForm
-                        // registers Views.UserReqForm) opens the range dialog; Cancel keeps the value
-                        var k = new Kontext { Instance = n.Tag, PropertyDescriptor = pd };
-                        var ed = (PARAM.FormEditor)pd.GetEditor(typeof(System.Drawing.Design.UITypeEditor));
-                        Assert.Equal(System.Drawing.Design.UITypeEditorEditStyle.Modal, ed.GetEditStyle(k));
-                        object puvodni = pd.GetValue(n.Tag);
-                        Assert.Same(puvodni, ed.EditValue(k, k, puvodni));
-                        rozsahy++;
-                    }
-                    Assert.Equal(2, rozsahy);
-                    Assert.Equal(2, dialogy.Count(d => d.StartsWith("AnalogDataDialog")));
-
-                    // the map editor: a Modbus map (type 90) as the tree makes it; its map property opens
-                    // FormMapa, which stops at T_DB_OBVIVOEntities (no model: its set names are hidden)
-                    var mapa = PARAM.CreateClassData((byte)90);
-                    var mpd = System.ComponentModel.TypeDescriptor.GetProperties(mapa)["mapaHodnotVlastnost"];
-                    var mk = new Kontext { Instance = mapa, PropertyDescriptor = mpd };
-                    var chyba = Assert.ThrowsAny<Exception>(() => ((PARAM.FormEditor)mpd.GetEditor(typeof(System.Drawing.Design.UITypeEditor))).EditValue(mk, mk, mpd.GetValue(mapa)));
-                    Assert.Contains("ObjectContext", chyba.StackTrace);
-                }
-                finally { t.Stop(); form.Dispose(); }
-            });
-        }
-
-        [Fact(Skip = "fails after other main-window tests in the same test process (the communication's progress reports go to an earlier UI thread under Mono); passes when its class runs alone")]
-        public void J17_CounterState_SetPoints_FtpInit_ViewModelsToTheirCommands()
-        {
-            OnUiThread(() =>
-            {
-                var form = Otevri();
-                var t = Odpovidej(f => !(f is ProgressFormOld) && Standardne(f));
-                try
-                {
-                    Konfigurace(form);
-                    Proved(form, DeviceAction.GetParameters, Communication.COMMAND.READ_PARAMETERS, Communication.SUB_COMMAND.NONE);
-                    var strom = Field<PARAM.TreeStructure>(form, "_treeStruct1");
-                    Assert.Same(strom, GlobalVariables.TreeStructure);
-
-                    // counter state: the view model of counter 1 raises the save with the new state;
-                    // WizardSaveVolumesUserControl hands it to MainForm.SaveCounterState, which sends
-                    // CMD_SEND_COUNTER_STATE (= WRITE_VALUES) with ActualValue_Service's record
-                    var citac = new WPF_Controls.ViewModel.CounterStateViewModel(null, strom, 1);
-                    Assert.True(citac.IsCounterAvailable);
-                    Assert.NotNull(citac.CounterMark);                       // found in the tree
-                    citac.NewCounterState = "";
-                    Assert.False(citac.SaveCounterStateCommand.CanExecute(null));
-                    citac.NewCounterState = "1234";
-                    Assert.True(citac.SaveCounterStateCommand.CanExecute(null));
-                    WPF_Controls.ViewModel.CounterStateViewModel.SaveCounterStateEventArgs ulozit = null;
-                    citac.SaveCounterStateClicked += (o, e) => ulozit = e;
-                    citac.SaveCounterStateCommand.Execute(null);
-                    Assert.Equal("1234", ulozit.CounterStateValue);
-                    var zaznam = new BLL.ActualValue.ActualValue_Service().SetCounterState(ulozit.CounterStateValue, strom.KonstParametry, ulozit.CounterConsecutiveNo);
-                    Assert.NotNull(zaznam);
+                    var krok = Krok(f);
+                    kroky.Add(krok.Name);
+                    Shot("job13_" + i + "_" + krok.Name);
                     int n = zarizeni.Prikazy.Count;
-                    Proved(form, DeviceAction.SaveCounterState, Communication.COMMAND.CMD_SEND_COUNTER_STATE, Communication.SUB_COMMAND.BASIC_COMMAND, zaznam);
-                    Assert.Contains((ushort)0x8465, zarizeni.Prikazy.Skip(n));     // the value written
-                    Assert.StartsWith("MessageForm", dialogy.Last());
-                    Assert.Equal(new WPF_Controls.ViewModel.CounterStateViewModel(null, null, WPF_Controls.ViewModel.CounterStateViewModel.NoCounter).IsCounterAvailable, false);
-
-                    var body = new WPF_Controls.ViewModel.SetPointViewModel();
-                    // set points of the read tree: the stand-in's station has none
-                    Assert.Empty(body.SetPoints);
-                    Assert.False(body.HasSetPoints);
-                    body.SaveSetPoints();
-
-                    // FTP initialisation: the button is enabled by the tree's FTP client
-                    var ftp = new WPF_Controls.ViewModel.FTP_initializationViewModel();
-                    Assert.False(ftp.IsFTP_Enabled);                          // the stand-in's station has no FTP client
-                    Assert.Equal(ftp.IsFTP_Enabled, ftp.InitializeFTPCommand.CanExecute(null));
-                    DateTime? kdy = null;
-                    ftp.Initialize_FTP_Clicked += (o, e) => kdy = e.InitializationDateTime;
-                    ftp.InitializationDateTime = new DateTime(2026, 1, 2, 3, 4, 5);
-                    ftp.OnInitialize_FTP_Clicked();
-                    Assert.Equal(new DateTime(2026, 1, 2, 3, 4, 5), kdy);
-                    n = zarizeni.Prikazy.Count;
-                    Proved(form, DeviceAction.Initialize_FTP, Communication.COMMAND.FTP_DEVICE_INIT, 0, kdy.Value);
-                    Assert.Contains((ushort)0x8478, zarizeni.Prikazy.Skip(n));     // INIT_FTP sends the date and time
-                    Assert.StartsWith("MessageForm", dialogy.Last());
-                }
-                finally { t.Stop(); form.Dispose(); }
-            });
-        }
-
-        [Fact(Skip = "hangs when xunit runs it in parallel with the other MainForm test classes; passes alone: dotnet test --filter ProgramJobsCTests with the Skip removed")]
-        public void J13_SetupWizard_BackNextToTheEnd_SavesParametersAndVolumes()
-        {
-            OnUiThread(() =>
-            {
-                var form = Otevri();
-                var t = Odpovidej(f => !(f is ProgressFormOld) && Standardne(f));
-                try
-                {
-                    Konfigurace(form);
-                    Klik(form, "setupWizardTabStripButton");
-                    var kroky = new List<string>();
-                    bool zpet = false;
-                    for (int i = 0; i < 14; i++)
+                    switch (krok.Name)
                     {
-                        var page = Viditelna(form);
-                        var bar = (NavigationBar)page.Controls.Find("navigationBar1", true)[0];
-                        kroky.Add(page.Name);
-                        Shot("j13_" + i + "_" + page.Name);
-                        int n = zarizeni.Prikazy.Count;
-                        switch (page.Name)
-                        {
-                            case "pcConfiguration1":             // Next shows after a good connection test
-                                Proved(form, DeviceAction.TestConnectionToDevice, Communication.COMMAND.CMD_TEST, Communication.SUB_COMMAND.BASIC_COMMAND);
-                                break;
-                            case "parametersFromDeviceOrFile1":
-                                Proved(form, DeviceAction.GetParameters, Communication.COMMAND.READ_PARAMETERS, Communication.SUB_COMMAND.NONE);
-                                Assert.True(form.ExistTreeStruct, "parameters read");
-                                break;
-                            case "deviceDateTime1":              // Back once, then on
-                                if (!zpet) { zpet = true; Klik(bar, "navigationBarBackButton"); Assert.Equal("parametersFromDeviceOrFile1", Viditelna(form).Name); continue; }
-                                break;
-                            case "wizardSaveParameter1":         // the pages' values into the tree, the tree to the device
-                                typeof(MainForm).GetMethod("SetParametersToTreeStructure", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
-                                Proved(form, DeviceAction.SaveParametersInWizard, Communication.COMMAND.WRITE_ALL_DATA, Communication.SUB_COMMAND.NONE, Field<PARAM.TreeStructure>(form, "_treeStruct1"));
-                                Assert.Contains((ushort)0x8461, zarizeni.Prikazy.Skip(n));
-                                break;
-                            case "wizardSaveVolumes1":
-                                var zaznam = new BLL.ActualValue.ActualValue_Service().SetCounterState("4321", Field<PARAM.TreeStructure>(form, "_treeStruct1").KonstParametry, 1);
-                                Proved(form, DeviceAction.SaveCounterState, Communication.COMMAND.CMD_SEND_COUNTER_STATE, Communication.SUB_COMMAND.BASIC_COMMAND, zaznam);
-                                Assert.Contains((ushort)0x8465, zarizeni.Prikazy.Skip(n));
-                                break;
-                        }
-                        if (page.Name == "resetOfArchives1") break;      // its Next starts the diagnostic (serial: CommunicationWithDevice)
-                        Klik(bar, "navigationBarNextButton");
-                        Assert.NotSame(page, Viditelna(form));
+                        case "pcConfiguration1":                 // Next shows after a good connection test
+                            Klik(krok, "testConnectionButton");
+                            Hotovo(f);
+                            break;
+                        case "parametersFromDeviceOrFile1":      // read: the program goes on to the date and time itself
+                            Klik(krok, "readParametersFromDeviceButton");
+                            Hotovo(f);
+                            Assert.True(f.ExistTreeStruct, "parameters read: " + string.Join(" / ", dialogy));
+                            continue;
+                        case "deviceDateTime1":                  // Back once, then on
+                            if (!zpet) { zpet = true; Dal(krok, "navigationBarBackButton"); continue; }
+                            break;
+                        case "wizardSaveParameter1":
+                            Klik(krok, "saveParametersButton");
+                            Hotovo(f);
+                            Assert.Contains(0x8461, zarizeni.Prikazy.Skip(n).Select(p => (int)p));
+                            Assert.True(Field<Label>(krok, "saveResultLabel").Visible, string.Join(" / ", dialogy));
+                            break;
+                        case "wizardSaveVolumes1":               // the counter's own save button (its WPF view does not run here)
+                            var citac = Model<WPF_Controls.ViewModel.CounterStateViewModel>(krok);
+                            citac.NewCounterState = "4321";
+                            citac.SaveCounterStateCommand.Execute(null);
+                            Hotovo(f);
+                            Assert.Contains(0x8465, zarizeni.Prikazy.Skip(n).Select(p => (int)p));
+                            Assert.Equal(4321d, zarizeni.Zarizeni.Hodnoty[0x100], 1);
+                            break;
                     }
-                    Assert.Equal(new[] { "startSimpleSetting1", "pcConfiguration1", "parametersFromDeviceOrFile1", "deviceDateTime1", "parametersFromDeviceOrFile1",
-                        "deviceDateTime1", "systemParameter1", "compressibility1", "deviceCommunicationUserControl1", "gasMeterParameters1",
-                        "wizardSaveParameter1", "wizardSaveVolumes1", "resetOfArchives1" }, kroky);
+                    if (krok.Name == "diagnostic1") break;     // its Next does nothing: the end
+                    Dal(krok);
+                    Hotovo(f);
+                    Assert.NotSame(krok, Krok(f));
                 }
-                finally { t.Stop(); form.Dispose(); }
+                Assert.Equal(new[] { "startSimpleSetting1", "pcConfiguration1", "parametersFromDeviceOrFile1", "deviceDateTime1", "parametersFromDeviceOrFile1",
+                    "deviceDateTime1", "systemParameter1", "compressibility1", "deviceCommunicationUserControl1", "gasMeterParameters1",
+                    "wizardSaveParameter1", "wizardSaveVolumes1", "resetOfArchives1", "diagnostic1" }, kroky);
+                // entering the last step starts the device test, which the program's licence check
+                // refuses: no HASP key gives the lowest software variant (the gate stays)
+                Assert.Contains("HAVE_NOT_ACCSESS_AUTHORITY", Posledni());
             });
         }
 
         [Fact]
-        public void J15_FullVersionGateRefuses_About_Contacts_Exit()
+        public void Job14_DevicePassword_LoginFormAsks_AWrongOneIsRefused_TheRightOneIsSent()
         {
-            OnUiThread(() =>
+            zarizeni.Zarizeni.HesloZarizeni = "123456";
+            var zadano = new List<string>();
+            Odpoved = d =>
             {
-                var form = Otevri();
-                int pokusy = 0;
-                var t = Odpovidej(f =>
+                if (!(d is LoginForm)) return false;
+                Shot("job14_login_" + zadano.Count);
+                zadano.Add(Field<Label>(d, "errorLabel").Visible + " " + Field<TextBox>(d, "passwordTextBox").Text);
+                Field<TextBox>(d, "passwordTextBox").Text = zadano.Count == 1 ? "654321" : "123456";    // first a wrong one
+                Field<Button>(d, "okButton").PerformClick();
+                return true;
+            };
+            Okno(f =>
+            {
+                var pc = Konfigurace(f);
+                Klik(pc, "testConnectionButton");
+                Hotovo(f);
+                Shot("job14_result");
+                // refused without a password: asked; refused with the wrong one: asked with the error line
+                Assert.Equal(new[] { "False ", "True 654321" }, zadano);
+                Assert.Equal("123456", GlobalVariables.passwordValue);
+                Assert.Contains(GarvoTo.Properties.Resources.testConnectionToDeviceText, Posledni());
+                Assert.Contains(0x2000u, zarizeni.Zarizeni.Provedeno);
+            });
+        }
+
+        [Fact]
+        public void Job15_FullVersionGateStaysShut_About_Contacts_Exit()
+        {
+            // a stand-in for the desktop's URL opener, first on PATH: it notes the address it is given
+            string adresar = Path.Combine(Path.GetTempPath(), "jc_open_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(adresar);
+            string otevreno = Path.Combine(adresar, "url");
+            File.WriteAllText(Path.Combine(adresar, "xdg-open"), "#!/bin/sh\necho \"$1\" > '" + otevreno + "'\n");
+            Process.Start("chmod", "+x " + Path.Combine(adresar, "xdg-open")).WaitForExit();
+            string cesta = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", adresar + ":" + cesta);
+
+            var hesla = new List<string>();
+            Odpoved = d =>
+            {
+                if (d is About) Shot("job15_about");
+                if (!(d is LoginFullVersionForm)) return false;
+                Shot("job15_login_" + hesla.Count);
+                hesla.Add(Field<Label>(d, "errorLabel").Visible.ToString());
+                if (hesla.Count <= 2)                   // two wrong passwords, then Cancel
                 {
-                    if (f is LoginFullVersionForm)
-                    {
-                        Shot("j15_full_version_login_" + pokusy);
-                        // two wrong passwords, then Cancel
-                        if (pokusy++ < 2) { Field<TextBox>(f, "passwordTextBox").Text = "heslo" + pokusy; Field<Button>(f, "okButton").PerformClick(); }
-                        else f.DialogResult = DialogResult.Cancel;
-                        return true;
-                    }
-                    if (f is About) { Shot("j15_about"); f.Close(); return true; }
-                    return Standardne(f);
-                });
-                try
+                    Field<TextBox>(d, "passwordTextBox").Text = "heslo" + hesla.Count;
+                    Field<Button>(d, "okButton").PerformClick();
+                }
+                else d.DialogResult = DialogResult.Cancel;
+                return true;
+            };
+            try
+            {
+                Okno(f =>
                 {
                     GlobalVariables.IsFullVersion = false;
-                    Assert.False(new DAL.FullVersionPasswordRepository_SQL_CE.PasswordRepository_SQL_CE().IsNotFullVersionPasswordSet());
-                    var prepinac = Field<ToolStripComboBox>(form, "switchLightFullVersionToolStripComboBox");
-                    prepinac.SelectedIndex = 0;                      // Full: the password is asked ...
+                    // the light/full switch of the menu bar (Form1_Load shows it for one other product name
+                    // only): Full chosen, the password is asked ...
+                    var prepinac = Field<ToolStripComboBox>(f, "switchLightFullVersionToolStripComboBox");
+                    prepinac.SelectedIndex = 0;
                     Pump();
-                    Assert.True(pokusy >= 3, "asked " + pokusy);       // ... refused twice, then given up
-                    // (under Mono the combo raises the change to Full once more after the handler set it
-                    // back to Light: a fourth prompt, answered with Cancel too)
+                    // (Mono's combo raises the change once more after the handler set Light back: a fourth
+                    // prompt, cancelled too)
+                    Assert.True(hesla.Count >= 3, string.Join(" / ", dialogy));
+                    Assert.Equal(new[] { "False", "True", "True" }, hesla.Take(3));     // ... refused twice, then given up
                     Assert.False(GlobalVariables.IsFullVersion);
-                    Assert.Equal(1, prepinac.SelectedIndex);         // back on Light
+                    Assert.Equal(1, prepinac.SelectedIndex);        // back on Light
 
-                    Klik(form, "aboutToolStripMenuItem");
-                    Assert.Contains(dialogy, d => d.StartsWith("About"));
+                    Klik(f, "aboutToolStripMenuItem");
+                    Assert.StartsWith("About: ", Posledni());
 
-                    // Contacts opens the maker's web site from the OEM row, and no OEM row is shipped
-                    Assert.Equal(0, PARAM.GetVersionOEM(Telemetry.Classes.Utility.GetManufacturer()).Rows.Count);
-                    Assert.ThrowsAny<Exception>(() => Klik(form, "contactsToolStripMenuItem"));
+                    Klik(f, "contactsToolStripMenuItem");           // the maker's web site of the OEM row
+                    Assert.True(Cekej(() => File.Exists(otevreno), 10), "the address opened");
+                    Assert.Equal("http://127.0.0.1/", File.ReadAllText(otevreno).Trim());
 
-                    Shot("j15_before_exit");
-                    Klik(form, "exitToolStripMenuItem");
-                    Assert.True(form.IsDisposed || !form.Visible, "Exit closes the main window");
+                    Shot("job15_before_exit");
+                    Klik(f, "exitToolStripMenuItem");               // asks, Yes closes the window
+                    Assert.True(f.IsDisposed || !f.Visible, "Exit closes the main window");
+                    Assert.StartsWith("MessageForm", Posledni());
+                });
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", cesta);
+                Directory.Delete(adresar, true);
+            }
+        }
+
+        [Fact]
+        public void Job16_ParameterTreeAndPropertyGrid_AnalogRangeEditorOpens_MapEditorStops()
+        {
+            Pridej(90, s => s.Nodes[0], o => { });         // a Modbus map among the device's parameters, for the map editor
+            Odpoved = d =>
+            {
+                if (d.GetType().Name != "AnalogDataDialog") return false;
+                Shot("job16_analog_range");
+                d.DialogResult = DialogResult.Cancel;
+                return true;
+            };
+            Okno(f =>
+            {
+                Konfigurace(f);
+                PrectiParametry(f);
+                var hodiny = Field<GroupBox>(Page(f, "deviceDateTime1"), "actualDeviceDateTimeGroupBox");
+                int vyska = hodiny.Height;
+                var strom = Field<TreeView>(f, "treeView1");
+                var mrizka = Field<PropertyGrid>(f, "propertyGrid1");
+                typeof(Control).GetMethod("OnEnter", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(strom, new object[] { EventArgs.Empty });   // the user enters the tree
+                Pump();
+                var uzly = new List<TreeNode>();
+                Action<TreeNodeCollection> projdi = null;
+                projdi = c => { foreach (TreeNode n in c) { uzly.Add(n); projdi(n.Nodes); } };
+                projdi(strom.Nodes);
+                // station, pressure transmitter + analog, corrector + analog, counter, flow, the map
+                Assert.Equal(8, uzly.Count);
+                var tlacitko = (Button)Get(Get(Get(mrizka, "property_grid_view"), "grid_textbox"), "dialog_button");   // the grid's "..."
+                Exception chyba = null;
+                foreach (var n in uzly)
+                {
+                    strom.SelectedNode = n;                     // the grid edits the node's object
+                    Pump();
+                    Assert.Same(n.Tag, mrizka.SelectedObject);
+                    if (n.Level == 0) Shot("job16_tree_grid");
+                    var polozka = Polozky(mrizka).FirstOrDefault(g => g.PropertyDescriptor != null && (g.PropertyDescriptor.Name == "RozsahJednotky" || g.PropertyDescriptor.Name == "mapaHodnotVlastnost"));
+                    if (polozka == null) continue;
+                    mrizka.SelectedGridItem = polozka;          // the property clicked stays selected
+                    Pump();
+                    Assert.Equal(polozka.PropertyDescriptor.Name, mrizka.SelectedGridItem.PropertyDescriptor.Name);
+                    int ukazano = dialogy.Count;
+                    tlacitko.PerformClick();
+                    if (polozka.PropertyDescriptor.Name == "RozsahJednotky") continue;
+                    // FormMapa does not open: Mono's grid drops what its editor throws, so that call is
+                    // made once more without the catch (the grid entry as context, the grid as dialog service)
+                    Assert.Equal(ukazano, dialogy.Count);
+                    var sluzby = new System.ComponentModel.Design.ServiceContainer();
+                    sluzby.AddService(typeof(System.Windows.Forms.Design.IWindowsFormsEditorService), Get(mrizka, "property_grid_view"));
+                    var editor = (System.Drawing.Design.UITypeEditor)polozka.PropertyDescriptor.GetEditor(typeof(System.Drawing.Design.UITypeEditor));
+                    chyba = Assert.ThrowsAny<Exception>(() => editor.EditValue((System.ComponentModel.ITypeDescriptorContext)mrizka.SelectedGridItem, sluzby, mrizka.SelectedGridItem.Value));
                 }
-                finally { t.Stop(); form.Dispose(); }
+                Assert.Equal(2, dialogy.Count(d => d.StartsWith("AnalogDataDialog")));    // the range of both analog inputs
+                Assert.Contains("T_DB_OBVIVOEntities", chyba.StackTrace);                    // no model: its set names are hidden
+                Assert.Equal(vyska, hodiny.Height);             // the date and time page did not grow meanwhile
+            });
+        }
+
+        [Fact]
+        public void Job17_CounterState_SetPoints_FtpInitialisation_FromTheirViewModelsToTheDevice()
+        {
+            // a set point on the corrector's analog input, and the FTP client among the device's features
+            Pridej((byte)TYPEOBJEKT.SETPOINT, s => s.Nodes[0].Nodes.Cast<PARAM.TreeNodeStructure>().First(n => n.Tag is PARAM.ELCOR2DATA), o =>
+            {
+                var b = (PARAM.SETPOINTDATA)o;
+                b.Cislo = 1; b.AdresaDatVeliciny = (byte)TYPEOBJEKT.ANALOG | 1 << 8; b.Hodnota = 5f;
+            });
+            var vlastnosti = zarizeni.Zarizeni.Konst.VlastnostiPristroje;
+            vlastnosti[(int)PARAM.VLASTNOSTI.FTPKLIENT / 8] |= (byte)(1 << (int)PARAM.VLASTNOSTI.FTPKLIENT % 8);
+            zarizeni.Zarizeni.Konst.VlastnostiPristroje = vlastnosti;
+            Okno(f =>
+            {
+                Konfigurace(f);
+                PrectiParametry(f);
+
+                // Counter state: the save button of counter 1's view (its host hands it to MainForm.SaveCounterState)
+                Strana(f, "CounterStateDeviceSettingsViewClickedPropagateAbove");
+                var citac = Model<WPF_Controls.ViewModel.CounterStateViewModel>(Page(f, "wizardSaveVolumes1"));
+                Shot("job17_counter_state");
+                citac.NewCounterState = "1234";
+                int n = zarizeni.Prikazy.Count;
+                citac.SaveCounterStateCommand.Execute(null);
+                Hotovo(f);
+                Assert.Contains(0x8465, zarizeni.Prikazy.Skip(n).Select(p => (int)p));
+                Assert.Equal(1234d, zarizeni.Zarizeni.Hodnoty[0x100], 1);
+                Assert.Contains(GarvoTo.Properties.Resources.saveCounterStateText, Posledni());
+
+                // Set points: the limit edited in the view, then the page's Save to device (all parameters)
+                Strana(f, "PasswordsSettingsDeviceSettingsViewClickedPropagateAbove");
+                var stranka = Page(f, "setPointUserControl1");
+                var body = Model<WPF_Controls.ViewModel.SetPointViewModel>(stranka);
+                Shot("job17_set_points");
+                Assert.Equal(new[] { 5f }, body.SetPoints.Select(b => b.LimitValue));
+                body.SetPoints[0].LimitValue = 7.5f;
+                n = zarizeni.Prikazy.Count;
+                Dal(stranka, "navigationBarSaveButton");
+                Hotovo(f);
+                Assert.Contains(0x8461, zarizeni.Prikazy.Skip(n).Select(p => (int)p));
+                Assert.Equal(7.5f, ((PARAM.SETPOINTDATA)PARAM.GetNodeStructure(zarizeni.Zarizeni.StromParametru.Nodes, (byte)TYPEOBJEKT.SETPOINT, 1).Tag).Hodnota);
+
+                // FTP initialisation: the view's button, enabled by the FTP client, with the date and time chosen
+                Strana(f, "FTP_DeviceSettingsViewClickedPropagateAbove");
+                var ftp = Model<WPF_Controls.ViewModel.FTP_initializationViewModel>(Page(f, "ftp_UserControl1"));
+                Shot("job17_ftp");
+                Assert.True(ftp.InitializeFTPCommand.CanExecute(null));
+                ftp.InitializationDateTime = DateTime.Now.AddHours(-2);
+                n = zarizeni.Prikazy.Count;
+                ftp.InitializeFTPCommand.Execute(null);
+                Hotovo(f);
+                Assert.Contains(0x8478, zarizeni.Prikazy.Skip(n).Select(p => (int)p));
+                Assert.InRange(zarizeni.Zarizeni.Posun.TotalMinutes, -121, -119);
+                Assert.Contains(GarvoTo.Properties.Resources.ftp_InitializedText, Posledni());
             });
         }
     }

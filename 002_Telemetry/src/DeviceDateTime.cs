@@ -31,6 +31,13 @@ namespace Telemetry
         public DeviceDateTime()
         {
             InitializeComponent();
+            // Mono sizes an AutoSize GroupBox from its Dock=Fill child's bounds plus its font height, so
+            // each layout pass (the clocks' tick) grew the boxes: there the inner tables keep their own size.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+            {
+                tableLayoutPanel1.Dock = tableLayoutPanel2.Dock = tableLayoutPanel3.Dock = tableLayoutPanel4.Dock = DockStyle.None;
+                tableLayoutPanel1.AutoSizeMode = tableLayoutPanel2.AutoSizeMode = tableLayoutPanel4.AutoSizeMode = tableLayoutPanel8.AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            }
 
 
         }

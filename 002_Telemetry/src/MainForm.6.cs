@@ -63,6 +63,8 @@ namespace Telemetry
 			// Expects at least one OEM row with a Website column. Process.Start opens the address
 			// with the shell's default handler.
 			var psi = new ProcessStartInfo(dtOEM.Rows[0]["Website"].ToString());
+			// Mono cannot shell-execute an address: there the desktop's opener (xdg-open) is given it.
+			if (Environment.OSVersion.Platform != PlatformID.Win32NT) psi = new ProcessStartInfo("xdg-open", psi.FileName) { UseShellExecute = false };
 			Process.Start(psi);
 		}
 

@@ -2072,9 +2072,34 @@ namespace Telemetry
         {
             // JalnoNor reads the selected item's root value as a PARAM object, so nothing is
             // handed on while the grid shows no object.
-            if (propertyGrid1.SelectedObject == null || e.NewSelection == null)
+            if (propertyGrid1.SelectedObject == null || e.NewSelection == null || _reselectingGridItem)
                 return;
             JalnoNor.Views.propertyGrid1_UpdateAfterChanged((GarvoTo.PARAM.TreeStructure)treeView1.Tag, sender, e);
+            // Mono's PropertyGrid.Refresh (called there) loads the object anew and selects its default
+            // property: the property chosen is selected again.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT && e.NewSelection.PropertyDescriptor != null && propertyGrid1.SelectedGridItem != null)
+            {
+                GridItem root = propertyGrid1.SelectedGridItem;
+                while (root.Parent != null) root = root.Parent;
+                _reselectingGridItem = true;
+                try { propertyGrid1.SelectedGridItem = FindGridItem(root, e.NewSelection.PropertyDescriptor.Name) ?? propertyGrid1.SelectedGridItem; }
+                finally { _reselectingGridItem = false; }
+            }
+        }
+
+        private bool _reselectingGridItem;
+
+        private static GridItem FindGridItem(GridItem parent, string propertyName)
+        {
+            foreach (GridItem item in parent.GridItems)
+            {
+                if (item.PropertyDescriptor != null && item.PropertyDescriptor.Name == propertyName)
+                    return item;
+                GridItem found = FindGridItem(item, propertyName);
+                if (found != null)
+                    return found;
+            }
+            return null;
         }
 
         private void propertyGrid1_PropertyValueChanged(object s, PropertyValueChangedEventArgs e)
