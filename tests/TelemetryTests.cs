@@ -38,6 +38,16 @@ namespace Tests
 
         static readonly System.Collections.Concurrent.BlockingCollection<Action> UiActions = StartUiThread();
 
+        /// <summary>
+        /// Starts the UI thread before any test runs: its first control makes Mono's
+        /// WindowsFormsSynchronizationContext post to this thread, whichever test class comes first.
+        /// </summary>
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void FirstControlOnTheUiThread()
+        {
+            OnUiThread(() => new Control().CreateControl());
+        }
+
         static System.Collections.Concurrent.BlockingCollection<Action> StartUiThread()
         {
             var actions = new System.Collections.Concurrent.BlockingCollection<Action>();
@@ -201,4 +211,11 @@ namespace Tests
             });
         }
     }
+}
+
+namespace System.Runtime.CompilerServices
+{
+    /// <summary>The compiler's module initializer mark, which .NET Framework 4.8 lacks.</summary>
+    [AttributeUsage(AttributeTargets.Method, Inherited = false)]
+    internal sealed class ModuleInitializerAttribute : Attribute { }
 }
