@@ -1,7 +1,5 @@
 using System;
-using System.Configuration;
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
 using Core.Common;
 using Telemetry;
@@ -17,8 +15,7 @@ namespace Tests
         public void PcPage_TestButtonInsideThePage_SpeedBoxShowsTheDefaultAfterMonoSavedItEmpty()
         {
             Environment.SetEnvironmentVariable("TELEMETRY_NO_DIALOGS", "1");
-            var settings = (ApplicationSettingsBase)typeof(MainForm).Assembly.GetType("Telemetry.Properties.Settings")
-                .GetProperty("Default", BindingFlags.Static | BindingFlags.Public).GetValue(null);
+            var settings = Settings;
             object saved = settings["ComSpeed"];
             OnUiThread(() =>
             {

@@ -93,16 +93,6 @@ namespace Tests
                 p.WaitForExit(20000);
         }
 
-        /// <summary>The program's settings (Telemetry.Properties.Settings.Default, internal).</summary>
-        protected static System.Configuration.ApplicationSettingsBase Nastaveni
-        {
-            get
-            {
-                return (System.Configuration.ApplicationSettingsBase)typeof(MainForm).Assembly.GetType("Telemetry.Properties.Settings")
-                    .GetProperty("Default", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).GetValue(null);
-            }
-        }
-
         protected static object Get(object owner, string name)
         {
             for (var t = owner.GetType(); t != null; t = t.BaseType)
@@ -200,7 +190,7 @@ namespace Tests
                 GlobalVariables.passwordValue = null;
                 // as at the program's start: no tab pressed yet, no parameters
                 GlobalVariables.TabStripDeselectedButton = default(GlobalVariables.TabStripNames);
-                Nastaveni["isTreeStruct"] = false;
+                Settings["isTreeStruct"] = false;
                 ThreadExceptionEventHandler chyba = (o, e) => dialogy.Add("EXCEPTION " + e.Exception);
                 Application.ThreadException += chyba;
                 var uzivatel = new System.Windows.Forms.Timer { Interval = 150 };

@@ -33,7 +33,7 @@ namespace Tests
                 Hotovo(f);
                 Shot("job1_success");
                 Assert.Contains(GarvoTo.Properties.Resources.testConnectionToDeviceText, Posledni());
-                Assert.True((bool)Nastaveni["isConnectionOK"]);
+                Assert.True((bool)Settings["isConnectionOK"]);
                 Assert.Contains(0x2000u, zarizeni.Zarizeni.Provedeno);
 
                 // a device that does not answer: the program's error message
@@ -43,7 +43,7 @@ namespace Tests
                 Hotovo(f);
                 Assert.True(dialogy.Count > n, "a message");
                 Assert.DoesNotContain(GarvoTo.Properties.Resources.testConnectionToDeviceText, Posledni());
-                Assert.False((bool)Nastaveni["isConnectionOK"]);
+                Assert.False((bool)Settings["isConnectionOK"]);
 
                 // the stand-in stopped: the line is gone, and the Port box loses it at its next refresh
                 ZastavZarizeni();
@@ -149,7 +149,7 @@ namespace Tests
                 Shot("job4_readback");
 
                 // to a .par file (the save dialog in the folder last used, the name from the station) ...
-                Nastaveni["ReadParamFromFileLastOpenFolder"] = adresar;
+                Settings["ReadParamFromFileLastOpenFolder"] = adresar;
                 string soubor = Path.Combine(adresar, "Stanice 7.par");
                 Soubor = soubor;
                 Klik(Get(system, "navigationBar1"), "navigationBarSaveToFileButton");

@@ -73,28 +73,14 @@ namespace Tests
             return form.Controls.Find(name, true).Single();
         }
 
-        private static ApplicationSettingsDefault Settings
-        {
-            get { return new ApplicationSettingsDefault(); }
-        }
-
         /// <summary>Telemetry.Properties.Settings.Default (internal to the program).</summary>
-        private sealed class ApplicationSettingsDefault
+        internal static System.Configuration.ApplicationSettingsBase Settings
         {
-            private readonly System.Configuration.ApplicationSettingsBase _default =
-                (System.Configuration.ApplicationSettingsBase)typeof(MainForm).Assembly
-                    .GetType("Telemetry.Properties.Settings")
-                    .GetProperty("Default", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)
-                    .GetValue(null);
-
-            public object this[string name]
+            get
             {
-                get { return _default[name]; }
-                set { _default[name] = value; }
+                return (System.Configuration.ApplicationSettingsBase)typeof(MainForm).Assembly.GetType("Telemetry.Properties.Settings")
+                    .GetProperty("Default", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).GetValue(null);
             }
-
-            public void Save() { _default.Save(); }
-            public void Reload() { _default.Reload(); }
         }
 
         [Fact]
