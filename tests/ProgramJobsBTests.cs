@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Core.Common;
 using GarvoTo;
@@ -35,8 +36,18 @@ namespace Tests
 
                 // the adjustment: its type chosen in the row, then the row's button
                 int n = zarizeni.Prikazy.Count;
-                mrizka.Rows[0].Cells["Column2"].Value = Sensor.AdjustTypeValue.Offset;
-                Volej(cidla, "dataGridView1_CellContentClick", mrizka, new DataGridViewCellEventArgs(mrizka.Columns["adjustDataGridViewButton"].Index, 0));
+                mrizka.CurrentCell = mrizka.Rows[0].Cells["Column2"];
+                Assert.True(mrizka.BeginEdit(true));
+                var typ = (ComboBox)mrizka.EditingControl;
+                typ.SelectedIndex = typ.FindStringExact("Offset");          // the list shows the types' names
+                Pump();
+                mrizka.EndEdit();
+                var tlacitko = mrizka.GetCellDisplayRectangle(mrizka.Columns["adjustDataGridViewButton"].Index, 0, false);
+                // the row's button pressed and released (Mono's grid raises the content click with the mouse click)
+                var mys = new MouseEventArgs(MouseButtons.Left, 1, tlacitko.X + tlacitko.Width / 2, tlacitko.Y + tlacitko.Height / 2, 0);
+                foreach (var udalost in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                    typeof(Control).GetMethod(udalost, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(MouseEventArgs) }, null).Invoke(mrizka, new object[] { mys });
+                Pump();
                 Hotovo(f);
                 Shot("job6_adjusted");
                 // the device asked to confirm, zeroed the input (raw 4.2) and the correction was read again

@@ -13,7 +13,7 @@ namespace Tests
 {
     /// <summary>
     /// The start path of the program: the main window opens, its tabs switch the pages, and the
-    /// window bounds and the language are kept from one start to the next (Settings).
+    /// window bounds, the language and the protocol are kept from one start to the next (Settings).
     /// </summary>
     public class TelemetryTests
     {
@@ -120,7 +120,7 @@ namespace Tests
         }
 
         [Fact]
-        public void MainWindow_Opens_TabsSwitchPages_BoundsAndLanguageKept()
+        public void MainWindow_Opens_TabsSwitchPages_BoundsLanguageAndProtocolKept()
         {
             OnUiThread(() =>
             {
@@ -175,6 +175,8 @@ namespace Tests
                 Settings.Reload();
                 Assert.Equal("germanToolStripMenuItem", Settings["LanguageToolStripMenuItem"]);
                 Assert.Equal(new Point(33, 44), Settings["MainFormLocation"]);
+                Settings["ComProtocol"] = "14";     // as the PC configuration saved it (text)
+                Settings.Save();
 
                 // ... and are back at the next start
                 var second = new MainForm();
@@ -187,11 +189,15 @@ namespace Tests
                     var menu = Field<ToolStripMenuItem>(second, "changeLanguageToolStripMenuItem");
                     Assert.Equal(new[] { "germanToolStripMenuItem" },
                         menu.DropDownItems.OfType<ToolStripMenuItem>().Where(i => i.Checked).Select(i => i.Name));
+                    Field<ToolStripItem>(second, "connectToDeviceTabStripButton").PerformClick();
+                    Pump();
+                    Assert.Equal("14", ((PCConfiguration)Page(second, "pcConfiguration1")).ProtocolValue);
                 }
                 finally
                 {
                     second.Dispose();
                     Settings["LanguageToolStripMenuItem"] = "englishToolStripMenuItem1";
+                    Settings["ComProtocol"] = "";
                     Settings.Save();
                 }
             });

@@ -134,7 +134,7 @@ namespace Telemetry
                 Settings.Default.ComProtocol == "-1")
                 comProtocol.SelectedValue = 0;
             else
-                comProtocol.SelectedValue = Settings.Default.ComProtocol;
+                ProtocolValue = Settings.Default.ComProtocol;     // the list's values are ints, the setting is text
 
             ComPortValue = Settings.Default.ComPort;
             comAddress1.Text = Settings.Default.ComAddress1;

@@ -145,7 +145,9 @@ namespace Telemetry
                 .ToList();
             foreach (var item in adjustTypeStrings)
             {
-                combo.Items.Add(item);
+                // Mono's combo cell ignores DisplayMember for its Items (it shows the item's text): there
+                // the enum is the item, its name being its description.
+                combo.Items.Add(Environment.OSVersion.Platform != PlatformID.Win32NT ? (object)item.value : item);
             }
             // These strings must match the anonymous type's property names, "Description" and
             // "value". The cell value is then the enum itself, which the click handler casts back.
@@ -214,6 +216,9 @@ namespace Telemetry
                 // must stay directly before adjustDataGridViewButton. The cell stays null until
                 // the user picks a type.
                 var value = dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex-1].Value;
+                // Mono's combo cell keeps the chosen item's text, not its ValueMember: there the type is found by its name.
+                if (Environment.OSVersion.Platform != PlatformID.Win32NT && value is string)
+                    value = Enum.GetValues(typeof(Sensor.AdjustTypeValue)).Cast<object>().FirstOrDefault(t => t.ToString() == (string)value);
                 if (value == null)
                     MessageForm.Show(GarvoTo.Properties.Resources.chooseAdjustTypeText, enumMessageIcon.Information, enumMessageButton.OK, ParentForm);
                 else if (AdjustButton1Click != null)

@@ -2,8 +2,8 @@
 // registry): RequiredFieldValidator, RegularExpressionValidator, RangeValidator, CompareValidator,
 // CustomValidator and ContainerValidator, with the enums they use. Only the members the program
 // uses are here. A validator checks the text of its ControlToValidate when Validate() is called
-// and when that control raises Validating (focus leaves it), and shows ErrorMessage next to the
-// control through an ErrorProvider while the text is not valid.
+// and when that control raises Validating (focus leaves it), and while the text is not valid shows
+// an error mark beside the control with ErrorMessage as its tooltip (ErrorMark).
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -45,7 +45,7 @@ namespace Genghis.Windows.Forms
         private static readonly List<WeakReference> s_live = new List<WeakReference>();
 
         private Control _controlToValidate;
-        private ErrorProvider _errorProvider;
+        private ErrorMark _mark;
         private Icon _icon;
         private ErrorIconAlignment _iconAlignment = ErrorIconAlignment.MiddleRight;
         private bool _enabled = true;
@@ -66,7 +66,8 @@ namespace Genghis.Windows.Forms
                 if (_controlToValidate == value) return;
                 if (_controlToValidate != null)
                 {
-                    ClearError();
+                    if (_mark != null) _mark.Dispose();
+                    _mark = null;
                     _controlToValidate.Validating -= OnControlValidating;
                 }
                 _controlToValidate = value;
@@ -93,7 +94,7 @@ namespace Genghis.Windows.Forms
             set
             {
                 _icon = value;
-                if (_errorProvider != null && value != null) _errorProvider.Icon = value;
+                if (_mark != null) _mark.Invalidate();
             }
         }
 
@@ -103,8 +104,7 @@ namespace Genghis.Windows.Forms
             set
             {
                 _iconAlignment = value;
-                if (_errorProvider != null && _controlToValidate != null)
-                    _errorProvider.SetIconAlignment(_controlToValidate, value);
+                if (_mark != null) _mark.Place();
             }
         }
 
@@ -164,21 +164,13 @@ namespace Genghis.Windows.Forms
         private void ShowError()
         {
             if (_controlToValidate == null) return;
-            if (_errorProvider == null)
-            {
-                _errorProvider = new ErrorProvider();
-                _errorProvider.BlinkStyle = ErrorBlinkStyle.NeverBlink;
-                if (_icon != null) _errorProvider.Icon = _icon;
-            }
-            _errorProvider.SetIconAlignment(_controlToValidate, _iconAlignment);
-            _errorProvider.SetError(_controlToValidate,
-                string.IsNullOrEmpty(_errorMessage) ? DefaultErrorMessage : _errorMessage);
+            if (_mark == null) _mark = new ErrorMark(this, _controlToValidate);
+            _mark.Show(string.IsNullOrEmpty(_errorMessage) ? DefaultErrorMessage : _errorMessage);
         }
 
         private void ClearError()
         {
-            if (_errorProvider != null && _controlToValidate != null)
-                _errorProvider.SetError(_controlToValidate, string.Empty);
+            if (_mark != null) _mark.Show(null);
         }
 
         public void BeginInit() { }
@@ -191,10 +183,10 @@ namespace Genghis.Windows.Forms
             {
                 lock (s_live) { s_live.RemoveAll(w => !w.IsAlive || ReferenceEquals(w.Target, this)); }
                 ControlToValidate = null;
-                if (_errorProvider != null)
+                if (_mark != null)
                 {
-                    _errorProvider.Dispose();
-                    _errorProvider = null;
+                    _mark.Dispose();
+                    _mark = null;
                 }
             }
             base.Dispose(disposing);
@@ -264,6 +256,95 @@ namespace Genghis.Windows.Forms
                 }
             }
             return false;
+        }
+    }
+
+    /// <summary>
+    /// A validator's mark beside its control: the error icon, with the message as its tooltip. It
+    /// sits in the control's nearest parent that keeps its children where they are put, over the
+    /// other children: a TableLayoutPanel or FlowLayoutPanel lays every child it holds into a cell,
+    /// so a mark added there (as Mono's ErrorProvider adds its own to the control's parent) lands
+    /// in a free cell away from the control, or outside the panel, and is not seen.
+    /// </summary>
+    internal sealed class ErrorMark : Control
+    {
+        private readonly BaseValidator _validator;
+        private readonly Control _control;
+        private readonly ToolTip _toolTip = new ToolTip { ShowAlways = true };
+        private readonly List<Control> _watched = new List<Control>();
+        private string _message;
+
+        public ErrorMark(BaseValidator validator, Control control)
+        {
+            _validator = validator;
+            _control = control;
+            Size = new Size(16, 16);
+            SetStyle(ControlStyles.Selectable, false);
+            Visible = false;
+        }
+
+        /// <summary>Shows the mark with the message beside the control; null hides it.</summary>
+        public void Show(string message)
+        {
+            _message = message;
+            _toolTip.SetToolTip(this, message ?? string.Empty);
+            Control host = _control.Parent;
+            while (host is TableLayoutPanel || host is FlowLayoutPanel) host = host.Parent;
+            if (message != null && host != null && Parent != host)
+            {
+                Unwatch();
+                host.Controls.Add(this);
+                for (Control c = _control; c != host; c = c.Parent) _watched.Add(c);
+                foreach (Control c in _watched)
+                {
+                    c.LocationChanged += OnMoved;
+                    c.SizeChanged += OnMoved;
+                    c.VisibleChanged += OnMoved;
+                }
+            }
+            Place();
+        }
+
+        /// <summary>Puts the mark beside the control (right, or left for a left alignment) and shows it while there is a message.</summary>
+        public void Place()
+        {
+            if (Parent == null) return;
+            Point p = Parent.PointToClient(_control.Parent.PointToScreen(_control.Location));
+            bool left = _validator.IconAlignment.ToString().Contains("Left");
+            Location = new Point(left ? p.X - Width - 2 : p.X + _control.Width + 2, p.Y + (_control.Height - Height) / 2);
+            Visible = _message != null && _control.Visible;
+            if (Visible) BringToFront();
+        }
+
+        private void OnMoved(object sender, EventArgs e)
+        {
+            Place();
+        }
+
+        private void Unwatch()
+        {
+            foreach (Control c in _watched)
+            {
+                c.LocationChanged -= OnMoved;
+                c.SizeChanged -= OnMoved;
+                c.VisibleChanged -= OnMoved;
+            }
+            _watched.Clear();
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            e.Graphics.DrawIcon(_validator.Icon ?? SystemIcons.Error, ClientRectangle);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                Unwatch();
+                _toolTip.Dispose();
+            }
+            base.Dispose(disposing);
         }
     }
 
