@@ -12,9 +12,9 @@ using static Tests.TelemetryTests;
 namespace Tests
 {
     /// <summary>
-    /// The program's jobs 1-5 (PC configuration and connection test, encryption keys, reading the
-    /// device settings, saving them to the device and to a .par file, date and time) from the main
-    /// window over the serial line to the device stand-in.
+    /// The program's jobs 1-5 (PC configuration and connection test, encryption keys and encrypted
+    /// communication, reading the device settings, saving them to the device and to a .par file,
+    /// date and time) from the main window over the serial line to the device stand-in.
     /// </summary>
     public class ProgramJobsATests : ProgramJobs
     {
@@ -81,7 +81,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job2_EncryptionKeysFromAnEncryptFile_WithAndWithoutPassword()
+        public void Job2_EncryptionKeysFromAnEncryptFile_WithAndWithoutPassword_EncryptedCommunication()
         {
             var klice = new[] { new PARAM.KLICSOUBORU(1, Enumerable.Range(1, 16).Select(i => (byte)i).ToArray(), "prvni"), new PARAM.KLICSOUBORU(3, new byte[16], "treti") };
             string adresar = Path.Combine(Path.GetTempPath(), "ja_keys_" + Guid.NewGuid().ToString("N"));
@@ -89,6 +89,8 @@ namespace Tests
             string bezHesla = Path.Combine(adresar, "bez.encrypt"), sHeslem = Path.Combine(adresar, "heslo.encrypt");
             File.WriteAllBytes(bezHesla, PARAM.KryptujStream(PARAM.VytvorStreamKlicu(klice), null).ToArray());
             File.WriteAllBytes(sHeslem, PARAM.KryptujStream(PARAM.VytvorStreamKlicu(klice), "tajne").ToArray());
+            string jiny = Path.Combine(adresar, "jiny.encrypt");
+            File.WriteAllBytes(jiny, PARAM.KryptujStream(PARAM.VytvorStreamKlicu(new[] { new PARAM.KLICSOUBORU(1, Enumerable.Repeat((byte)0x55, 16).ToArray(), "jiny") }), null).ToArray());
             Okno(f =>
             {
                 var pc = Konfigurace(f);
@@ -121,6 +123,22 @@ namespace Tests
                 Assert.Equal(2, ((System.Data.DataTable)volba.DataSource).Rows.Count);
                 Assert.Equal(new byte[] { 1, 2, 3 }, pc.EncryptionKeys[0].Take(3));
                 Shot("job2_keys");
+
+                // encrypted with key 1, which the device holds from the same key file: test and parameter read
+                zarizeni.NactiKlice(bezHesla, null);
+                Klik(pc, "testConnectionButton");
+                Hotovo(f);
+                Assert.Contains(GarvoTo.Properties.Resources.testConnectionToDeviceText, Posledni());
+                PrectiParametry(f);
+                Assert.Contains((ushort)0x8560, zarizeni.Prikazy);              // the parameters read secured
+
+                // the device's key 1 differs (another key file): the program's own error
+                zarizeni.NactiKlice(jiny, null);
+                Klik(f, "connectToDeviceTabStripButton");
+                Klik(pc, "testConnectionButton");
+                Hotovo(f);
+                Shot("job2_other_key");
+                Assert.Contains(PARAM.GetStringCommError(TYPEERRORCOMMUNICATION.ERROR_AES_KEY_ERR), Posledni());
             });
         }
 

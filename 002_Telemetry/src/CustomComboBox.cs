@@ -133,6 +133,8 @@ namespace Telemetry
             // Adds 15 px of margin: widest text 120 px gives 135. With no items the width becomes
             // 15.
             DropDownWidth = widestStringSoFar + 15;
+            // Windows never opens the list narrower than the box; Mono takes the width as given.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT && DropDownWidth < Width) DropDownWidth = Width;
         }
 
     }

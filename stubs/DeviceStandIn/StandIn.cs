@@ -7,13 +7,15 @@
 // firmware blocks), and what is written stays written. With the program's Modbus protocol over
 // TCP (protocol 14) the same commands come wrapped in Modbus function 83, with the CTR protocol
 // (12, new frame layout) in CTR frames, and are answered the same way. A connection beginning
-// with 'A' is a GSM modem's serial line: its AT commands are answered by Modem.
+// with 'A' is a GSM modem's serial line: its AT commands are answered by Modem. Secured frames
+// (encrypted communication) are decrypted with the device's keys and answered encrypted (Odpovez).
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using GarvoTo;
 
 namespace DeviceStandIn
 {
@@ -207,11 +209,11 @@ namespace DeviceStandIn
             byte[] data = new byte[f.Length - 14];
             Buffer.BlockCopy(f, 11, data, 0, data.Length);
             lock (Prikazy) Prikazy.Add(prikaz);
-            byte[] odpoved;
-            lock (Zarizeni) odpoved = Zarizeni.Odpovez(prikaz, data);
+            ushort kod = prikaz;
+            byte[] odpoved = Odpovez(ref kod, data);
             Zapis(string.Format("<- 0x{0:X4} {1} B -> {2}", prikaz, data.Length, odpoved == null ? "no answer" : odpoved.Length + " B"));
             if (odpoved == null || Mlcet) return;
-            byte[] ven = Ramec((ushort)(prikaz + 0x0200), odpoved, f);
+            byte[] ven = Ramec((ushort)(kod + 0x0200), odpoved, f);
             st.Write(ven, 0, ven.Length);
         }
 
@@ -229,8 +231,8 @@ namespace DeviceStandIn
             byte[] data = new byte[delka - 3];
             Buffer.BlockCopy(f, 13, data, 0, data.Length);
             lock (Prikazy) Prikazy.Add(prikaz);
-            byte[] odpoved;
-            lock (Zarizeni) odpoved = Zarizeni.Odpovez(prikaz, data);
+            ushort kod = prikaz;
+            byte[] odpoved = Odpovez(ref kod, data);
             Zapis(string.Format("<- Modbus 0x{0:X4} {1} B -> {2}", prikaz, data.Length, odpoved == null ? "no answer" : odpoved.Length + " B"));
             if (odpoved == null || Mlcet) return;
             byte[] ven = new byte[13 + odpoved.Length];
@@ -239,7 +241,7 @@ namespace DeviceStandIn
             ven[4] = (byte)(l >> 8); ven[5] = (byte)l;
             ven[6] = f[6]; ven[7] = 83;
             ven[8] = (byte)(odpoved.Length + 3); ven[9] = (byte)((odpoved.Length + 3) >> 8);
-            ushort r = (ushort)(prikaz + 0x0200);
+            ushort r = (ushort)(kod + 0x0200);
             ven[10] = (byte)(r >> 8); ven[11] = (byte)r; ven[12] = f[12];
             Buffer.BlockCopy(odpoved, 0, ven, 13, odpoved.Length);
             st.Write(ven, 0, ven.Length);
@@ -268,19 +270,85 @@ namespace DeviceStandIn
             byte[] data = new byte[delka];
             Buffer.BlockCopy(f, 12, data, 0, delka);
             lock (Prikazy) Prikazy.Add(prikaz);
-            byte[] odpoved;
-            lock (Zarizeni) odpoved = Zarizeni.Odpovez(prikaz, data);
+            ushort kod = prikaz;
+            byte[] odpoved = Odpovez(ref kod, data);
             Zapis(string.Format("<- CTR 0x{0:X4} {1} B -> {2}", prikaz, data.Length, odpoved == null ? "no answer" : odpoved.Length + " B"));
             if (odpoved == null || Mlcet) return;
             byte[] ven = new byte[odpoved.Length + 17];
             Buffer.BlockCopy(f, 0, ven, 0, 7);
             ven[7] = (byte)(odpoved.Length + 3); ven[8] = (byte)((odpoved.Length + 3) >> 8);
-            ushort r = (ushort)(prikaz + 0x0200);
+            ushort r = (ushort)(kod + 0x0200);
             ven[9] = (byte)(r >> 8); ven[10] = (byte)r; ven[11] = f[11];
             Buffer.BlockCopy(odpoved, 0, ven, 12, odpoved.Length);
             BitConverter.GetBytes(CrcCtr(ven, 1, odpoved.Length + 13)).CopyTo(ven, odpoved.Length + 14);
             ven[odpoved.Length + 16] = 13;
             st.Write(ven, 0, ven.Length);
+        }
+
+        /// <summary>
+        /// The device's AES keys by the id a secured frame names: 0 is the built-in key (PARAM's),
+        /// 1-7 those of a .encrypt key file given with NactiKlice; null: the device holds no such key.
+        /// </summary>
+        public readonly byte[][] Klice = { PARAM.KlicPELMELIO, null, null, null, null, null, null, null };
+
+        /// <summary>Takes the keys of a .encrypt key file (PARAM's key-file reader; heslo: its password or null).</summary>
+        public void NactiKlice(string soubor, string heslo)
+        {
+            List<PARAM.KLICSOUBORU> klice = PARAM.PrectiKlice(PARAM.DekryptujStream(new MemoryStream(File.ReadAllBytes(soubor)), heslo));
+            if (klice == null) throw new InvalidDataException(soubor + ": not a key file, or not its password");
+            foreach (PARAM.KLICSOUBORU k in klice) Klice[k.ID] = k.Klic;
+        }
+
+        /// <summary>
+        /// Answers a request from the device's memory. A secured request (command + 0x0100, as
+        /// Communication sends with encryption on) carries [inner length][key id] and then, AES-ECB
+        /// encrypted with that key, the inner data, padding to whole blocks and the CRC of all before
+        /// it; the inner command is answered and the answer goes back the same way under the secured
+        /// command. A key the device does not hold is answered with the status byte 0x20, one that
+        /// does not decrypt the frame (the CRC fails) with 0x40, both in clear under the inner command.
+        /// kod comes back as the command whose reply (+ 0x0200) carries the answer.
+        /// </summary>
+        byte[] Odpovez(ref ushort kod, byte[] data)
+        {
+            if (kod >> 8 != 0x85)
+                lock (Zarizeni) return Zarizeni.Odpovez(kod, data);
+            kod -= 0x0100;
+            byte[] klic = data.Length >= 3 && data[2] < Klice.Length ? Klice[data[2]] : null;
+            if (klic == null) return new byte[] { 0x20 };
+            if ((data.Length - 3) % 16 != 0) return new byte[] { 0x40 };
+            byte[] b = (byte[])data.Clone();
+            Aes(klic, b, false);
+            ushort crc = 0;
+            int delka = BitConverter.ToUInt16(b, 0);
+            if (!PARAM.GetCRC((ushort)(b.Length - 2), b, -1, ref crc, false) || delka > b.Length - 5) return new byte[] { 0x40 };
+            byte[] vstup = new byte[delka];
+            Buffer.BlockCopy(b, 3, vstup, 0, delka);
+            byte[] odpoved;
+            lock (Zarizeni) odpoved = Zarizeni.Odpovez(kod, vstup);
+            if (odpoved == null) return null;
+            int n = odpoved.Length + 3;
+            while ((n - 1) % 16 != 0) n++;
+            byte[] ven = new byte[n + 2];
+            Buffer.BlockCopy(BitConverter.GetBytes((ushort)odpoved.Length), 0, ven, 0, 2);
+            ven[2] = data[2];
+            Buffer.BlockCopy(odpoved, 0, ven, 3, odpoved.Length);
+            PARAM.GetCRC((ushort)n, ven, -1, ref crc, false);
+            Aes(klic, ven, true);
+            kod += 0x0100;
+            return ven;
+        }
+
+        /// <summary>AES-ECB (no padding) over the bytes from offset 3 to the end, in place.</summary>
+        static void Aes(byte[] klic, byte[] b, bool sifrovat)
+        {
+            using (var aes = System.Security.Cryptography.Aes.Create())
+            {
+                aes.Mode = System.Security.Cryptography.CipherMode.ECB;
+                aes.Padding = System.Security.Cryptography.PaddingMode.None;
+                aes.Key = klic;
+                using (var t = sifrovat ? aes.CreateEncryptor() : aes.CreateDecryptor())
+                    Buffer.BlockCopy(t.TransformFinalBlock(b, 3, b.Length - 3), 0, b, 3, b.Length - 3);
+            }
         }
 
         /// <summary>The reply frame: the request's source becomes the target and its target the source.</summary>

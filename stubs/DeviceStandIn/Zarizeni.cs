@@ -332,8 +332,8 @@ namespace DeviceStandIn
             {
                 case 0x8466:                                    // station info
                     Konst.OkamzityStatus = BitConverter.GetBytes(Status);
-                    if (!string.IsNullOrEmpty(HesloZarizeni))      // access bit 0: commands that change need the password
-                        Konst.PristupNaData |= 1;
+                    if (!string.IsNullOrEmpty(HesloZarizeni))      // access bits 0 and 1: the commands that change and those
+                        Konst.PristupNaData |= 3;                   // that read need the password (as Odpovez checks)
                     return Konst.ArrayKonstParametry;
                 case 0x846C:                                    // time
                     {
