@@ -1,7 +1,7 @@
 // Stand-in for the device (a gas volume corrector): console entry. Start:
 //   mono stubs/DeviceStandIn/bin/Debug/net48/DeviceStandIn.exe [port [device password [key file [its password]]]]
 // port defaults to 8090; the device password ("" for none) is asked by the device for the commands
-// that change it; the key file (*.encrypt) gives the AES keys 1-7 of encrypted communication.
+// that read or change it; the key file (*.encrypt) gives the AES keys 1-7 of encrypted communication.
 using System;
 using System.Linq;
 

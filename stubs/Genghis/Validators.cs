@@ -182,12 +182,7 @@ namespace Genghis.Windows.Forms
             if (disposing)
             {
                 lock (s_live) { s_live.RemoveAll(w => !w.IsAlive || ReferenceEquals(w.Target, this)); }
-                ControlToValidate = null;
-                if (_mark != null)
-                {
-                    _mark.Dispose();
-                    _mark = null;
-                }
+                ControlToValidate = null;       // disposes the mark
             }
             base.Dispose(disposing);
         }
