@@ -21,7 +21,8 @@ namespace DAL.ArchiveRepository
         /// </summary>
         public static DataTable GetArchiveByArchiveType(string archiveType, string databaseName, DateTime? datet)
         {
-            SqlCeConnection conn = Functions.OpenDatabase(SDF_Database.CreateConnectionString(databaseName));
+            using (SqlCeConnection conn = Functions.OpenDatabase(SDF_Database.CreateConnectionString(databaseName)))
+            {
 
             SqlTableCreator tableCreator = new SqlTableCreator(conn);
 
@@ -57,12 +58,14 @@ namespace DAL.ArchiveRepository
             }
 
             var sql = string.Format("SELECT * FROM " + archiveType + where + whereIDD);
-            var command = new SqlCeCommand(sql, conn);
+            using (var command = new SqlCeCommand(sql, conn))
+            {
             // The parameter is added only when one of the clauses refers to it.
             if (where.Length > 0 || whereIDD.Length > 0)
                 command.Parameters.Add("@startTime", SqlDbType.DateTime).Value = datet.Value;
 
-            SqlCeDataAdapter adapter = new SqlCeDataAdapter(command);
+            using (SqlCeDataAdapter adapter = new SqlCeDataAdapter(command))
+            {
             DataTable recordset = new DataTable();
 
             // The schema is loaded before the rows, so column types and keys come from the table
@@ -72,6 +75,9 @@ namespace DAL.ArchiveRepository
             adapter.Fill(recordset);
 
             return recordset;
+            }
+            }
+            }
         }
         /// <summary>
         /// Returns TIME and DST of the newest row, or a NullDateTimeCommand when the table is
@@ -82,7 +88,8 @@ namespace DAL.ArchiveRepository
         {
             if ((new FileInfo(databaseName)).Exists == true)
             {
-                SqlCeConnection conn = Functions.OpenDatabase(SDF_Database.CreateConnectionString(databaseName));
+                using (SqlCeConnection conn = Functions.OpenDatabase(SDF_Database.CreateConnectionString(databaseName)))
+                {
 
                 SqlTableCreator tableCreator = new SqlTableCreator(conn);
 
@@ -108,14 +115,21 @@ namespace DAL.ArchiveRepository
                     }
                 }
 
-                SqlCeCommand command = new SqlCeCommand("SELECT TIME, DST FROM " + archiveType + " ORDER BY TIME DESC", conn);
+                if (!tableCreator.ColumnExists(archiveType, "TIME"))
+                {
+                    return new NullDateTimeCommand();
+                }
 
-                SqlCeDataReader dr = command.ExecuteReader();
+                using (SqlCeCommand command = new SqlCeCommand("SELECT TIME, DST FROM " + archiveType + " ORDER BY TIME DESC", conn))
+                using (SqlCeDataReader dr = command.ExecuteReader())
+                {
                 // Only the first row is read; with the descending order, that is the latest TIME.
                 if (dr.Read())
                     return new DateTimeCommand(Convert.ToDateTime(dr[0]), DateTime.MaxValue, Convert.ToBoolean(dr[1]));
                 else
                     return new NullDateTimeCommand();
+                }
+                }
             }
             else
             {
@@ -132,7 +146,8 @@ namespace DAL.ArchiveRepository
         {
             if ((new FileInfo(databaseName)).Exists == true)
             {
-                SqlCeConnection conn = Functions.OpenDatabase(SDF_Database.CreateConnectionString(databaseName));
+                using (SqlCeConnection conn = Functions.OpenDatabase(SDF_Database.CreateConnectionString(databaseName)))
+                {
 
                 SqlTableCreator tableCreator = new SqlTableCreator(conn);
 
@@ -156,13 +171,20 @@ namespace DAL.ArchiveRepository
                     }
                 }
 
-                SqlCeCommand command = new SqlCeCommand("SELECT TIME, DST FROM " + archiveType + " ORDER BY TIME DESC", conn);
+                if (!tableCreator.ColumnExists(archiveType, "TIME"))
+                {
+                    return new Maybe<AbstractDateTimeCommand>();
+                }
 
-                SqlCeDataReader dr = command.ExecuteReader();
+                using (SqlCeCommand command = new SqlCeCommand("SELECT TIME, DST FROM " + archiveType + " ORDER BY TIME DESC", conn))
+                using (SqlCeDataReader dr = command.ExecuteReader())
+                {
                 if (dr.Read())
                     return new Maybe<AbstractDateTimeCommand>(new DateTimeCommand(Convert.ToDateTime(dr[0]), DateTime.MaxValue, Convert.ToBoolean(dr[1])));
                 else
                     return new Maybe<AbstractDateTimeCommand>();
+                }
+                }
             }
             else
             {
