@@ -88,6 +88,10 @@ namespace DAL
                 {
                     retr.SpecialInitialization = GetAPNFromString(stringWithGPRS_APN);
                 }
+                else
+                {
+                    retr.SpecialInitialization = stringWithGPRS_APN;
+                }
             }
             else
             {
