@@ -22,6 +22,7 @@ namespace DAL
         /// </summary>
         public List<Period> GetPeriods(string periodType)
         {
+            _periods = new List<Period>();
             _periods.Add(new Period(1, 1, "one_s"));
             _periods.Add(new Period(2, 2, "two_s"));
             _periods.Add(new Period(3, 5, "five_s"));
