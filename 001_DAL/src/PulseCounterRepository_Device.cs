@@ -182,6 +182,8 @@ namespace DAL
             _treeStructure = GlobalVariables.TreeStructure;
 
             IList<TreeNodeStructure> pulseCountersNodes = new List<TreeNodeStructure>();
+            if (_treeStructure == null)
+                return pulseCountersNodes;
             foreach (TreeNodeStructure deviceNode in _treeStructure.Nodes) // Device
             {
                 foreach (TreeNodeStructure additionalDeviceNode in deviceNode.Nodes) // Additional Device (Power, or Data)
