@@ -19,12 +19,12 @@ namespace DAL.SQL_CE_Repository
         }
 
         /// <summary>
-        /// Only the very first request creates an instance. Later requests are served from returned
+        /// A new instance is created only while none are free and fewer than MAX_CONNS exist. Other requests are served from returned
         /// instances, and when none are free, throw null raises NullReferenceException.
         /// </summary>
         public static DbConnection getDbConnection()
         {
-            if (totalConnections < 1)
+            if (availableConnections.Count == 0 && totalConnections < MAX_CONNS)
             {
                 return new DbConnection();
             }
@@ -45,7 +45,7 @@ namespace DAL.SQL_CE_Repository
 
         public static DbConnection getDbConnection(string databaseName)
         {
-            if (totalConnections < 1)
+            if (availableConnections.Count == 0 && totalConnections < MAX_CONNS)
             {
                 return new DbConnection();
             }
