@@ -93,7 +93,7 @@ namespace Tests
         [Fact]
         public void TableSqlFollowsTheColumnTypesAndKeys()
         {
-            Assert.Equal("VARBINARY(MAX)", SqlTableCreator.SQLGetType(typeof(byte[]), 0, -1, -1));
+            Assert.Equal("IMAGE", SqlTableCreator.SQLGetType(typeof(byte[]), 0, -1, -1));
             Assert.Equal("BIT", SqlTableCreator.SQLGetType("System.Boolean", 0, -1, -1));
             Assert.Equal("DECIMAL(10,2)", SqlTableCreator.SQLGetType(typeof(decimal), 0, 10, 2));
             Assert.Equal("DECIMAL", SqlTableCreator.SQLGetType(typeof(decimal), 0, 10, -1));

@@ -164,7 +164,7 @@ namespace DAL
 
                             if (_transaction != null && _transaction.Connection != null)
                             {
-                                dataGetCommand = new SqlCeCommand(createSql, _connection, _transaction);
+                                dataGetCommand = new SqlCeCommand(createSql, _connection, backTableTransaction);
                             }
                             else
                             {
@@ -190,9 +190,12 @@ namespace DAL
 
                     dataGetCommand.Dispose();
 
-                // The connection is closed on this path only; the early return after creating a
-                // table leaves it open.
-                _connection.Close();
+                // The connection is closed on this path only, and not while a transaction is set;
+                // the early return after creating a table leaves it open.
+                if (_transaction == null || _transaction.Connection == null)
+                {
+                    _connection.Close();
+                }
             
                 return beforeCopy;
             }
@@ -294,7 +297,7 @@ namespace DAL
             }
             result = result.TrimEnd(new char[] { ',', '\n' }) + "\n";
 
-            if (table.PrimaryKey.Length == 0 && !result.EndsWith(")"))
+            if (!result.EndsWith(")"))
             {
                 result += ")";
             }
@@ -341,7 +344,7 @@ namespace DAL
             switch (type.ToString())
             {
                 case "System.Byte[]":
-                    return "VARBINARY(MAX)";
+                    return "IMAGE";
                 case "System.Boolean":
                     return "BIT";
                 case "System.DateTime":
