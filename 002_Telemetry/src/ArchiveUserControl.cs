@@ -316,12 +316,15 @@ namespace Telemetry
                         setupDetailDataGridView.DataSource = setupArchiveDataSource.DetailsBindingSource;
                         
                         // Leaves 150 px for the detail grid; for example, a height of 342 puts the
-                        // splitter at 192. A container shorter than 150 px gives its whole height
+                        // splitter at 192. A container too short for that collapses the detail grid and gives its whole height
                         // to the master grid.
-                        if (splitContainer1.Height - 150 < 0)
-                            splitContainer1.SplitterDistance = splitContainer1.Height;
+                        if (splitContainer1.Height - 150 < splitContainer1.Panel1MinSize)
+                            splitContainer1.Panel2Collapsed = true;
                         else
+                        {
+                            splitContainer1.Panel2Collapsed = false;
                             splitContainer1.SplitterDistance = splitContainer1.Height - 150;
+                        }
                     }
                     else
                     {
@@ -598,7 +601,7 @@ namespace Telemetry
                 _decodedStatusForm = new DecodedStatusForm();
                 _decodedStatusForm.Show(this);
             }
-            else
+            else if (!_decodedStatusForm.Visible)
             {
                 _decodedStatusForm.Show(this);
             }
