@@ -13,6 +13,9 @@ namespace Telemetry
         [System.Runtime.InteropServices.DllImport("User32.dll")]
         internal static extern IntPtr GetDCEx(IntPtr hWnd, IntPtr hRgn, int flags);
 
+        [System.Runtime.InteropServices.DllImport("User32.dll")]
+        private static extern int ReleaseDC(IntPtr hWnd, IntPtr hDC);
+
         #region component defines
         private System.ComponentModel.IContainer components = null;
         #endregion component defines
@@ -121,6 +124,7 @@ namespace Telemetry
                 Pen p = new Pen(borderColor, 1);
                 g.DrawRectangle(p, r);
             }
+            ReleaseDC(hWnd, hDC);
         }
 
 
