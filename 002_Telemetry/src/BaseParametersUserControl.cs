@@ -233,6 +233,7 @@ namespace Telemetry
                 Pen pen = new Pen(_borderColor, 1);
                 g.DrawRectangle(pen, rc);
             }
+            ReleaseDC(Handle, hDC);
         }
        
         /// <summary>
@@ -307,6 +308,9 @@ namespace Telemetry
 
         [System.Runtime.InteropServices.DllImport("User32.dll", EntryPoint = "GetDCEx")]
         internal static extern IntPtr GetDCEx(IntPtr hWnd, IntPtr hRgn, int flags);
+
+        [System.Runtime.InteropServices.DllImport("User32.dll", EntryPoint = "ReleaseDC")]
+        private static extern int ReleaseDC(IntPtr hWnd, IntPtr hDC);
 
         private void navigationBar1_ClickBackButton(object sender, System.EventArgs e)
         {
