@@ -2854,11 +2854,12 @@ namespace Telemetry
           gasCompositionGroupBox.Visible = false;
         else
           gasCompositionGroupBox.Visible = true;
-        // Only the regular-expression validators are switched on here. The pressure and
-        // temperature range validators keep their last Enabled state.
+        // The spare fields and their range and regular-expression validators are switched on here.
         spareConstantTemperature.Enabled = true;
+        spareConstantTemperatureRangeValidator.Enabled = true;
         spareConstantTemperatureRegularExpressionValidator.Enabled = true;
         spareConstantPressure.Enabled = true;
+        spareConstantPressureRangeValidator.Enabled = true;
         spareConstantPressureRegularExpressionValidator.Enabled = true;
         spareConstantCompressibility.Enabled = true;
         spareConstantCompressibilityRangeValidator.Enabled = true;
@@ -3041,7 +3042,7 @@ namespace Telemetry
 
       // N2_H2 is written from the N2 box only for these standards. For the others, the value
       // loaded from the device stays.
-      if (deviceSystemData.PrepocetPodleNormy == Convert.ToByte(PREPOCETPODLENORMY.DRUH_PREP_USA) ||
+      if (deviceSystemData.PrepocetPodleNormy == Convert.ToByte(PREPOCETPODLENORMY.DRUH_PREP_NX19) ||
         deviceSystemData.PrepocetPodleNormy == Convert.ToByte(PREPOCETPODLENORMY.DRUH_PREP_AGA3_1992) ||
         deviceSystemData.PrepocetPodleNormy == Convert.ToByte(PREPOCETPODLENORMY.DRUH_NORMA_GERG_2008) ||
         deviceSystemData.PrepocetPodleNormy == Convert.ToByte(PREPOCETPODLENORMY.DRUH_NORMA_ISO_12213_2) ||
@@ -3054,9 +3055,8 @@ namespace Telemetry
       {
         // Writes H2 into the shared N2_H2 field only for the USA standard when the firmware test
         // fails. The test is the exact negation of the read-side test in GetCompressibilityData:
-        // (GetVersionFW + 19) < 1.12, no feature flag, and not zero. In that case this write
-        // replaces the N2 value stored just above, which is why this block must stay after the N2
-        // block.
+        // (GetVersionFW + 19) < 1.12, no feature flag, and not zero. In that case the shared
+        // N2_H2 field holds the H2 value.
         if (deviceSystemData.PrepocetPodleNormy == Convert.ToByte(PREPOCETPODLENORMY.DRUH_PREP_USA) &&
             (PARAM.GetVersionFW(deviceSystemData.KonstParametry) + 19) < 1.12 &&
             (deviceSystemData.KonstParametry.PocetBituVlastnostiPristroje <= 25 ||
@@ -3084,7 +3084,7 @@ namespace Telemetry
         ((KOEFPREPDATA)conversionFactor.Tag).ZpusobVypoctu &= 0xFE;
       else
         ((KOEFPREPDATA)conversionFactor.Tag).ZpusobVypoctu |= 0x01;
-      ((KOEFPREPDATA)conversionFactor.Tag).NahradniTeplota = Convert.ToSingle((Convert.ToDouble(spareConstantTemperature.Text, CultureInfo.InvariantCulture) - _offsetTemperatureUnit) / _digitTemperatureUnit);
+      ((KOEFPREPDATA)conversionFactor.Tag).NahradniTeplota = Convert.ToSingle((Convert.ToDouble(spareConstantTemperature.Text, CultureInfo.InvariantCulture) - _offsetTemperatureUnit) / _digitTemperatureUnit * KONST.DigitJednotek[32] + KONST.OffsetJednotek[32]);
       ((KOEFPREPDATA)conversionFactor.Tag).NahradniTlak = Convert.ToSingle((Convert.ToDouble(spareConstantPressure.Text, CultureInfo.InvariantCulture) - _offsetJednotky) / _digitJednotky);
       ((KOEFPREPDATA)conversionFactor.Tag).NahradniKompresibilita = Convert.ToSingle(spareConstantCompressibility.Text, CultureInfo.InvariantCulture);
 
