@@ -755,6 +755,7 @@ namespace Telemetry
                 _radkyOkenServiceWindow[rowIndex].flags |= 16;
 
             // flags: BIT 7,6: scheduler type
+            _radkyOkenServiceWindow[rowIndex].flags &= Convert.ToByte(0x3f);
             _radkyOkenServiceWindow[rowIndex].flags |= Convert.ToByte(_serviceWindowSchedulerType << 6);
 
             // flags: BIT 2,1,0: occurrence type

@@ -809,6 +809,7 @@ namespace Telemetry
                 _radkyOkenCallToDispatching[rowIndex].flags |= 16;
 
             // flags: BIT 7,6: scheduler type
+            _radkyOkenCallToDispatching[rowIndex].flags &= Convert.ToByte(0x3f);
             _radkyOkenCallToDispatching[rowIndex].flags |= Convert.ToByte(_callToDispatchingSchedulerType << 6);
 
             // flags: BIT 2,1,0: occurrence type
