@@ -137,8 +137,11 @@ namespace Telemetry
 
                 _pcDeviceTimeDiff = null;
 
-                SYSTEMDATA systemData = (SYSTEMDATA)treeStruct.Nodes[0].Tag;                
-                daylightSavingTimeComboBox.SelectedValue = Convert.ToInt32(systemData.RegionDST);
+                if (treeStruct.Nodes.Count > 0)
+                {
+                    SYSTEMDATA systemData = (SYSTEMDATA)treeStruct.Nodes[0].Tag;
+                    daylightSavingTimeComboBox.SelectedValue = Convert.ToInt32(systemData.RegionDST);
+                }
                 
             }
             else
