@@ -65,6 +65,9 @@ namespace Telemetry
         [DllImport("User32.dll")]
         internal static extern IntPtr GetDCEx(IntPtr hWnd, IntPtr hRgn, int flags);
 
+        [DllImport("User32.dll")]
+        private static extern int ReleaseDC(IntPtr hWnd, IntPtr hDC);
+
 
         /// <summary>
         /// Panel2 is collapsed and fixed, so only Panel1 shows. All five views fill Panel1 below
@@ -313,6 +316,7 @@ namespace Telemetry
                 Pen p = new Pen(_borderColor, 1f);
                 g.DrawRectangle(p, rc);
             }
+            ReleaseDC(windowHdc, hdc);
         }
 
         /// <summary>
