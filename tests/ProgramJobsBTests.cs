@@ -36,23 +36,37 @@ namespace Tests
 
                 // the adjustment: its type chosen in the row, then the row's button
                 int n = zarizeni.Prikazy.Count;
-                mrizka.CurrentCell = mrizka.Rows[0].Cells["Column2"];
-                Assert.True(mrizka.BeginEdit(true));
-                var typ = (ComboBox)mrizka.EditingControl;
-                typ.SelectedIndex = typ.FindStringExact("Offset");          // the list shows the types' names
-                Pump();
-                mrizka.EndEdit();
-                var tlacitko = mrizka.GetCellDisplayRectangle(mrizka.Columns["adjustDataGridViewButton"].Index, 0, false);
-                // the row's button pressed and released (Mono's grid raises the content click with the mouse click)
-                var mys = new MouseEventArgs(MouseButtons.Left, 1, tlacitko.X + tlacitko.Width / 2, tlacitko.Y + tlacitko.Height / 2, 0);
-                foreach (var udalost in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
-                    typeof(Control).GetMethod(udalost, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(MouseEventArgs) }, null).Invoke(mrizka, new object[] { mys });
-                Pump();
-                Hotovo(f);
+                Action seridit = () =>
+                {
+                    mrizka.CurrentCell = mrizka.Rows[0].Cells["Column2"];
+                    Assert.True(mrizka.BeginEdit(true));
+                    var typ = (ComboBox)mrizka.EditingControl;
+                    typ.SelectedIndex = typ.FindStringExact("Offset");          // the list shows the types' names
+                    Pump();
+                    mrizka.EndEdit();
+                    var tlacitko = mrizka.GetCellDisplayRectangle(mrizka.Columns["adjustDataGridViewButton"].Index, 0, false);
+                    // the row's button pressed and released (Mono's grid raises the content click with the mouse click)
+                    var mys = new MouseEventArgs(MouseButtons.Left, 1, tlacitko.X + tlacitko.Width / 2, tlacitko.Y + tlacitko.Height / 2, 0);
+                    foreach (var udalost in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                        typeof(Control).GetMethod(udalost, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(MouseEventArgs) }, null).Invoke(mrizka, new object[] { mys });
+                    Pump();
+                    Hotovo(f);
+                };
+                seridit();
                 Shot("job6_adjusted");
                 // the device asked to confirm, zeroed the input (raw 4.2) and the correction was read again
                 Assert.Contains(PARAM.GetStringCommError(TYPEERRORCOMMUNICATION.ZERO_ADJUST_OK), string.Join(" ", dialogy));
                 Assert.Equal("-4200", mrizka.Rows[0].Cells["Offset_correction"].FormattedValue);
+
+                // the value entered with a decimal comma: 0,5 is half a unit, not five
+                Odpoved = d =>
+                {
+                    var zprava = d as MessageForm;
+                    if (zprava != null && zprava.AdjustValueVisible) zprava.AdjustValue = "0,5";
+                    return false;
+                };
+                seridit();
+                Assert.Equal("-3700", mrizka.Rows[0].Cells["Offset_correction"].FormattedValue);
             });
         }
 

@@ -107,13 +107,14 @@ namespace Telemetry
                             if (argumenty.typeCommError == TYPEERRORCOMMUNICATION.ZERO_ADJUST_OK || argumenty.typeCommError == TYPEERRORCOMMUNICATION.ZERO_ADJUST_LOW)
                                 error.AdjustValueVisible = true;
                             DialogResult RESULT = error.ShowDialog(this);
-                            // Only a confirmed zero adjustment passes a value back. The text is
-                            // parsed with the invariant culture, so a dot is the decimal separator
-                            // whatever the Windows locale. Text that is not a number throws
+                            // Only a confirmed zero adjustment passes a value back. A comma in the
+                            // text is read as a dot and the text is parsed with the invariant
+                            // culture, so either is the decimal separator whatever the Windows
+                            // locale. Text that is not a number throws
                             // FormatException out of this handler. The cast assumes the sender is
                             // a Communication.
                             if ((argumenty.typeCommError == TYPEERRORCOMMUNICATION.ZERO_ADJUST_OK || argumenty.typeCommError == TYPEERRORCOMMUNICATION.ZERO_ADJUST_LOW) && RESULT == DialogResult.Yes)
-                                ((Communication)sender).Parameters.DataObject = Convert.ToSingle(error.AdjustValue, System.Globalization.CultureInfo.InvariantCulture);
+                                ((Communication)sender).Parameters.DataObject = Convert.ToSingle(Convert.ToString(error.AdjustValue).Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture);
                             // Only Yes gives true. No, or closing the dialog, gives false.
                             argumenty.YesNo = RESULT == DialogResult.Yes ? true : false;
                         }
