@@ -212,6 +212,8 @@ namespace Telemetry
                 var p = new System.Drawing.Pen(_borderColor, 1);
                 g.DrawRectangle(p, outline);
             }
+
+            ReleaseDC(_hDC, hDC);
         }
 
 
@@ -325,14 +327,14 @@ namespace Telemetry
         {
             get
             {
-                if (comProtocol.SelectedValue != null)
-                    return Convert.ToUInt16(comProtocol.SelectedValue);
+                if (passwordID.SelectedValue != null)
+                    return Convert.ToUInt16(passwordID.SelectedValue);
                 else
-                    return Convert.ToUInt16(-1);
+                    return unchecked((UInt16)(-1));
             }
             set
             {
-                comProtocol.SelectedValue = Convert.ToInt32(value);
+                passwordID.SelectedValue = Convert.ToInt32(value);
             }
         }
 
@@ -829,6 +831,9 @@ namespace Telemetry
 
         [DllImport("User32.dll")]
         internal static extern IntPtr GetDCEx(IntPtr hWnd, IntPtr hRgn, int flags);
+
+        [DllImport("User32.dll")]
+        internal static extern int ReleaseDC(IntPtr hWnd, IntPtr hDC);
 
         #endregion
 
