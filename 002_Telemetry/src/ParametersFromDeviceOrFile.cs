@@ -20,6 +20,9 @@ namespace Telemetry
         [System.Runtime.InteropServices.DllImport("User32.dll", EntryPoint = "GetDCEx")]
         internal static extern IntPtr GetDCEx(IntPtr hWnd, IntPtr hRgn, int flags);
 
+        [System.Runtime.InteropServices.DllImport("User32.dll", EntryPoint = "ReleaseDC")]
+        private static extern int ReleaseDC(IntPtr hWnd, IntPtr hDC);
+
         #endregion
 
         #region Constructor area
@@ -84,9 +87,9 @@ namespace Telemetry
             navigationBar1.Visible = isChecked;
             navigationBar1.SaveButtonVisibility = false;
             navigationBar1.SaveToFileButtonVisibility = false;
-            // Next shows only in simple mode with a tree structure, and only when it was hidden.
+            // Next shows only in simple mode with a tree structure.
             // In every other case it is hidden.
-            if (Properties.Settings.Default.isTreeStruct && !navigationBar1.NextButtonVisibility)
+            if (Properties.Settings.Default.isTreeStruct)
                 navigationBar1.NextButtonVisibility = isChecked;
             else
                 navigationBar1.NextButtonVisibility = false;
@@ -114,6 +117,7 @@ namespace Telemetry
                 Pen p = new Pen(borderColor, 1);
                 g.DrawRectangle(p, r);
             }
+            ReleaseDC(hdc, hdcWnd);
         }
         #endregion
 
