@@ -70,7 +70,7 @@ namespace Telemetry
                 if (daylight_saving_time != value)
                 {
                     daylight_saving_time = value;
-                    OnPropretyChanged("DAYLIGHT_SAVING_TIME");
+                    OnPropretyChanged("DaylightSavingTime");
                 }
             }
             get { return daylight_saving_time; }
