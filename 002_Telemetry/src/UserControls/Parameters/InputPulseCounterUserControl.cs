@@ -347,11 +347,12 @@ namespace Telemetry.UserControls.Parameters
             {
                 unit = "???";
             }
-            // The constant is read with the invariant culture, where a point is the decimal
-            // separator. A blank or a single space leaves the first label as it was.
-            if (!String.IsNullOrEmpty(constantLF) && constantLF != " ")
+            // The constant is read in the current culture, as the fields format it. A blank, a
+            // single space or text that is not a number leaves the first label as it was.
+            double constantValue;
+            if (!String.IsNullOrEmpty(constantLF) && constantLF != " " && double.TryParse(constantLF, NumberStyles.Float, CultureInfo.CurrentCulture, out constantValue))
             {
-                impulsUnitLabel.Text = GarvoTo.Properties.Resources.impulse + "/" + unit + " (1" + unit + " = " + Math.Round(Convert.ToSingle(constantLF, CultureInfo.InvariantCulture), 3) + GarvoTo.Properties.Resources.impulse + ")";
+                impulsUnitLabel.Text = GarvoTo.Properties.Resources.impulse + "/" + unit + " (1" + unit + " = " + Math.Round(constantValue, 3) + GarvoTo.Properties.Resources.impulse + ")";
             }
             if (gasMeterConstantLF_UnitImpulsComboBox != null)
             {
@@ -376,6 +377,7 @@ namespace Telemetry.UserControls.Parameters
             GetValue();
 
             _pulseCounter = _pulseCounterRepositoryDevice.GetPulseCounterData(counterNo);
+            if (_pulseCounter == null) _isCounterUnderIndexer = false;
 
             FillGasMeterOutputTypeComboBox();
             FillGasMeterLFCombobox();
