@@ -110,7 +110,7 @@ namespace Telemetry.UserControls.Parameters {
             modemUserNameText_Box.Text = _modem.UserName;
             modemAuthenticationTypeCombo_Box.SelectedValue = _modem.Authentication;
             modemSMSNoText_Box.Text = _modem.SMSNo;
-            modemSendSMSCombo_Box.SelectedValue = _modem.SendSMS;
+            modemSendSMSCombo_Box.SelectedValue = _modem.SendSMS ? 1 : 0;
             modemRemoteDispatchingPortText_Box.Text = _modem.RemoteDispatchingPort;
             // The message is formatted with the port box name and the validator's minimum and
             // maximum, taken from the designer settings.
