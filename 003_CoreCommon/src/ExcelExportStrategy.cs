@@ -31,15 +31,15 @@ namespace Core.Common
             };
 
             // Number formats follow the current thread culture, so separators in the file depend
-            // on the machine doing the export. The DateTime pattern keeps the date and the hour
-            // only, so 2015-3-7 14:05 is written as "2015-3-7 14".
+            // on the machine doing the export. The DateTime pattern keeps the date and the time
+            // of day, so 2015-3-7 14:05 is written as "2015-3-7 14:05:00".
             var exportAsXls = new CellExport {
                 ActionAfterExport = ActionType.None,
                 AutoFitColWidth = true,
                 DataFormats = {
                               CultureName = Thread.CurrentThread.CurrentCulture.Name,
                               Currency = "#,###,##0.00",
-                              DateTime = "yyyy-M-d H",
+                              DateTime = "yyyy-M-d H:mm:ss",
                               Float = "#,###,##0.00",
                               Integer = "#,###,##0",
                               Time = "HH:mm:ss"
