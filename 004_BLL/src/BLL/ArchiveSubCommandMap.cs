@@ -45,11 +45,11 @@ namespace BLL
         public string GetCommunicationArchivesBySubCommand(SUB_COMMAND subCommand)
         {
             // An entry matches when all of its sub-command bits are set in subCommand, so extra
-            // flag bits are allowed. Returns "none" when nothing matches. Single throws when more
-            // than one entry matches.
+            // flag bits are allowed. Returns "none" when nothing matches. The first matching
+            // entry wins.
             return
                 _list.Where(x => x.CommunicationSubCommand == UnMask(subCommand, x.CommunicationSubCommand)).Select(x => x.CommunicationArchives.ToString()).
-                      DefaultIfEmpty("none").Single();
+                      DefaultIfEmpty("none").First();
         }
 
         /// <summary>
