@@ -906,40 +906,40 @@ namespace JalnoNor
                             // rows each shows the default map text.
                             if (CounterBoxes[i / 2] != null && dataGridViews[i].Rows.Count > 0)
                                 CounterBoxes[i / 2].Text = ValueOrZero((int?)dataGridViews[i].Rows[0].Cells["IndexMin"].Value).ToString();
-                            else
+                            else if (CounterBoxes[i / 2] != null)
                                 CounterBoxes[i / 2].Text = KONST.TxtPoleMapa_Default;
                             if (RangeMinBoxes[i / 2] != null && dataGridViews[i].Rows.Count > 0)
                                 RangeMinBoxes[i / 2].Text = ValueOrZero((int?)dataGridViews[i].Rows[0].Cells["IndexMax"].Value).ToString();
-                            else
+                            else if (RangeMinBoxes[i / 2] != null)
                                 RangeMinBoxes[i / 2].Text = KONST.TxtPoleMapa_Default;
                             if (RangeMaxBoxes[i / 2] != null && dataGridViews[i].Rows.Count > 0)
                                 RangeMaxBoxes[i / 2].Text = ValueOrZero((int?)dataGridViews[i].Rows[0].Cells["AdrMin"].Value).ToString();
-                            else
+                            else if (RangeMaxBoxes[i / 2] != null)
                                 RangeMaxBoxes[i / 2].Text = KONST.TxtPoleMapa_Default;
                             if (FourthTextBoxes[i / 2] != null && dataGridViews[i].Rows.Count > 0)
                                 FourthTextBoxes[i / 2].Text = ValueOrZero((int?)dataGridViews[i].Rows[0].Cells["AdrMax"].Value).ToString();
-                            else
+                            else if (FourthTextBoxes[i / 2] != null)
                                 FourthTextBoxes[i / 2].Text = KONST.TxtPoleMapa_Default;
                             // The start picker takes the full stored DateTime, and the date picker
                             // takes only its date part. With no rows or no DatumCas, they fall
                             // back to the current time and today's date.
                             if (StartDatePickers[i / 2] != null && dataGridViews[i].Rows.Count > 0 && dataGridViews[i].Rows[0].Cells["DatumCas"].Value != null)
                                 StartDatePickers[i / 2].Value = (DateTime)dataGridViews[i].Rows[0].Cells["DatumCas"].Value;
-                            else
+                            else if (StartDatePickers[i / 2] != null)
                                 StartDatePickers[i / 2].Value = DateTime.Now;
                             if (DatePickers[i / 2] != null && dataGridViews[i].Rows.Count > 0 && dataGridViews[i].Rows[0].Cells["DatumCas"].Value != null)
                                 DatePickers[i / 2].Value = ((DateTime)dataGridViews[i].Rows[0].Cells["DatumCas"].Value).Date;
-                            else
+                            else if (DatePickers[i / 2] != null)
                                 DatePickers[i / 2].Value = (System.DateTime.Now).Date;
                             // These two combos are indexed by i, one per grid, unlike the paired
                             // inputs above. With no rows they select index 0.
                             if (FirstComboBoxes[i] != null && dataGridViews[i].Rows.Count > 0)
                                 FirstComboBoxes[i].SelectedIndex = ValueOrZero((int?)dataGridViews[i].Rows[0].Cells["OknoPerioda"].Value);
-                            else
+                            else if (FirstComboBoxes[i] != null)
                                 FirstComboBoxes[i].SelectedIndex = 0;
                             if (PeriodEndCombos[i] != null && dataGridViews[i].Rows.Count > 0)
                                 PeriodEndCombos[i].SelectedIndex = ValueOrZero((int?)dataGridViews[i].Rows[0].Cells["DefPerioda"].Value);
-                            else
+                            else if (PeriodEndCombos[i] != null)
                                 PeriodEndCombos[i].SelectedIndex = 0;
                         }
 
