@@ -85,7 +85,7 @@ namespace JalnoNor
                                        (int)dgv.Rows[rowIndex].Cells["Typ_zadávání"].Value != 3 && (int)dgv.Rows[rowIndex].Cells["Typ_zadávání"].Value != 5;
                     dgv.Columns["IDgroup"].ReadOnly = (int)dgv.Rows[rowIndex].Cells["Typ_zadávání"].Value == 0;
                     dgv.Columns["IDcontact"].ReadOnly = (int)dgv.Rows[rowIndex].Cells["Typ_zadávání"].Value <= 1 ||
-                                                      (int)dgv.Rows[rowIndex].Cells["Typ_zadávání"].Value != 4 || !existUnit;
+                                                      (int)dgv.Rows[rowIndex].Cells["Typ_zadávání"].Value == 4 || !existUnit;
                     dgv.Columns["U_id"].ReadOnly = (int)dgv.Rows[rowIndex].Cells["Typ_zadávání"].Value == 0 || !existUnit;
                     dgv.Columns["IN_ID_contact"].ReadOnly = (int)dgv.Rows[rowIndex].Cells["CELL_PTYP_NAME"].Value != 0 || !existUnit;
                     dgv.Columns["IN_ID_unit"].ReadOnly = (int)dgv.Rows[rowIndex].Cells["CELL_PTYP_NAME"].Value != 0 || !existUnit;
@@ -138,9 +138,8 @@ namespace JalnoNor
 
             void OnCellValueChanged(object sender, DataGridViewCellEventArgs e0)
                 {
-                // The row index is checked against grid 0 or grid 1, depending on which one sent
-                // the event.
-                if (e0.RowIndex < 0 || e0.RowIndex >= dataGridViews[sender == dataGridViews[0] ? 0 : 1].Rows.Count)
+                // The row index is checked against the grid that sent the event.
+                if (e0.RowIndex < 0 || e0.RowIndex >= ((DataGridView)sender).Rows.Count)
                     return;
                 if (DeviceType == 48 || DeviceType == 67)
                     ApplyRowRules((DataGridView)sender, e0.RowIndex, e0.ColumnIndex);
@@ -206,10 +205,10 @@ namespace JalnoNor
                                     if ((ind == 0x53 && (GarvoTo.PARAM.CTR_List[i].TypHodnot & 0xE00) > 0) //Float
                                                                   || ((ind == 0x52 || ind == 0x51) && (GarvoTo.PARAM.CTR_List[i].TypHodnot & 0x1F00) > 0) //int+uint
                                                                   || (DataGridView)sender == dataGridViews[5])
-                                        found = GarvoTo.PARAM.CTR_List[i]._id == (int)((DataGridView)sender).SelectedCells[0].DataGridView.Rows[((DataGridView)sender).SelectedCells[0].RowIndex].Cells["CELL_PTYP"].Value;
+                                        found = GarvoTo.PARAM.CTR_List[i]._id == (int)((DataGridView)sender).Rows[e0.RowIndex].Cells["CELL_PTYP"].Value;
                                     }
                             if (!found)
-                                ((DataGridView)sender).SelectedCells[0].DataGridView.Rows[((DataGridView)sender).SelectedCells[0].RowIndex].Cells["CELL_PTYP"].Value = 0;
+                                ((DataGridView)sender).Rows[e0.RowIndex].Cells["CELL_PTYP"].Value = 0;
                             }
                         }
                     // Every value change on this grid is saved immediately, in any column. An
