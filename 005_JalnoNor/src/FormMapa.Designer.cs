@@ -144,12 +144,19 @@ namespace JalnoNor
             private void ApplyChanges(object sender, EventArgs e)
             {
                 int unitIndex = -1;
-                double rawMin = (double.Parse(UnitMinBox.Text) - DefaultData.Offset) / DefaultData.Digit;
-                double rawMax = (double.Parse(UnitMaxBox.Text) - DefaultData.Offset) / DefaultData.Digit;
-                EditedData.Digit = (float)((double.Parse(DeviceMaxBox.Text) - double.Parse(DeviceMinBox.Text)) / (rawMax - rawMin));
-                EditedData.Offset = (float)(double.Parse(DeviceMinBox.Text) - EditedData.Digit * rawMin);
-                EditedData.MinMericiRozsah = float.Parse(DeviceMinBox.Text);
-                EditedData.MaxMericiRozsah = float.Parse(DeviceMaxBox.Text);
+                double unitMin, unitMax, devMin, devMax;
+                if (!double.TryParse(UnitMinBox.Text, out unitMin) || !double.TryParse(UnitMaxBox.Text, out unitMax)
+                    || !double.TryParse(DeviceMinBox.Text, out devMin) || !double.TryParse(DeviceMaxBox.Text, out devMax))
+                {
+                    this.DialogResult = DialogResult.None;
+                    return;
+                }
+                double rawMin = (unitMin - DefaultData.Offset) / DefaultData.Digit;
+                double rawMax = (unitMax - DefaultData.Offset) / DefaultData.Digit;
+                EditedData.Digit = (float)((devMax - devMin) / (rawMax - rawMin));
+                EditedData.Offset = (float)(devMin - EditedData.Digit * rawMin);
+                EditedData.MinMericiRozsah = (float)devMin;
+                EditedData.MaxMericiRozsah = (float)devMax;
 
                 if (Math.Abs(EditedData.Offset) < 1e-10)
                 {
