@@ -211,7 +211,7 @@ namespace JalnoNor
                                             row[ColMark] = PARAM.DejCelouZnackuPromennych(tree.GetTreeNodeAbsoluteIndex(nodeIndex).Tag, MODDEJCELOUZNACKUPROMENNYCH.V, tree.Nodes[0], false);
                                             break;
                                         }
-                                        if (index == tree.GetNodeCount(true) - 1)
+                                        if (nodeIndex == tree.GetNodeCount(true) - 1)
                                         {
                                             row[ColDescription] = GarvoTo.Properties.Resources.SNenalezenaVelicina;
                                         }
@@ -241,7 +241,7 @@ namespace JalnoNor
                                             row[ColMark] = PARAM.DejCelouZnackuPromennych(tree.GetTreeNodeAbsoluteIndex(nodeIndex).Tag, MODDEJCELOUZNACKUPROMENNYCH.V, tree.Nodes[0], false);
                                             break;
                                         }
-                                        if (index == tree.GetNodeCount(true) - 1)
+                                        if (nodeIndex == tree.GetNodeCount(true) - 1)
                                         {
                                             row[ColDescription] = GarvoTo.Properties.Resources.SNenalezenaVelicina;
                                         }
@@ -264,7 +264,7 @@ namespace JalnoNor
                                             row[ColMark] = PARAM.DejCelouZnackuPromennych(tree.GetTreeNodeAbsoluteIndex(nodeIndex).Tag, MODDEJCELOUZNACKUPROMENNYCH.V, tree.Nodes[0], false);
                                             break;
                                         }
-                                        if (index == tree.GetNodeCount(true) - 1)
+                                        if (nodeIndex == tree.GetNodeCount(true) - 1)
                                         {
                                             row[ColDescription] = GarvoTo.Properties.Resources.SNenalezenaVelicina;
                                         }
@@ -283,7 +283,7 @@ namespace JalnoNor
                                             row[ColMark] = PARAM.DejCelouZnackuPromennych(tree.GetTreeNodeAbsoluteIndex(nodeIndex).Tag, MODDEJCELOUZNACKUPROMENNYCH.V, tree.Nodes[0], false);
                                             break;
                                         }
-                                        if (index == tree.GetNodeCount(true) - 1)
+                                        if (nodeIndex == tree.GetNodeCount(true) - 1)
                                         {
                                             row[ColDescription] = GarvoTo.Properties.Resources.SNenalezenaVelicina;
                                         }
@@ -360,7 +360,7 @@ namespace JalnoNor
                                             row[ColMark] = PARAM.DejCelouZnackuPromennych(tree.GetTreeNodeAbsoluteIndex(nodeIndex).Tag, MODDEJCELOUZNACKUPROMENNYCH.V, tree.Nodes[0], false);
                                             break;
                                         }
-                                        if (index == tree.GetNodeCount(true) - 1)
+                                        if (nodeIndex == tree.GetNodeCount(true) - 1)
                                         {
                                             row[ColDescription] = GarvoTo.Properties.Resources.SNenalezenaVelicina;
                                         }
@@ -386,7 +386,7 @@ namespace JalnoNor
                                             row[ColMark] = PARAM.DejCelouZnackuPromennych(tree.GetTreeNodeAbsoluteIndex(nodeIndex).Tag, MODDEJCELOUZNACKUPROMENNYCH.V, tree.Nodes[0], false);
                                             break;
                                         }
-                                        if (index == tree.GetNodeCount(true) - 1)
+                                        if (nodeIndex == tree.GetNodeCount(true) - 1)
                                         {
                                             row[ColDescription] = GarvoTo.Properties.Resources.SNenalezenaVelicina;
                                         }
@@ -406,7 +406,7 @@ namespace JalnoNor
                                             row[ColMark] = PARAM.DejCelouZnackuPromennych(tree.GetTreeNodeAbsoluteIndex(nodeIndex).Tag, MODDEJCELOUZNACKUPROMENNYCH.V, tree.Nodes[0], false);
                                             break;
                                         }
-                                        if (index == tree.GetNodeCount(true) - 1)
+                                        if (nodeIndex == tree.GetNodeCount(true) - 1)
                                         {
                                             row[ColDescription] = GarvoTo.Properties.Resources.SNenalezenaVelicina;
                                         }
@@ -425,7 +425,7 @@ namespace JalnoNor
                                             row[ColMark] = PARAM.DejCelouZnackuPromennych(tree.GetTreeNodeAbsoluteIndex(nodeIndex).Tag, MODDEJCELOUZNACKUPROMENNYCH.V, tree.Nodes[0], false);
                                             break;
                                         }
-                                        if (index == tree.GetNodeCount(true) - 1)
+                                        if (nodeIndex == tree.GetNodeCount(true) - 1)
                                         {
                                             row[ColDescription] = GarvoTo.Properties.Resources.SNenalezenaVelicina;
                                         }
@@ -598,7 +598,7 @@ namespace JalnoNor
                                             row[ColMark] = PARAM.DejCelouZnackuPromennych(tree.GetTreeNodeAbsoluteIndex(nodeIndex).Tag, MODDEJCELOUZNACKUPROMENNYCH.V, tree.Nodes[0], false);
                                             break;
                                         }
-                                        if (index == tree.GetNodeCount(true) - 1)
+                                        if (nodeIndex == tree.GetNodeCount(true) - 1)
                                         {
                                             row[ColDescription] = GarvoTo.Properties.Resources.SNenalezenaVelicina;
                                         }
@@ -624,7 +624,7 @@ namespace JalnoNor
                                             row[ColMark] = PARAM.DejCelouZnackuPromennych(tree.GetTreeNodeAbsoluteIndex(nodeIndex).Tag, MODDEJCELOUZNACKUPROMENNYCH.V, tree.Nodes[0], false);
                                             break;
                                         }
-                                        if (index == tree.GetNodeCount(true) - 1)
+                                        if (nodeIndex == tree.GetNodeCount(true) - 1)
                                         {
                                             row[ColDescription] = GarvoTo.Properties.Resources.SNenalezenaVelicina;
                                         }
@@ -644,7 +644,7 @@ namespace JalnoNor
                                             row[ColMark] = PARAM.DejCelouZnackuPromennych(tree.GetTreeNodeAbsoluteIndex(nodeIndex).Tag, MODDEJCELOUZNACKUPROMENNYCH.V, tree.Nodes[0], false);
                                             break;
                                         }
-                                        if (index == tree.GetNodeCount(true) - 1)
+                                        if (nodeIndex == tree.GetNodeCount(true) - 1)
                                         {
                                             row[ColDescription] = GarvoTo.Properties.Resources.SNenalezenaVelicina;
                                         }
@@ -663,7 +663,7 @@ namespace JalnoNor
                                             row[ColMark] = PARAM.DejCelouZnackuPromennych(tree.GetTreeNodeAbsoluteIndex(nodeIndex).Tag, MODDEJCELOUZNACKUPROMENNYCH.V, tree.Nodes[0], false);
                                             break;
                                         }
-                                        if (index == tree.GetNodeCount(true) - 1)
+                                        if (nodeIndex == tree.GetNodeCount(true) - 1)
                                         {
                                             row[ColDescription] = GarvoTo.Properties.Resources.SNenalezenaVelicina;
                                         }
@@ -875,7 +875,7 @@ namespace JalnoNor
                             // kind it is a plain 1-based address.
                             if (keyRegisterInput)
                             {
-                                if (((PARAM.PRISTROJMODBUSDATA)MapState).MapaHodnot[index].ModbusAdresa != 65535)
+                                if (((PARAM.PRISTROJMODBUSDATA)MapState).MapaHodnot[index].ModbusAdresa != 65535 && ((PARAM.PRISTROJMODBUSDATA)MapState).MapaHodnot[index].IdParametruVeliciny != 255)
                                 {
                                     switch (((PARAM.PRISTROJMODBUSDATA)MapState).MapaDotazu[((PARAM.PRISTROJMODBUSDATA)MapState).MapaHodnot[index].IdParametruVeliciny].KodFunkce)
                                     {
@@ -918,6 +918,7 @@ namespace JalnoNor
                             }
                             // This search stops at the first node derived from
                             // InputQuantityClassName whose Typ + Vstup * 256 equals AdresaDat.
+                            nodeIndex = 0;
                             foreach (var node in ((PARAM.OBJEKTDATA)MapState).OwnerTreeNodeStructure.Nodes)
                             {
                                 if (node.Level == 2 &&
@@ -932,7 +933,7 @@ namespace JalnoNor
                                     }
                                     break;
                                 }
-                                if (index == tree.GetNodeCount(true) - 1)
+                                if (nodeIndex++ == ((PARAM.OBJEKTDATA)MapState).OwnerTreeNodeStructure.Nodes.Count - 1)
                                 {
                                     row[ColDescription] = GarvoTo.Properties.Resources.SNenalezenaVelicina;
                                 }
