@@ -159,7 +159,7 @@ namespace JalnoNor
                                         ((ulong)archiveStructure.Rows[i].Values[j] >> 32), ((ulong)archiveStructure.Rows[i].Values[j] & 0xffffffff));
                                 else
                                     dataTable1.Rows[i][j] = string.Format(StringLookup.Get(-2026099248),
-                                        (ulong)archiveStructure.Rows[i].Values[j], ((ulong)archiveStructure.Rows[i].Values[j] & 0xffffff));
+                                        ((ulong)archiveStructure.Rows[i].Values[j] >> 24), ((ulong)archiveStructure.Rows[i].Values[j] & 0xffffff));
                             }
                         }
                         else if (dataTable1.Columns[j].DataType == archiveStructure.Rows[i].Values[j].GetType())
