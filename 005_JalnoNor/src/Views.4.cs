@@ -37,9 +37,12 @@ namespace JalnoNor
 
             // jalnoNor and xObj are set only for a selection change. Every later use sits behind a
             // non-null descriptor check, and that check can pass only when selGridItem is set.
-            xObj = selGridItem.Value;
-            jalnoNor = (PARAM.OBJEKTDATA)xObj;
-            vlastnostiParametru = jalnoNor.OwnerTreeStructure.VlastnostiParametru;
+            if (selGridItem != null && selGridItem.Value != null)
+            {
+                xObj = selGridItem.Value;
+                jalnoNor = (PARAM.OBJEKTDATA)xObj;
+                vlastnostiParametru = jalnoNor.OwnerTreeStructure.VlastnostiParametru;
+            }
         }
 
         if (e.GetType().Name == "PropertyValueChangedEventArgs")
