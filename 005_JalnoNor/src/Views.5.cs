@@ -663,6 +663,7 @@ namespace JalnoNor
 
                 #region ResumeLayout
                 tabControl1.ResumeLayout(false);
+                if (e == 67) for (int i = 0; i < tabControlTarif.Length; i++) tabControlTarif[i].ResumeLayout(false);
 
                 // MapTabPages is allocated only for type 67.
                 if (e == 67) for (int i = 0; i < MapTabPages.Length; i++) MapTabPages[i].ResumeLayout(false);
