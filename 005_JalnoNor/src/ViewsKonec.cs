@@ -1284,7 +1284,7 @@ namespace JalnoNor
                 // OK is set only when nothing was rejected.
                 if (dobre == true)
                 {
-                    ((Button)sender).DialogResult = DialogResult.OK;
+                    this.DialogResult = DialogResult.OK;
 
                     this.Close();
 
