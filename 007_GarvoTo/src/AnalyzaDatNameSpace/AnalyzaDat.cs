@@ -497,9 +497,10 @@ namespace AnalyzaDatNameSpace
                 Bod B = Body[i - 1];
                 K = 1;
 
-                // With OptimalizovatProMH both sides of the row are multiplied by Maxu / Tlak, so
-                // residuals count relative to pressure; with Maxu 10 and Tlak 2 the row weighs 5.
-                double Maxtlak = OptimalizovatProMH ? (Maxu / B.Tlak) : 1;
+                // With OptimalizovatProMH both sides of the row are multiplied by Maxu / Tlak (by 1
+                // where Tlak is 0), so residuals count relative to pressure; with Maxu 10 and Tlak 2
+                // the row weighs 5.
+                double Maxtlak = (OptimalizovatProMH && B.Tlak != 0) ? (Maxu / B.Tlak) : 1;
 
                 int a;
                 int b;
