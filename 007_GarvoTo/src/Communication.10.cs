@@ -451,9 +451,9 @@ namespace GarvoTo
 							Array.Clear(ii, 0, ii.Length);
 							Buffer.BlockCopy(BitConverter.GetBytes(BitConverter.ToUInt32(ij, 0) + BitConverter.ToUInt16(ij, 4)), 0, ii, 0, 4);
 							if (intRecLength - (BitConverter.ToUInt32(ij, 0) + BitConverter.ToUInt16(ij, 4)) < Parameters.MaxPaket - 32)
-								Buffer.BlockCopy(BitConverter.GetBytes((UInt16)(Parameters.MaxPaket - 32)), 0, ii, 4, 2);
+								Buffer.BlockCopy(BitConverter.GetBytes((UInt16)(intRecLength - (BitConverter.ToUInt32(ij, 0) + BitConverter.ToUInt16(ij, 4)))), 0, ii, 4, 2);
 							else
-								Buffer.BlockCopy(BitConverter.GetBytes((UInt16)((intRecLength - (BitConverter.ToUInt32(ij, 0) + BitConverter.ToUInt16(ij, 4))) % (Parameters.MaxPaket - 32))), 0, ii, 4, 2);
+								Buffer.BlockCopy(BitConverter.GetBytes((UInt16)(Parameters.MaxPaket - 32)), 0, ii, 4, 2);
 						}
 						else
 							break;
