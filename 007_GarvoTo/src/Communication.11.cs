@@ -736,10 +736,9 @@ namespace GarvoTo
 
                             double ValueNotRound = ActualValueSetup.Value / ((PARAM.ENERGIEDATA)TN.Tag).Digit;
 
-                            // The entered value is sent unchanged as a double with no range check,
-                            // so Digit does not affect the packet.
-                            System.Buffer.BlockCopy(BitConverter.GetBytes(ActualValueSetup.Value), 0,
-                                ii, 5, Marshal.SizeOf(ActualValueSetup.Value));
+                            // The value divided by Digit is sent as a double with no range check.
+                            System.Buffer.BlockCopy(BitConverter.GetBytes(ValueNotRound), 0,
+                                ii, 5, Marshal.SizeOf(ValueNotRound));
                         }
 
                         // slider - energie
