@@ -23,7 +23,7 @@ namespace GarvoTo
             PARAM.DATETIME recDateTime = new PARAM.DATETIME();
             DateTime time;
             int dataOffset;
-            long headerPos = 0;
+            long headerPos = -1;
             header = new PARAM.HLAVICKAARCHIVUDT();
             // Set large enough that time-range archives are ended by the time checks, an empty
             // reply or ho, not by this count.
@@ -413,7 +413,7 @@ namespace GarvoTo
 
                     // The header is reserved at the current end of stream, which may already hold
                     // earlier data. DelkaArchivuDT starts at 10 so it counts the header itself.
-                    cond = (headerPos == 0);
+                    cond = (headerPos < 0);
                     if (cond)
                     {
                         headerPos = stream.Length;
@@ -593,6 +593,20 @@ namespace GarvoTo
                             {
                                 time = new DateTime(1900, 1, 1);
                                 cond = BackgroundUserRequest(backgroundWorker1, 10, new PARAM.MyProgressChangedEventArgs(TYPEMESSAGE.ERROR_YES_NO, TYPEERRORCOMMUNICATION.ERROR_DATE_TIME_IN_RECORD, (MemoryStream)null, PARAM.GetStringCommError(TYPEERRORCOMMUNICATION.ERROR_DATE_TIME_IN_RECORD), true));
+                                if (!cond)
+                                {
+                                    remaining = 0;
+                                    stream.Position = headerPos;
+                                    stream.Read(ix, 0, 10);
+                                    header.FromBuff(ix, 0);
+                                    header.DelkaArchivuDT -= (uint)(ja - curData);
+                                    stream.Position = headerPos;
+                                    header.ToBuff(ix, 0);
+                                    stream.Write(ix, 0, 10);
+                                    stream.SetLength(stream.Length - ((ja - curData)));
+                                    stream.Position = stream.Length;
+                                    break;
+                                }
                             }
 
                             // If the measured value is in the future
@@ -979,7 +993,7 @@ namespace GarvoTo
                                 // Each index costs its value length plus 2 bytes, and a batch is
                                 // cut before the total passes 126. Lengths 60 and 62 give 62 + 64
                                 // = 126 and fit, and a third index does not.
-                                if (length + PARAM.GetObjectIndLength(PARAM.ctrFindInd(BitConverter.ToUInt16(en.CTR_Data, iData)), mask, false) + 2 > 126)
+                                if (ia > 2 && length + PARAM.GetObjectIndLength(PARAM.ctrFindInd(BitConverter.ToUInt16(en.CTR_Data, iData)), mask, false) + 2 > 126)
                                 {
                                     break;
                                 }
