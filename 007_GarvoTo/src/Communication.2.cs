@@ -484,6 +484,7 @@ namespace GarvoTo
                                         {
                                             TypChybyKomunikace = TYPEERRORCOMMUNICATION.ERROR_COUNT_TABLE_COMPRESIBILTY;
                                         }
+                                        return RetVal;
                                     }
                                     if ((ja == 3 || ja == 5) && ij[0] == 0)
                                     {
