@@ -94,6 +94,7 @@ namespace GarvoTo
         public void TestTcpClient()
         {
             bool flag = false;
+            bool flag3 = false;
             NetworkStream networkStream = null;
             TcpClient tcpClient = new TcpClient(AddressFamily.InterNetwork);
             tcpClient.ReceiveTimeout = 5000;
@@ -125,7 +126,7 @@ namespace GarvoTo
                             {
                                 ushort num4 = (ushort)networkStream.Read(array3, 0, tcpClient.ReceiveBufferSize);
                                 flag = this.DEJ_POZOR_NA_CR_MODBUS(array2, ref num3, array3, num4, 0);
-                                flag2 = !flag;
+                                flag2 = !flag && num4 > (ushort)0;
                             }
                             while (flag2);
                         }
@@ -138,9 +139,9 @@ namespace GarvoTo
                         }
                         // Sends again only while attempts remain and nothing is buffered; a
                         // decoded frame leaves num3 nonzero.
-                        flag = (num > 0 && num3 == (ushort)0);
+                        flag3 = (!flag && num > 0 && num3 == (ushort)0);
                     }
-                    while (flag);
+                    while (flag3);
                     tcpClient.Close();
                     networkStream.Close();
                 }
@@ -562,7 +563,7 @@ namespace GarvoTo
                     // frame is length + 8 bytes and the CRC covers all but the last two.
                     while (num2 + 3 < lenBuff && num2 + 8 < Buf.Length)
                     {
-                        if (Buf[num2 + 3] == 83 && (Buf[num2 + 6] == 134 || Buf[num2 + 6] == 135) && Buf[num2 + 7] == this.il[7] && this.Parameters.AdresaCile == Buf[num2 + 2] && this.Parameters.PortCile == Buf[num2 + 8])
+                        if (Buf[num2 + 3] == 83 && (Buf[num2 + 6] == 134 || Buf[num2 + 6] == 135) && Buf[num2 + 7] == this.il[7] && this.Parameters.AdresaCile == (Buf[num2 + 1] << 8 | Buf[num2 + 2]) && this.Parameters.PortCile == Buf[num2 + 8])
                         {
                             lenCit = (ushort)(lenBuff - num2);
                             Buffer.BlockCopy(Buf, (int)num2, Buf, 0, (int)lenCit);
@@ -571,7 +572,7 @@ namespace GarvoTo
                         }
                         num2 += 1;
                     }
-                    if (!(Buf[3] == 83 && (Buf[6] == 134 || Buf[6] == 135) && Buf[7] == this.il[7] && this.Parameters.AdresaCile == Buf[2] && this.Parameters.PortCile == Buf[8] && lenBuff >= 11 && lenBuff >= BitConverter.ToUInt16(Buf, 4) + 8))
+                    if (!(Buf[3] == 83 && (Buf[6] == 134 || Buf[6] == 135) && Buf[7] == this.il[7] && this.Parameters.AdresaCile == (Buf[1] << 8 | Buf[2]) && this.Parameters.PortCile == Buf[8] && lenBuff >= 11 && lenBuff >= BitConverter.ToUInt16(Buf, 4) + 8))
                     {
                         return false;
                     }
