@@ -252,7 +252,7 @@ namespace GarvoTo
                     {
                         if (CheckBlockCRC16(buffer, 1, BitConverter.ToUInt16(buffer, 9) + 10))
                         {
-                            count = (UInt16)(BitConverter.ToUInt16(buffer, 9) + 6);
+                            count = (UInt16)(BitConverter.ToUInt16(buffer, 9) + 14);
                             return true;
                         }
                         else
@@ -281,7 +281,7 @@ namespace GarvoTo
                     {
                         if (CheckBlockCRC16(buffer, 1, BitConverter.ToUInt16(buffer, 7) + 10))
                         {
-                            count = (UInt16)(BitConverter.ToUInt16(buffer, 7) + 6);
+                            count = (UInt16)(BitConverter.ToUInt16(buffer, 7) + 14);
                             return true;
                         }
                         else
