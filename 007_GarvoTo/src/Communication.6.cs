@@ -274,6 +274,8 @@ namespace GarvoTo
         {
             // These fields are read by ProvedOperaceKomunikace on the worker thread, so they must
             // be set before it starts.
+            if (backgroundWorker1 != null && backgroundWorker1.IsBusy)
+                return;
             hp = serverUdalosti;
             Command = command;
             SubCommand = subCommand;
@@ -330,8 +332,9 @@ namespace GarvoTo
             bool ok = true;
             int canConnect = -1;
             byte[] bytePass = PARAM.GetAnsiStringFromUnicode(Parameters.PasswordDevice);
-            // At most 6 bytes of the password are copied. The bytes of ir past that length keep
-            // their previous contents.
+            // At most 6 bytes of the password are copied. The first 6 bytes of ir are cleared
+            // first, so those past the password length are zero.
+            Array.Clear(ir, 0, 6);
             System.Buffer.BlockCopy(bytePass, 0, ir, 0, Parameters.PasswordDevice.Length > 6 ? 6 : Parameters.PasswordDevice.Length);
             try
             {
