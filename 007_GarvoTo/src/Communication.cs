@@ -515,6 +515,8 @@ public partial class Communication : IDisposable
                             }
                             if (netStreamTcpClient != null)
                                 netStreamTcpClient.Close();
+                            netStreamTcpClient = null;
+                            tcpClient = null;
                         }
                     }
                     break;
@@ -682,7 +684,7 @@ public partial class Communication : IDisposable
                     {
                          netStreamTcpClient.Write(buffer, 0, nBytesToWrite); 
                     }
-                    catch (System.Net.Sockets.SocketException e)
+                    catch (IOException e)
                     {
                         Result = false;
                         ih = -1;
