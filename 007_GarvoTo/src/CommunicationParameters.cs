@@ -831,6 +831,7 @@ namespace GarvoTo
                                                 // with the same 36000 limit.
                                                 if ((((OBJEKTDATA)e.Nodes[0].Nodes[n].Nodes[g].Tag).Typ == 34) &&
                                                     ((((VELICINADATA)e.Nodes[0].Nodes[n].Nodes[g].Tag).Vstup) == 1) && e.VlastnostiParametru.JeKorekcniCitac2 && 
+                                                    !(e.KonstParametry.PocetBituVlastnostiPristroje > 23 && ((e.KonstParametry.VlastnostiPristroje[2] & 128) > 0)) &&
                                                     (36000 > ((PRUTOKDATA)e.Nodes[0].Nodes[n].Nodes[g].Tag).DigitZakladni * ((FLASHKOREKCEPLYNOMERU_1)((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).FlashKorekcniCitac2).QMin) &&
                                                     ((FLASHKOREKCEPLYNOMERU_1)((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).FlashKorekcniCitac2).PocetRadkuTabulky > 0)
                                                 {
