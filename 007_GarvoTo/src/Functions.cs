@@ -182,6 +182,8 @@ namespace GarvoTo
       foreach (PROGRAM_SETUP programSetup in tDbObvivoEntities.PROGRAM_SETUP.Select<PROGRAM_SETUP, PROGRAM_SETUP>(x => x))
       {
         PROGRAM_SETUP d_PROGRAM_SETUP = programSetup;
+        if (!d_PROGRAM_SETUP.ROW_STATION.HasValue)
+          continue;
         foreach (STATIONS stations in tDbObvivoEntities.STATIONS.Where<STATIONS>(x => x.ID == d_PROGRAM_SETUP.ROW_STATION.Value))
         {
           stations.CHANNELSReference.Load();
@@ -356,18 +358,21 @@ namespace GarvoTo
       if (sqlCeConnection1 != null)
       {
         SqlCeConnection sqlCeConnection3 = sqlCeConnection2;
-        SqlCeCommand sqlCeCommand1 = new SqlCeCommand("SELECT * FROM " + jmenoDatabaze + " WHERE 1=2", sqlCeConnection3);
-        if (sqlCeCommand1.ExecuteScalar() == null)
+        SqlCeCommand sqlCeCommand1 = new SqlCeCommand("SELECT COUNT(*) FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = @tabulka AND COLUMN_NAME = 'PUVODNI_IP'", sqlCeConnection3);
+        sqlCeCommand1.Parameters.AddWithValue("@tabulka", (object) jmenoDatabaze);
+        if (Convert.ToInt32(sqlCeCommand1.ExecuteScalar()) == 0)
         {
           SqlCeCommand sqlCeCommand2 = new SqlCeCommand("ALTER TABLE " + jmenoDatabaze + " add PUVODNI_IP nvarchar(MAX) NULL", sqlCeConnection3);
           int num1 = (int) sqlCeCommand2.ExecuteNonQuery();
-          SqlCeCommand sqlCeCommand3 = new SqlCeCommand("ALTER TABLE " + jmenoDatabaze + " add DATUM_OPRAVY datetime NULL; ALTER TABLE " + jmenoDatabaze + " add VYSLEDEK_OPRAVY nvarchar(MAX) NULL", sqlCeConnection3);
+          SqlCeCommand sqlCeCommand3 = new SqlCeCommand("ALTER TABLE " + jmenoDatabaze + " add DATUM_OPRAVY datetime NULL", sqlCeConnection3);
           int num2 = (int) sqlCeCommand3.ExecuteNonQuery();
+          SqlCeCommand sqlCeCommand4 = new SqlCeCommand("ALTER TABLE " + jmenoDatabaze + " add VYSLEDEK_OPRAVY nvarchar(MAX) NULL", sqlCeConnection3);
+          int num3 = (int) sqlCeCommand4.ExecuteNonQuery();
         }
         DataTable dataTable = new DataTable();
         // The command builder derives INSERT and UPDATE from this SELECT, so only columns it lists
         // can be written back.
-        string selectCommandText = string.Format("SELECT id, vyrobni_cislo, status, t_typ_zarizeni, datum_opravy_vysledek, vysledek_opravy, puvodni_ip, garvoto,id_stanice,puvodni_popis FROM {0} WHERE (vyrobni_cislo = @vyrobniCislo) and (id_stanice = @idStanice)", (object) jmenoDatabaze);
+        string selectCommandText = string.Format("SELECT id, vyrobni_cislo, status, t_typ_zarizeni, datum_opravy, vysledek_opravy, puvodni_ip, garvoto,id_stanice,puvodni_popis FROM {0} WHERE (vyrobni_cislo = @vyrobniCislo) and (id_stanice = @idStanice)", (object) jmenoDatabaze);
         SqlCeCommand selectCommand = new SqlCeCommand(selectCommandText, sqlCeConnection3);
         // A null value becomes DBNull. A comparison with NULL is never true, so such a call finds
         // no row and takes the insert path.
