@@ -52,7 +52,7 @@ namespace Tests
             MethodInfo uloz = typeof(Communication).GetMethod("ConfigurationStore", BindingFlags.NonPublic | BindingFlags.Instance);
             var s = ParamTests.Strom();
 
-            // First download: as Communication.10, the database is made, then the snapshot stored (a new row).
+            // First download: as Communication.ScadaCommands does, the database is made, then the snapshot stored (a new row).
             Functions.CreatSDFDatabasePARAMETERS();
             comm.StreamDat = Dt(s);
             uloz.Invoke(comm, null);

@@ -4,7 +4,7 @@ using System.IO;
 namespace GarvoTo
 {
     /// <summary>
-    /// Kroky prikazu, ktere vola SelectServiceny (Communication.9.cs) a ktere nejsou jen jinym
+    /// Kroky prikazu, ktere vola SelectServiceny (Communication.CommandDispatch.cs) a ktere nejsou jen jinym
     /// jmenem metody z ostatnich casti tridy. Kazdy krok pise do predaneho streamu zaznamy ve
     /// tvaru .dt: UInt32 delka (vcetne 5 bajtu hlavicky), bajt znacky, data.
     /// </summary>
