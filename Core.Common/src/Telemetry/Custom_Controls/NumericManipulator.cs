@@ -45,9 +45,7 @@ namespace Telemetry.Custom_Controls
 
         public static int ConvertObjectToInt(this Object o)
         {
-            var i1 = System.Convert.ToInt32(o);
-            var i2 = o as int?;
-            return i1;
+            return System.Convert.ToInt32(o);
         }
 
         public static void Main2()
