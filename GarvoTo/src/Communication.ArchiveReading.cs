@@ -12,9 +12,9 @@ namespace GarvoTo
         /// time, and archives 0, 5 and 13 by record index. Returns false on a failed command or a
         /// short or malformed packet.
         /// </summary>
-        private bool nn(MemoryStream stream, byte archive)
+        private bool ReadArchive(MemoryStream stream, byte archive)
         {
-            hs = 0;
+            progressPercent = 0;
             bool cond;
             PARAM.HLAVICKAARCHIVUDT header;
             ushort processed, records;
@@ -46,7 +46,7 @@ namespace GarvoTo
             }
             // A zero record length means nothing to read. It returns true and leaves stream
             // untouched.
-            cond = archive < ji.Length && ji[archive] == 0;
+            cond = archive < archiveRecordLengths.Length && archiveRecordLengths[archive] == 0;
 
             if (cond)
             {
@@ -68,99 +68,99 @@ namespace GarvoTo
             // decides.
             if (cond)
             {
-                hz = Parameters.FlagDSTPole[archive] ? (byte)0x80 : (byte)0x0;
+                dstFlagByte = Parameters.FlagDSTPole[archive] ? (byte)0x80 : (byte)0x0;
             }
             else
             {
-                hz = Parameters.FlagDST ? (byte)0x80 : (byte)0x0;
+                dstFlagByte = Parameters.FlagDST ? (byte)0x80 : (byte)0x0;
             }
 
             switch (archive)
             {
                 case 1:
                     {
-                        hr = PARAM.resourceManager.GetString("$this.Text");
+                        progressText = PARAM.resourceManager.GetString("$this.Text");
                         break;
                     }
 
                 case 2:
                     {
-                        hr = PARAM.resourceManager.GetString("$this.Text");
+                        progressText = PARAM.resourceManager.GetString("$this.Text");
                         break;
                     }
 
                 case 3:
                     {
-                        hr = PARAM.resourceManager.GetString("$this.Text");
+                        progressText = PARAM.resourceManager.GetString("$this.Text");
                         break;
                     }
 
                 case 4:
                     {
-                        hr = PARAM.resourceManager.GetString("$this.Text");
+                        progressText = PARAM.resourceManager.GetString("$this.Text");
                         break;
                     }
 
                 case 9:
                     {
-                        hr = PARAM.resourceManager.GetString("$this.Text");
+                        progressText = PARAM.resourceManager.GetString("$this.Text");
                         break;
                     }
 
                 case 8:
                     {
-                        hr = PARAM.resourceManager.GetString("$this.Text");
+                        progressText = PARAM.resourceManager.GetString("$this.Text");
                         break;
                     }
 
                 case 10:
                     {
-                        hr = PARAM.resourceManager.GetString("$this.Text");
+                        progressText = PARAM.resourceManager.GetString("$this.Text");
                         break;
                     }
 
                 case 11:
                     {
-                        hr = PARAM.resourceManager.GetString("$this.Text");
+                        progressText = PARAM.resourceManager.GetString("$this.Text");
                         break;
                     }
 
                 case 13:
                     {
-                        hr = PARAM.resourceManager.GetString("$this.Text");
-                        Array.Clear(ii, 0, ii.Length);
-                        ii[0] = archive;
+                        progressText = PARAM.resourceManager.GetString("$this.Text");
+                        Array.Clear(requestBuffer, 0, requestBuffer.Length);
+                        requestBuffer[0] = archive;
                         // For archives 13 and 5 the start time only locates the first record. The
                         // reply gives recordIndex and the count still to read, and the loop then
                         // asks by index.
-                        PackDateTimeToArray(ii, 1, time, hz);
+                        PackDateTimeToArray(requestBuffer, 1, time, dstFlagByte);
 
                         cond = DataKonst == null ||
                             (DataKonst.PocetBituVlastnostiPristroje <= 37 ||
                              !((DataKonst.VlastnostiPristroje[4] & 0x20) > 0));
                         if (cond)
                         {
-                            ok = SendCommand(0x8467, ii, 13, null);
+                            ok = SendCommand(0x8467, requestBuffer, 13, null);
                             if (ok)
                             {
 
-                                BitConverter.ToUInt16(ij, 1);
-                                BitConverter.ToUInt16(ij, 3);
-                                recordIndex = BitConverter.ToUInt16(ij, 5);
-                                remaining = BitConverter.ToUInt16(ij, 7);
+                                BitConverter.ToUInt16(replyBuffer, 1);
+                                BitConverter.ToUInt16(replyBuffer, 3);
+                                recordIndex = BitConverter.ToUInt16(replyBuffer, 5);
+                                remaining = BitConverter.ToUInt16(replyBuffer, 7);
                             }
 
                         }
                         else
                         {
-                            ok = SendCommand(0x847B, ii, 13, null);
+                            ok = SendCommand(0x847B, requestBuffer, 13, null);
                             if (ok)
                             {
 
-                                BitConverter.ToUInt32(ij, 1);
-                                BitConverter.ToUInt32(ij, 5);
-                                recordIndex = BitConverter.ToUInt32(ij, 9);
-                                remaining = BitConverter.ToInt32(ij, 13);
+                                BitConverter.ToUInt32(replyBuffer, 1);
+                                BitConverter.ToUInt32(replyBuffer, 5);
+                                recordIndex = BitConverter.ToUInt32(replyBuffer, 9);
+                                remaining = BitConverter.ToInt32(replyBuffer, 13);
                             }
 
                         }
@@ -169,43 +169,43 @@ namespace GarvoTo
 
                 case 12:
                     {
-                        hr = PARAM.resourceManager.GetString("$this.Text");
+                        progressText = PARAM.resourceManager.GetString("$this.Text");
                         break;
                     }
 
                 case 5:
                     {
-                        hr = PARAM.resourceManager.GetString("$this.Text");
-                        Array.Clear(ii, 0, ii.Length);
-                        ii[0] = archive;
-                        PackDateTimeToArray(ii, 1, time, hz);
+                        progressText = PARAM.resourceManager.GetString("$this.Text");
+                        Array.Clear(requestBuffer, 0, requestBuffer.Length);
+                        requestBuffer[0] = archive;
+                        PackDateTimeToArray(requestBuffer, 1, time, dstFlagByte);
 
                         cond = DataKonst == null ||
                             (DataKonst.PocetBituVlastnostiPristroje <= 37 ||
                              !((DataKonst.VlastnostiPristroje[4] & 0x20) > 0));
                         if (cond)
                         {
-                            ok = SendCommand(0x8467, ii, 13, null);
+                            ok = SendCommand(0x8467, requestBuffer, 13, null);
                             if (ok)
                             {
 
-                                BitConverter.ToUInt16(ij, 1);
-                                BitConverter.ToUInt16(ij, 3);
-                                recordIndex = BitConverter.ToUInt16(ij, 5);
-                                remaining = BitConverter.ToUInt16(ij, 7);
+                                BitConverter.ToUInt16(replyBuffer, 1);
+                                BitConverter.ToUInt16(replyBuffer, 3);
+                                recordIndex = BitConverter.ToUInt16(replyBuffer, 5);
+                                remaining = BitConverter.ToUInt16(replyBuffer, 7);
                             }
 
                         }
                         else
                         {
-                            ok = SendCommand(0x847B, ii, 13, null);
+                            ok = SendCommand(0x847B, requestBuffer, 13, null);
                             if (ok)
                             {
 
-                                BitConverter.ToUInt32(ij, 1);
-                                BitConverter.ToUInt32(ij, 5);
-                                recordIndex = BitConverter.ToUInt32(ij, 9);
-                                remaining = BitConverter.ToInt32(ij, 13);
+                                BitConverter.ToUInt32(replyBuffer, 1);
+                                BitConverter.ToUInt32(replyBuffer, 5);
+                                recordIndex = BitConverter.ToUInt32(replyBuffer, 9);
+                                remaining = BitConverter.ToInt32(replyBuffer, 13);
                             }
 
                         }
@@ -214,7 +214,7 @@ namespace GarvoTo
 
                 case 0:
                     {
-                        hr = PARAM.resourceManager.GetString("$this.Text");
+                        progressText = PARAM.resourceManager.GetString("$this.Text");
                         // Archive 0 holds a single record, so one pass reads it.
                         remaining = 1;
                         break;
@@ -222,13 +222,13 @@ namespace GarvoTo
 
                 case 6:
                     {
-                        hr = PARAM.resourceManager.GetString("$this.Text");
+                        progressText = PARAM.resourceManager.GetString("$this.Text");
                         break;
                     }
 
                 case 7:
                     {
-                        hr = PARAM.resourceManager.GetString("$this.Text");
+                        progressText = PARAM.resourceManager.GetString("$this.Text");
                         break;
                     }
             }
@@ -259,11 +259,11 @@ namespace GarvoTo
                     break;
                 }
 
-                ja = 0;
+                replyLength = 0;
                 records = 0;
                 processed = 0;
-                Array.Clear(ii, 0, ii.Length);
-                ii[0] = archive;
+                Array.Clear(requestBuffer, 0, requestBuffer.Length);
+                requestBuffer[0] = archive;
 
                 if ((archive != 5) && (archive != 0) && (archive != 13))
                 {
@@ -271,8 +271,8 @@ namespace GarvoTo
                     // MaxPaket 256 and 20-byte records that is (256 - 19) / 20 = 11.
                     Buffer.BlockCopy(
                         BitConverter.GetBytes((ushort)((Parameters.MaxPaket - 19) /
-                                                       ji[archive])), 0, ii, 1, 2);
-                    PackDateTimeToArray(ii, 3, time, hz);
+                                                       archiveRecordLengths[archive])), 0, requestBuffer, 1, 2);
+                    PackDateTimeToArray(requestBuffer, 3, time, dstFlagByte);
 
                     // When the start was MinTimeValue, od keeps that value through the first pass,
                     // because time still equals it. On the second pass the scale restarts from the
@@ -282,19 +282,19 @@ namespace GarvoTo
                         od = time;
                     }
 
-                    // hs goes from 5 to 100 as time moves from od to @do1. With od 00:00, @do1
+                    // progressPercent goes from 5 to 100 as time moves from od to @do1. With od 00:00, @do1
                     // 10:00 and time 05:00 it is 5 + 95 * 0.5 = 52.
-                    hs = (int)(5 + 95.0 * (((double)(time - od).Ticks) / (double)(@do1 - od).Ticks));
+                    progressPercent = (int)(5 + 95.0 * (((double)(time - od).Ticks) / (double)(@do1 - od).Ticks));
                     cond = DataKonst == null ||
                         (DataKonst.PocetBituVlastnostiPristroje <= 37 ||
                          !((DataKonst.VlastnostiPristroje[4] & 0x20) > 0));
                     if (cond)
                     {
-                        ok = SendCommand(0x8491, ii, 9, null);
+                        ok = SendCommand(0x8491, requestBuffer, 9, null);
                     }
                     else
                     {
-                        ok = SendCommand(0x847D, ii, 9, null);
+                        ok = SendCommand(0x847D, requestBuffer, 9, null);
                     }
 
                 }
@@ -308,7 +308,7 @@ namespace GarvoTo
                         add = remaining;
                     }
 
-                    hs = (int)(5 +
+                    progressPercent = (int)(5 +
                                ((double)(add - remaining) * 95) / (double)add);
                     cond = DataKonst == null ||
                         (DataKonst.PocetBituVlastnostiPristroje <= 37 ||
@@ -317,42 +317,42 @@ namespace GarvoTo
                     {
                         // Only the low 4 bytes of the 8-byte recordIndex are sent. The 16-bit
                         // variant below sends the low 2.
-                        Buffer.BlockCopy(BitConverter.GetBytes(recordIndex), 0, ii, 1, 4);
+                        Buffer.BlockCopy(BitConverter.GetBytes(recordIndex), 0, requestBuffer, 1, 4);
                         if (archive == 5)
                         {
                             // Archive 5 passes MaxPaket as the count. Its records vary in length
                             // and are counted by walking them below.
-                            Buffer.BlockCopy(BitConverter.GetBytes(Parameters.MaxPaket), 0, ii, 5, 2);
+                            Buffer.BlockCopy(BitConverter.GetBytes(Parameters.MaxPaket), 0, requestBuffer, 5, 2);
                         }
                         else if (archive == 0)
                         {
-                            Buffer.BlockCopy(BitConverter.GetBytes(1), 0, ii, 5, 2);
+                            Buffer.BlockCopy(BitConverter.GetBytes(1), 0, requestBuffer, 5, 2);
                         }
                         else
                         {
                             // Archive 13 is sized with a fixed 40 bytes per record, not ji.
-                            Buffer.BlockCopy(BitConverter.GetBytes((ushort)((Parameters.MaxPaket - 19) / 40)), 0, ii, 5, 2);
+                            Buffer.BlockCopy(BitConverter.GetBytes((ushort)((Parameters.MaxPaket - 19) / 40)), 0, requestBuffer, 5, 2);
                         }
 
-                        ok = SendCommand(0x847C, ii, 7, null);
+                        ok = SendCommand(0x847C, requestBuffer, 7, null);
                     }
                     else
                     {
-                        Buffer.BlockCopy(BitConverter.GetBytes((ushort)recordIndex), 0, ii, 1, 2);
+                        Buffer.BlockCopy(BitConverter.GetBytes((ushort)recordIndex), 0, requestBuffer, 1, 2);
                         if (archive == 5)
                         {
-                            Buffer.BlockCopy(BitConverter.GetBytes(Parameters.MaxPaket), 0, ii, 3, 2);
+                            Buffer.BlockCopy(BitConverter.GetBytes(Parameters.MaxPaket), 0, requestBuffer, 3, 2);
                         }
                         else if (archive == 0)
                         {
-                            Buffer.BlockCopy(BitConverter.GetBytes(1), 0, ii, 3, 2);
+                            Buffer.BlockCopy(BitConverter.GetBytes(1), 0, requestBuffer, 3, 2);
                         }
                         else
                         {
-                            Buffer.BlockCopy(BitConverter.GetBytes((ushort)((Parameters.MaxPaket - 19) / 40)), 0, ii, 3, 2);
+                            Buffer.BlockCopy(BitConverter.GetBytes((ushort)((Parameters.MaxPaket - 19) / 40)), 0, requestBuffer, 3, 2);
                         }
 
-                        ok = SendCommand(0x8468, ii, 5, null);
+                        ok = SendCommand(0x8468, requestBuffer, 5, null);
                     }
 
                 }
@@ -373,7 +373,7 @@ namespace GarvoTo
                             {
                                 // Archive 0 has its record when the reply carries anything beyond
                                 // the prefix.
-                                cond = (ja > dataOffset);
+                                cond = (replyLength > dataOffset);
                                 if (cond)
                                 {
                                     records = 1;
@@ -388,9 +388,9 @@ namespace GarvoTo
 
                         default:
                             {
-                                // Counts whole records after the prefix. With ja 228, prefix 3 and
+                                // Counts whole records after the prefix. With replyLength 228, prefix 3 and
                                 // 20-byte records that is 225 / 20 = 11.
-                                records = (ushort)((ja - dataOffset) / ji[archive]);
+                                records = (ushort)((replyLength - dataOffset) / archiveRecordLengths[archive]);
                                 break;
                             }
                     }
@@ -403,7 +403,7 @@ namespace GarvoTo
                         break;
                     }
 
-                    cond = (archive == 5 && ((ja - dataOffset) < 15));
+                    cond = (archive == 5 && ((replyLength - dataOffset) < 15));
                     if (cond)
                     {
                         TypChybyKomunikace = TYPEERRORCOMMUNICATION.ERROR_SHORT_BUFFER_FOR_PACKET;
@@ -468,33 +468,33 @@ namespace GarvoTo
                         // Later packets re-read the header, since the running totals live only in
                         // the stream.
                         stream.Position = headerPos;
-                        stream.Read(ix, 0, 10);
-                        header.FromBuff(ix, 0);
+                        stream.Read(recordHeaderBuffer, 0, 10);
+                        header.FromBuff(recordHeaderBuffer, 0);
                     }
 
-                    header.DelkaArchivuDT += (uint)(ja - dataOffset);
+                    header.DelkaArchivuDT += (uint)(replyLength - dataOffset);
                     header.PocetZaznamuDT += records;
 
                     // The header is rewritten in place. Position must go back to Length before the
                     // data is appended, or the new data would overwrite earlier records.
                     stream.Position = headerPos;
-                    header.ToBuff(ix, 0);
-                    stream.Write(ix, 0, 10);
+                    header.ToBuff(recordHeaderBuffer, 0);
+                    stream.Write(recordHeaderBuffer, 0, 10);
                     stream.Position = stream.Length;
-                    stream.Write(ij, dataOffset, ja - dataOffset);
+                    stream.Write(replyBuffer, dataOffset, replyLength - dataOffset);
 
                     int curData = dataOffset;
                     processed = 0;
                     ushort svycMeasureOffset = 0;
                     // Archives 6 and 7 are walked in 2-byte steps, 320 steps (640 bytes) per
                     // record, with the date read only at the first step of each. Archive 5 walks
-                    // variable-length records up to ja less the prefix. The others take one step
+                    // variable-length records up to replyLength less the prefix. The others take one step
                     // per record.
                     while (!_Stop &&
                            (((archive != 5) && (archive != 6) && (archive != 7) && (processed < records)) ||
-                            ((archive == 5) && (curData < ja - dataOffset)) ||
+                            ((archive == 5) && (curData < replyLength - dataOffset)) ||
                             (((archive == 6) || (archive == 7)) &&
-                             ((long)(svycMeasureOffset + PARAM.HLAVICKAARCHHODNOT.Length()) + processed * 10 + 640L <= ja))))
+                             ((long)(svycMeasureOffset + PARAM.HLAVICKAARCHHODNOT.Length()) + processed * 10 + 640L <= replyLength))))
                     {
                         if ((archive != 5) && (archive != 0))
                         {
@@ -505,13 +505,13 @@ namespace GarvoTo
 
                                 if (cond)
                                 {
-                                    hz = LoadDateTimeFromArray(ref recDateTime, ij, (ushort)(dataOffset + 4 + (processed * (10 + ji[archive]))));
+                                    dstFlagByte = LoadDateTimeFromArray(ref recDateTime, replyBuffer, (ushort)(dataOffset + 4 + (processed * (10 + archiveRecordLengths[archive]))));
                                 }
 
                             }
                             else
                             {
-                                hz = LoadDateTimeFromArray(ref recDateTime, ij, (ushort)(dataOffset + 4 + (processed * ji[archive])));
+                                dstFlagByte = LoadDateTimeFromArray(ref recDateTime, replyBuffer, (ushort)(dataOffset + 4 + (processed * archiveRecordLengths[archive])));
                             }
 
                             try
@@ -534,14 +534,14 @@ namespace GarvoTo
                                     // removed.
                                     remaining = 0;
                                     stream.Position = headerPos;
-                                    stream.Read(ix, 0, 10);
-                                    header.FromBuff(ix, 0);
-                                    header.DelkaArchivuDT -= (uint)(records - processed) * ji[archive];
+                                    stream.Read(recordHeaderBuffer, 0, 10);
+                                    header.FromBuff(recordHeaderBuffer, 0);
+                                    header.DelkaArchivuDT -= (uint)(records - processed) * archiveRecordLengths[archive];
                                     header.PocetZaznamuDT -= (uint)records - (uint)processed;
                                     stream.Position = headerPos;
-                                    header.ToBuff(ix, 0);
-                                    stream.Write(ix, 0, 10);
-                                    stream.SetLength(stream.Length - ((records - processed) * ji[archive]));
+                                    header.ToBuff(recordHeaderBuffer, 0);
+                                    stream.Write(recordHeaderBuffer, 0, 10);
+                                    stream.SetLength(stream.Length - ((records - processed) * archiveRecordLengths[archive]));
                                     stream.Position = stream.Length;
                                     break;
                                 }
@@ -558,14 +558,14 @@ namespace GarvoTo
                                 // DoCasu goes along with all later ones.
                                 remaining = 0;
                                 stream.Position = headerPos;
-                                stream.Read(ix, 0, 10);
-                                header.FromBuff(ix, 0);
-                                header.DelkaArchivuDT -= (uint)(records - processed) * ji[archive];
+                                stream.Read(recordHeaderBuffer, 0, 10);
+                                header.FromBuff(recordHeaderBuffer, 0);
+                                header.DelkaArchivuDT -= (uint)(records - processed) * archiveRecordLengths[archive];
                                 header.PocetZaznamuDT -= (uint)records - (uint)processed;
                                 stream.Position = headerPos;
-                                header.ToBuff(ix, 0);
-                                stream.Write(ix, 0, 10);
-                                stream.SetLength(stream.Length - ((records - processed) * ji[archive]));
+                                header.ToBuff(recordHeaderBuffer, 0);
+                                stream.Write(recordHeaderBuffer, 0, 10);
+                                stream.SetLength(stream.Length - ((records - processed) * archiveRecordLengths[archive]));
                                 stream.Position = stream.Length;
                                 break;
                             }
@@ -576,7 +576,7 @@ namespace GarvoTo
                         {
                             // The 12 bytes cover the date at +4 and the 2-byte length at +10 read
                             // below.
-                            cond = (curData + 12 > ja || curData + 12 > ij.Length);
+                            cond = (curData + 12 > replyLength || curData + 12 > replyBuffer.Length);
                             if (cond)
                             {
                                 TypChybyKomunikace = TYPEERRORCOMMUNICATION.ERROR_SHORT_BUFFER_FOR_PACKET;
@@ -584,7 +584,7 @@ namespace GarvoTo
                                 break;
                             }
 
-                            hz = LoadDateTimeFromArray(ref recDateTime, ij, (ushort)(curData + 4));
+                            dstFlagByte = LoadDateTimeFromArray(ref recDateTime, replyBuffer, (ushort)(curData + 4));
                             try
                             {
                                 time = new DateTime(recDateTime.Year + 2000, (int)recDateTime.Month, (int)recDateTime.Day, (int)recDateTime.Hour, (int)recDateTime.Minute, (int)recDateTime.Second, 0);
@@ -597,13 +597,13 @@ namespace GarvoTo
                                 {
                                     remaining = 0;
                                     stream.Position = headerPos;
-                                    stream.Read(ix, 0, 10);
-                                    header.FromBuff(ix, 0);
-                                    header.DelkaArchivuDT -= (uint)(ja - curData);
+                                    stream.Read(recordHeaderBuffer, 0, 10);
+                                    header.FromBuff(recordHeaderBuffer, 0);
+                                    header.DelkaArchivuDT -= (uint)(replyLength - curData);
                                     stream.Position = headerPos;
-                                    header.ToBuff(ix, 0);
-                                    stream.Write(ix, 0, 10);
-                                    stream.SetLength(stream.Length - ((ja - curData)));
+                                    header.ToBuff(recordHeaderBuffer, 0);
+                                    stream.Write(recordHeaderBuffer, 0, 10);
+                                    stream.SetLength(stream.Length - ((replyLength - curData)));
                                     stream.Position = stream.Length;
                                     break;
                                 }
@@ -618,21 +618,21 @@ namespace GarvoTo
                             {
                                 remaining = 0;
                                 stream.Position = headerPos;
-                                stream.Read(ix, 0, 10);
-                                header.FromBuff(ix, 0);
-                                // Archive 5 is cut by bytes, from curData to ja. Its header record
+                                stream.Read(recordHeaderBuffer, 0, 10);
+                                header.FromBuff(recordHeaderBuffer, 0);
+                                // Archive 5 is cut by bytes, from curData to replyLength. Its header record
                                 // count is never raised, so only the length changes.
-                                header.DelkaArchivuDT -= (uint)(ja - curData);
+                                header.DelkaArchivuDT -= (uint)(replyLength - curData);
                                 stream.Position = headerPos;
-                                header.ToBuff(ix, 0);
-                                stream.Write(ix, 0, 10);
-                                stream.SetLength(stream.Length - ((ja - curData)));
+                                header.ToBuff(recordHeaderBuffer, 0);
+                                stream.Write(recordHeaderBuffer, 0, 10);
+                                stream.SetLength(stream.Length - ((replyLength - curData)));
                                 stream.Position = stream.Length;
                                 break;
 
                             }
 
-                            ushort recordLength = (ushort)BitConverter.ToInt16(ij,
+                            ushort recordLength = (ushort)BitConverter.ToInt16(replyBuffer,
                                                                                curData +
                                                                                10);
                             // A zero length would leave curData in place and never end the walk,
@@ -701,57 +701,57 @@ namespace GarvoTo
         /// Builds a Modbus function 3 frame (read holding registers): slave, function, then
         /// register and count as big-endian 16-bit values. Register 119 goes out as 0x00 0x77.
         /// </summary>
-        private bool no(ushort slave, ushort register, ushort count)
+        private bool ModbusReadHoldingRegisters(ushort slave, ushort register, ushort count)
         {
-            Array.Clear(ii, 0, ii.Length);
-            ii[0] = (byte)slave;
-            ii[1] = 3;
-            ii[2] = Convert.ToByte(register / 256);
-            ii[3] = Convert.ToByte(register & 255);
-            ii[4] = Convert.ToByte(count / 256);
-            ii[5] = Convert.ToByte(count & 255);
-            bool result = SendCommand(0x8480, ii, 6, Parameters.ParentTreeStructure);
+            Array.Clear(requestBuffer, 0, requestBuffer.Length);
+            requestBuffer[0] = (byte)slave;
+            requestBuffer[1] = 3;
+            requestBuffer[2] = Convert.ToByte(register / 256);
+            requestBuffer[3] = Convert.ToByte(register & 255);
+            requestBuffer[4] = Convert.ToByte(count / 256);
+            requestBuffer[5] = Convert.ToByte(count & 255);
+            bool result = SendCommand(0x8480, requestBuffer, 6, Parameters.ParentTreeStructure);
             return result;
         }
 
         /// <summary>
-        /// Sends length bytes taken from the start of ii as a Modbus function 16 frame. The payload
-        /// is first moved to offset 7 to make room for the 7-byte header, so it must be at ii[0]
+        /// Sends length bytes taken from the start of requestBuffer as a Modbus function 16 frame. The payload
+        /// is first moved to offset 7 to make room for the 7-byte header, so it must be at requestBuffer[0]
         /// before the call.
         /// </summary>
-        private bool np(ushort slave, ushort register, ushort length)
+        private bool ModbusWriteMultipleRegisters(ushort slave, ushort register, ushort length)
         {
-            Buffer.BlockCopy(ii, 0, ii, 7, length);
-            ii[0] = (byte)slave;
-            ii[1] = 16;
-            ii[2] = Convert.ToByte(register / 256);
-            ii[3] = Convert.ToByte(register & 255);
+            Buffer.BlockCopy(requestBuffer, 0, requestBuffer, 7, length);
+            requestBuffer[0] = (byte)slave;
+            requestBuffer[1] = 16;
+            requestBuffer[2] = Convert.ToByte(register / 256);
+            requestBuffer[3] = Convert.ToByte(register & 255);
             // The register count rounds odd byte counts up: 4 bytes give 2 registers, 5 bytes give
             // 3.
-            ii[4] = Convert.ToByte((length + 1) / 2 / 256);
-            ii[5] = Convert.ToByte((length + 1) / 2 & 255);
+            requestBuffer[4] = Convert.ToByte((length + 1) / 2 / 256);
+            requestBuffer[5] = Convert.ToByte((length + 1) / 2 & 255);
             // The byte-count field is one byte, so the cast keeps only the low 8 bits of length.
-            ii[6] = (byte)length;
-            bool result = SendCommand(0x8480, ii, (ushort)(length + 7), null);
+            requestBuffer[6] = (byte)length;
+            bool result = SendCommand(0x8480, requestBuffer, (ushort)(length + 7), null);
             return result;
         }
 
         /// <summary>
         /// Modbus function 5 with value 0xFF00, which switches the coil on.
         /// </summary>
-        private bool nq(byte slave, ushort coil)
+        private bool ModbusWriteCoilOn(byte slave, ushort coil)
         {
-            ii[0] = slave;
-            ii[1] = 5;
-            ii[2] = (byte)(coil >> 8);
-            ii[3] = (byte)(coil & 255);
-            ii[4] = 255;
-            ii[5] = 0;
-            bool result = SendCommand(0x8480, ii, 6, null);
+            requestBuffer[0] = slave;
+            requestBuffer[1] = 5;
+            requestBuffer[2] = (byte)(coil >> 8);
+            requestBuffer[3] = (byte)(coil & 255);
+            requestBuffer[4] = 255;
+            requestBuffer[5] = 0;
+            bool result = SendCommand(0x8480, requestBuffer, 6, null);
             return result;
         }
 
-        private bool nr(byte archive, ushort slave, ushort register, ushort length)
+        private bool ModbusWriteRegistersWithPassword(byte archive, ushort slave, ushort register, ushort length)
         {
             bool ok;
             byte code;
@@ -767,10 +767,10 @@ namespace GarvoTo
                 uint password;
                 byte[] saved = buffer;
 
-                // The payload must already sit in ii[0..length) and length must not exceed 1024.
-                // It is copied aside because no() clears ii and the password write reuses its
+                // The payload must already sit in requestBuffer[0..length) and length must not exceed 1024.
+                // It is copied aside because ModbusReadHoldingRegisters clears requestBuffer and the password write reuses its
                 // first bytes.
-                Buffer.BlockCopy(ii, 0, saved, 0, length);
+                Buffer.BlockCopy(requestBuffer, 0, saved, 0, length);
 
                 code = archive;
                 if (code <= 16)
@@ -859,7 +859,7 @@ namespace GarvoTo
                     // A step that succeeds still counts as failed when TypChybyKomunikace reports
                     // a transmitter, password or archive-setup error. The same three are tested
                     // after every step.
-                    ok = (no(slave, passwordRegister, 2) &&
+                    ok = (ModbusReadHoldingRegisters(slave, passwordRegister, 2) &&
                          (TypChybyKomunikace != TYPEERRORCOMMUNICATION.ERROR_TRANSMITTER &&
                           TypChybyKomunikace != TYPEERRORCOMMUNICATION.PASSWORD &&
                           TypChybyKomunikace != TYPEERRORCOMMUNICATION.ERROR_ARCHIVE_SETUP));
@@ -868,9 +868,9 @@ namespace GarvoTo
                         break;
                     }
 
-                    // The generated password depends on the four bytes at ij offset 3 left by the
+                    // The generated password depends on the four bytes at replyBuffer offset 3 left by the
                     // read just made, and is written back to the same register.
-                    password = PARAM.GenerHeslo(PARAM.ProhodLong(ij, 3), PARAM.SLOHEMODBUS);
+                    password = PARAM.GenerHeslo(PARAM.ProhodLong(replyBuffer, 3), PARAM.SLOHEMODBUS);
                     coil = 17;
 
                 }
@@ -879,10 +879,10 @@ namespace GarvoTo
                     password = 0;
                 }
 
-                // The password goes into ii[0..4) because np takes its payload from the start of
-                // ii.
-                Buffer.BlockCopy(BitConverter.GetBytes(PARAM.ProhodLong(password)), 0, ii, 0, 4);
-                ok = (np(slave, passwordRegister, 4) &&
+                // The password goes into requestBuffer[0..4) because ModbusWriteMultipleRegisters takes its payload from the start of
+                // requestBuffer.
+                Buffer.BlockCopy(BitConverter.GetBytes(PARAM.ProhodLong(password)), 0, requestBuffer, 0, 4);
+                ok = (ModbusWriteMultipleRegisters(slave, passwordRegister, 4) &&
                      (TypChybyKomunikace != TYPEERRORCOMMUNICATION.ERROR_TRANSMITTER &&
                       TypChybyKomunikace != TYPEERRORCOMMUNICATION.PASSWORD &&
                       TypChybyKomunikace != TYPEERRORCOMMUNICATION.ERROR_ARCHIVE_SETUP));
@@ -893,7 +893,7 @@ namespace GarvoTo
 
                 // Coil 17 is switched on only after the password write succeeded. The target
                 // registers are written last, after the coil.
-                ok = (nq((byte)slave, coil) &&
+                ok = (ModbusWriteCoilOn((byte)slave, coil) &&
                      (TypChybyKomunikace != TYPEERRORCOMMUNICATION.ERROR_TRANSMITTER &&
                       TypChybyKomunikace != TYPEERRORCOMMUNICATION.PASSWORD &&
                       TypChybyKomunikace != TYPEERRORCOMMUNICATION.ERROR_ARCHIVE_SETUP));
@@ -902,10 +902,10 @@ namespace GarvoTo
                     break;
                 }
 
-                // Puts the caller's payload back, since the password steps overwrote ii.
-                Buffer.BlockCopy(saved, 0, ii, 0, length);
+                // Puts the caller's payload back, since the password steps overwrote requestBuffer.
+                Buffer.BlockCopy(saved, 0, requestBuffer, 0, length);
 
-                ok = (np(slave, register, length) &&
+                ok = (ModbusWriteMultipleRegisters(slave, register, length) &&
                      (TypChybyKomunikace != TYPEERRORCOMMUNICATION.ERROR_TRANSMITTER &&
                       TypChybyKomunikace != TYPEERRORCOMMUNICATION.PASSWORD &&
                       TypChybyKomunikace != TYPEERRORCOMMUNICATION.ERROR_ARCHIVE_SETUP));
@@ -951,16 +951,16 @@ namespace GarvoTo
         }
 
         /// <summary>
-        /// Handles the command in Parameters.DataObject and appends ij to stream after each
+        /// Handles the command in Parameters.DataObject and appends replyBuffer to stream after each
         /// successful kg call. Commands not listed return true without a call.
         /// </summary>
-        private bool ns(MemoryStream stream)
+        private bool ExecuteCtrEnCommand(MemoryStream stream)
         {
-            hr = PARAM.resourceManager.GetString("$this.Text");
+            progressText = PARAM.resourceManager.GetString("$this.Text");
 
-            hs = 0;
+            progressPercent = 0;
             bool ok = true;
-            ja = 0;
+            replyLength = 0;
             PARAM.ObalkaCTR_EN en = (PARAM.ObalkaCTR_EN)Parameters.DataObject;
 
             int ia;
@@ -985,9 +985,9 @@ namespace GarvoTo
                             // After having enough indexes, then read binary.
                             length = 0;
                             ia = 0;
-                            // ii[0] is overwritten with the parameter count below.
-                            ii[ia++] = en.CTR_Data[iData];
-                            ii[ia++] = mask;
+                            // requestBuffer[0] is overwritten with the parameter count below.
+                            requestBuffer[ia++] = en.CTR_Data[iData];
+                            requestBuffer[ia++] = mask;
                             while (iData < en.CTR_Delka)
                             {
                                 // Each index costs its value length plus 2 bytes, and a batch is
@@ -1000,31 +1000,31 @@ namespace GarvoTo
 
                                 length += PARAM.GetObjectIndLength(PARAM.ctrFindInd(BitConverter.ToUInt16(en.CTR_Data, iData)), mask, false) + 2;
 
-                                Buffer.BlockCopy(en.CTR_Data, iData, ii, ia, 2);
+                                Buffer.BlockCopy(en.CTR_Data, iData, requestBuffer, ia, 2);
                                 ia += 2;
                                 iData += 2;
                             }
 
                             // Set number of parametrs this command is requesting.
-                            ii[0] = (byte)((ia - 2) / 2);
-                            ok = SendCommand(0, ii, (ushort)ia);
+                            requestBuffer[0] = (byte)((ia - 2) / 2);
+                            ok = SendCommand(0, requestBuffer, (ushort)ia);
                             if (ok)
                             {
                                 if (stream != null)
                                 {
                                     // The first reply is stored whole with its 8-byte prefix.
                                     // Later replies add only their data, and their count byte
-                                    // ij[6] is added to byte 6 of the stream so it holds the
+                                    // replyBuffer[6] is added to byte 6 of the stream so it holds the
                                     // total. That byte wraps past 255, and stream must allow
                                     // GetBuffer.
                                     if (stream.Length == 0)
                                     {
-                                        stream.Write(ij, 0, length + 8);
+                                        stream.Write(replyBuffer, 0, length + 8);
                                     }
                                     else
                                     {
-                                        stream.Write(ij, 8, length);
-                                        stream.GetBuffer()[6] += ij[6];
+                                        stream.Write(replyBuffer, 8, length);
+                                        stream.GetBuffer()[6] += replyBuffer[6];
                                     }
 
                                 }
@@ -1045,18 +1045,18 @@ namespace GarvoTo
                         // is appended before the plain one.
                         if (SubCommand == SUB_COMMAND.READ_BINARY)
                         {
-                            ok = SendCommand(26, ii, 0);
+                            ok = SendCommand(26, requestBuffer, 0);
                             if (ok)
                             {
-                                stream.Write(ij, 0, (int)ja);
+                                stream.Write(replyBuffer, 0, (int)replyLength);
                             }
 
                         }
 
                         if (ok)
                         {
-                            ok = SendCommand(3, ii, 0);
-                            stream.Write(ij, 0, (int)ja);
+                            ok = SendCommand(3, requestBuffer, 0);
+                            stream.Write(replyBuffer, 0, (int)replyLength);
                         }
                         break;
                     }
@@ -1065,18 +1065,18 @@ namespace GarvoTo
                     {
                         if (SubCommand == SUB_COMMAND.READ_BINARY)
                         {
-                            ok = SendCommand(27, ii, 0);
+                            ok = SendCommand(27, requestBuffer, 0);
                             if (ok)
                             {
-                                stream.Write(ij, 0, (int)ja);
+                                stream.Write(replyBuffer, 0, (int)replyLength);
                             }
 
                         }
 
                         if (ok)
                         {
-                            ok = SendCommand(4, ii, 0);
-                            stream.Write(ij, 0, (int)ja);
+                            ok = SendCommand(4, requestBuffer, 0);
+                            stream.Write(replyBuffer, 0, (int)replyLength);
                         }
                         break;
                     }
@@ -1085,18 +1085,18 @@ namespace GarvoTo
                     {
                         if (SubCommand == SUB_COMMAND.READ_BINARY)
                         {
-                            ok = SendCommand(28, ii, 0);
+                            ok = SendCommand(28, requestBuffer, 0);
                             if (ok)
                             {
-                                stream.Write(ij, 0, (int)ja);
+                                stream.Write(replyBuffer, 0, (int)replyLength);
                             }
 
                         }
 
                         if (ok)
                         {
-                            ok = SendCommand(5, ii, 0);
-                            stream.Write(ij, 0, (int)ja);
+                            ok = SendCommand(5, requestBuffer, 0);
+                            stream.Write(replyBuffer, 0, (int)replyLength);
                         }
                         break;
                     }
@@ -1105,18 +1105,18 @@ namespace GarvoTo
                     {
                         if (SubCommand == SUB_COMMAND.READ_BINARY)
                         {
-                            ok = SendCommand(29, ii, 0);
+                            ok = SendCommand(29, requestBuffer, 0);
                             if (ok)
                             {
-                                stream.Write(ij, 0, (int)ja);
+                                stream.Write(replyBuffer, 0, (int)replyLength);
                             }
 
                         }
 
                         if (ok)
                         {
-                            ok = SendCommand(10, ii, 0);
-                            stream.Write(ij, 0, (int)ja);
+                            ok = SendCommand(10, requestBuffer, 0);
+                            stream.Write(replyBuffer, 0, (int)replyLength);
                         }
                         break;
                     }
@@ -1125,18 +1125,18 @@ namespace GarvoTo
                     {
                         if (SubCommand == SUB_COMMAND.READ_BINARY)
                         {
-                            ok = SendCommand(30, ii, 0);
+                            ok = SendCommand(30, requestBuffer, 0);
                             if (ok)
                             {
-                                stream.Write(ij, 0, (int)ja);
+                                stream.Write(replyBuffer, 0, (int)replyLength);
                             }
 
                         }
 
                         if (ok)
                         {
-                            ok = SendCommand(11, ii, 0);
-                            stream.Write(ij, 0, (int)ja);
+                            ok = SendCommand(11, requestBuffer, 0);
+                            stream.Write(replyBuffer, 0, (int)replyLength);
                         }
 
                         break;
@@ -1149,15 +1149,15 @@ namespace GarvoTo
                 case 12:
                 case 13:
                 case 23:
-                    Buffer.BlockCopy(en.CTR_Data, 0, ii, 0, en.CTR_Delka);
+                    Buffer.BlockCopy(en.CTR_Data, 0, requestBuffer, 0, en.CTR_Delka);
                     // Command 6 sends one byte fewer than CTR_Delka.
-                    ok = SendCommand((ushort)en.Command, ii, (ushort)(en.CTR_Delka - ((en.Command == 6) ? 1 : 0)));
+                    ok = SendCommand((ushort)en.Command, requestBuffer, (ushort)(en.CTR_Delka - ((en.Command == 6) ? 1 : 0)));
                     if (ok)
                     {
                         // With a null stream the reply is dropped.
                         if (stream != null)
                         {
-                            stream.Write(ij, 0, (int)ja);
+                            stream.Write(replyBuffer, 0, (int)replyLength);
                         }
 
                     }
@@ -1174,38 +1174,38 @@ namespace GarvoTo
         }
 
         /// <summary>
-        /// After 0x8487 succeeds with ja above zero, ij is appended as a 4-byte length, a 0x87 tag
+        /// After 0x8487 succeeds with replyLength above zero, replyBuffer is appended as a 4-byte length, a 0x87 tag
         /// byte and the data. The length counts itself and the tag, so 100 data bytes give 105. An
         /// empty reply returns false.
         /// </summary>
-        private bool nt(MemoryStream stream)
+        private bool ReadRegistrationRecord(MemoryStream stream)
         {
-            // hr is restored before returning, so the caller's text is kept.
-            string savedText = hr;
-            hr = PARAM.resourceManager.GetString("$this.Text");
+            // progressText is restored before returning, so the caller's text is kept.
+            string savedText = progressText;
+            progressText = PARAM.resourceManager.GetString("$this.Text");
 
-            hs = 0;
+            progressPercent = 0;
             bool ok = true;
-            ja = 0;
-            ok = (SendCommand(0x8487, ii, 0, null) && (ja > 0));
+            replyLength = 0;
+            ok = (SendCommand(0x8487, requestBuffer, 0, null) && (replyLength > 0));
             bool result;
             if (ok)
             {
                 if (stream != null)
                 {
-                    iz = (uint)(ja + 5);
-                    Buffer.BlockCopy(BitConverter.GetBytes(iz), 0, ix, 0, 4);
-                    stream.Write(ix, 0, 4);
-                    Buffer.BlockCopy(BitConverter.GetBytes((ushort)1), 0, ix, 0, 2);
-                    // Only ix[0] is written, so the tag is one byte.
-                    ix[0] = 0x87;
-                    stream.Write(ix, 0, 1);
-                    stream.Write(ij, 0, (int)ja);
+                    streamRecordLength = (uint)(replyLength + 5);
+                    Buffer.BlockCopy(BitConverter.GetBytes(streamRecordLength), 0, recordHeaderBuffer, 0, 4);
+                    stream.Write(recordHeaderBuffer, 0, 4);
+                    Buffer.BlockCopy(BitConverter.GetBytes((ushort)1), 0, recordHeaderBuffer, 0, 2);
+                    // Only recordHeaderBuffer[0] is written, so the tag is one byte.
+                    recordHeaderBuffer[0] = 0x87;
+                    stream.Write(recordHeaderBuffer, 0, 1);
+                    stream.Write(replyBuffer, 0, (int)replyLength);
                 }
 
             }
 
-            hr = savedText;
+            progressText = savedText;
             result = ok;
             return result;
         }

@@ -121,9 +121,9 @@ namespace GarvoTo
                         return false;
                     Address = ((PARAM.TLAKELGASDATA)tlageData.Tag).Adresa;
                     Command = 54;
-                    PARAM.FloatToHonzaFloat(0, ii, 0);
-                    PARAM.FloatToHonzaFloat(1, ii, 4);
-                    // ii carries offset 0 at byte 0 and gain 1 at byte 4. Count 8 sends both
+                    PARAM.FloatToHonzaFloat(0, requestBuffer, 0);
+                    PARAM.FloatToHonzaFloat(1, requestBuffer, 4);
+                    // requestBuffer carries offset 0 at byte 0 and gain 1 at byte 4. Count 8 sends both
                     // floats, Count 4 only the offset, so one-point adjustment never writes the
                     // gain.
                     if (SubCommand == SUB_COMMAND.TWO_POINT_ADJUST)
@@ -131,12 +131,12 @@ namespace GarvoTo
                         Count = 8;
                     }
                     else Count = 4;
-                    if (!nr(((PARAM.OBJEKTDATA)tlageData.Tag).Typ, Address, Command, Count))              // Zapiseme AD zesileni a offset na 1 a 0
+                    if (!ModbusWriteRegistersWithPassword(((PARAM.OBJEKTDATA)tlageData.Tag).Typ, Address, Command, Count))              // Zapiseme AD zesileni a offset na 1 a 0
                         return CommandNotExecuted();
-                    if (!nq(Address, 1))              // Zapiseme Graph Flash
+                    if (!ModbusWriteCoilOn(Address, 1))              // Zapiseme Graph Flash
                         return CommandNotExecuted();
                     System.Threading.Thread.Sleep(200);
-                    if (!nq(Address, 0x0004))              // Zapiseme Update Graph Data
+                    if (!ModbusWriteCoilOn(Address, 0x0004))              // Zapiseme Update Graph Data
                         return CommandNotExecuted();
                     typ_err_pom = TYPEERRORCOMMUNICATION.ENTER_ADJUSTED_VALUE1;
                     // ---------------------------- ZAADANI HODNOT PRO KOREKCI -----------------------
@@ -181,15 +181,15 @@ namespace GarvoTo
                             zruseno = true;
                             break;
                         }
-                        if (!nq(Address, 0x0004))              // Zapiseme Update Graph Data
+                        if (!ModbusWriteCoilOn(Address, 0x0004))              // Zapiseme Update Graph Data
                             return CommandNotExecuted();
                         System.Threading.Thread.Sleep(200);
                         // The raw reading is taken only after the user has confirmed the reference
                         // value and Update Graph Data has been followed by a 200 ms pause. It is
-                        // read from the reply buffer ij at offset 3.
-                        if (!no(Address, 81, 0x0002))              // Ctem 1 registr
+                        // read from the reply buffer replyBuffer at offset 3.
+                        if (!ModbusReadHoldingRegisters(Address, 81, 0x0002))              // Ctem 1 registr
                             return CommandNotExecuted();
-                        Din[hh] = PARAM.ProhodShort(ij, 3);
+                        Din[hh] = PARAM.ProhodShort(replyBuffer, 3);
                         if (hh == 1 && SubCommand == SUB_COMMAND.TWO_POINT_ADJUST)
                         {
                             // The ushort operands are promoted to int, so this is an
@@ -249,8 +249,8 @@ namespace GarvoTo
                             // + 0.0005 * 10000 = 0 and -5 + 0.0005 * 30000 = 10.
                             K0 = ((A[1] - ADoffset) * Din[0] - (A[0] - ADoffset) * Din[1]) / ADdigit / (Din[0] - Din[1]);
                             K1 = (A[0] - A[1]) / ADdigit / (Din[0] - Din[1]);
-                            PARAM.FloatToHonzaFloat(K0, ii, 0);
-                            PARAM.FloatToHonzaFloat(K1, ii, 4);
+                            PARAM.FloatToHonzaFloat(K0, requestBuffer, 0);
+                            PARAM.FloatToHonzaFloat(K1, requestBuffer, 4);
                         }
                         else
                         {
@@ -261,11 +261,11 @@ namespace GarvoTo
                             // A[0] 5 and Din[0] 4000: K0 = 5000 - 4000 = 1000, and 0.001 * (1000 +
                             // 4000) = 5.
                             K0 = (A[0] - ADoffset) / ADdigit - ((float)Din[0]);
-                            PARAM.FloatToHonzaFloat(K0, ii, 0);
+                            PARAM.FloatToHonzaFloat(K0, requestBuffer, 0);
                         }
-                        if (!nr(((PARAM.OBJEKTDATA)tlageData.Tag).Typ, Address, Command, Count))              // Zapiseme AD zesileni a offset
+                        if (!ModbusWriteRegistersWithPassword(((PARAM.OBJEKTDATA)tlageData.Tag).Typ, Address, Command, Count))              // Zapiseme AD zesileni a offset
                             return CommandNotExecuted();
-                        if (!nq(Address, 1))              // Zapiseme Graph Flash
+                        if (!ModbusWriteCoilOn(Address, 1))              // Zapiseme Graph Flash
                             return CommandNotExecuted();
                         System.Threading.Thread.Sleep(200);
                     }
@@ -276,13 +276,13 @@ namespace GarvoTo
                     res = SendCommand(COMMAND.WRITE_PARAMETERS);                         // Ulozi parametry
                     Parameters.DataObject=null;
                     //
-                    if (!no(Address, 54, 0x0008))              // Ctem 2 Registr
+                    if (!ModbusReadHoldingRegisters(Address, 54, 0x0008))              // Ctem 2 Registr
                         return CommandNotExecuted();
                     List<PARAM.AdjustStructure> lss=new List<PARAM.AdjustStructure>  ();                   // Struktura pro ulozeni adresu a komparaci
                     // The floats at offsets 7 and 3 of the register-54 reply go to AdjustStructure
                     // together with the channel address. The one-entry list in
                     // Parameters.DataObject is the result for the caller.
-                    adjust = new PARAM.AdjustStructure(Address, PARAM.HonzaFloatToFloat(ij, 7), PARAM.HonzaFloatToFloat(ij, 3));
+                    adjust = new PARAM.AdjustStructure(Address, PARAM.HonzaFloatToFloat(replyBuffer, 7), PARAM.HonzaFloatToFloat(replyBuffer, 3));
                     lss.Add (adjust);
                     // nastavime hodnotu do doc
                     Parameters.DataObject = lss;
@@ -318,8 +318,8 @@ namespace GarvoTo
         {
             bool ret = true;
             ushort Length = 0;
-            Length = SestavPaketSyncronizaceCasu(false, ii);
-            ret = SendCommand(0x8471, ii, Length, null);         // Sync time
+            Length = SestavPaketSyncronizaceCasu(false, requestBuffer);
+            ret = SendCommand(0x8471, requestBuffer, Length, null);         // Sync time
             return ret;
         }
 
@@ -334,7 +334,7 @@ namespace GarvoTo
             SENDTIME stime = new SENDTIME();
             int k = 22;
             if (OpakovaniSynchronizace)
-                stime.SetBytes(im, ref k);              // nastavi data z prijmu
+                stime.SetBytes(lastRequestData, ref k);              // nastavi data z prijmu
             else
             {
                 stime.ss |= 3;              // Priznak, ze se synchronizuje do komunikace a telefonu
@@ -349,7 +349,7 @@ namespace GarvoTo
             stime.dateTime.Month = PARAM.BcdToHex((byte)(pc.Month));
             // Year % 100 keeps only the last two decimal digits, 0 to 99.
             stime.dateTime.Year = PARAM.BcdToHex((byte)(pc.Year % 100));
-            // k is reset so the packet always starts at Data[0], wherever the read from im
+            // k is reset so the packet always starts at Data[0], wherever the read from lastRequestData
             // stopped.
             k = 0;
             stime.GetBytes(Data, ref k);
@@ -368,7 +368,7 @@ namespace GarvoTo
             ClosePort();
             if (ConneceCom())
             {
-                ja = 0;
+                replyLength = 0;
                 string data =w.dg(-1088826591);
                 LogOutData(data, data.Length);
                 if (ReadOKPhone())
@@ -389,7 +389,7 @@ namespace GarvoTo
             ClosePort();
             if (ConneceCom())
             {
-                ja = 0;
+                replyLength = 0;
                 string RetAT = w.dg(-1088826412);
                 LogOutData(RetAT, RetAT.Length);
                 if (ReadOKPhone())
@@ -412,7 +412,7 @@ namespace GarvoTo
         /// <returns></returns>
         bool ReadOKPhone()
         {
-            bool ret = DataTransfer(true, false, true) && ja > 0;
+            bool ret = DataTransfer(true, false, true) && replyLength > 0;
             return ret;
         }
 
@@ -426,14 +426,14 @@ namespace GarvoTo
             while (true)
             {
                 S=string.Empty;
-                ja = 0;
+                replyLength = 0;
                 bool ret = DataTransfer(true, true, false);
-                if (ret && (ja > 0))
+                if (ret && (replyLength > 0))
                 {
-                    for (int i = 0; i < ja; i++)
+                    for (int i = 0; i < replyLength; i++)
                     {
                         // Each byte becomes the char with the same code, 0 to 255.
-                        S +=(char) ij[i];
+                        S +=(char) replyBuffer[i];
                     }
 
                     if (S.Contains(w.dg(-1088826419)) || S.Contains(w.dg(-1088826369)))
@@ -471,7 +471,7 @@ namespace GarvoTo
         bool SetSMSCentrum()
         {
             Parameters.Asynchronous = false;
-            ja = 0;                       // Zrzni data v retezci
+            replyLength = 0;                       // Zrzni data v retezci
             ClosePort();
             if (ConneceCom())
             {
@@ -504,7 +504,7 @@ namespace GarvoTo
             msg = new PARAM.SMSMessage();
             // The reply is decoded with the system ANSI code page (Encoding.Default) and passed
             // through DejStringDoNuly before parsing.
-            string dataWithSepparator = PARAM.DejStringDoNuly(System.Text.Encoding.Default.GetString(ij, 0, ja));
+            string dataWithSepparator = PARAM.DejStringDoNuly(System.Text.Encoding.Default.GetString(replyBuffer, 0, replyLength));
             List<PARAM.SMSMessage> L = new List<PARAM.SMSMessage>();
             // Rozseparovat receive
             while (PARAM.PareseSMS_PDU (ref dataWithSepparator, ref msg))

@@ -25,8 +25,8 @@ namespace GarvoTo
             // through BackgroundUserRequest and the return value. Status text and code are cleared
             // first, so nothing from the previous command survives. Steps guarded by success &&
             // !_Stop stop at the first failure or stop request.
-            hr = "";
-            hs = 0;
+            progressText = "";
+            progressPercent = 0;
 
             Boolean success;
             Int32 zahajeni = -1;
@@ -246,53 +246,53 @@ namespace GarvoTo
                     // reading order 1, 3, 4, 2, 0, 6, 7, 5 is not the index order.
                     if (success && !_Stop && (k & SUB_COMMAND.ARCHIVDATOVY) != 0)
                         // Cteni archivu
-                        success = nn(StreamDat, 1);
+                        success = ReadArchive(StreamDat, 1);
 
                     if (success && !_Stop && (k & SUB_COMMAND.ARCHIVDENNI) != 0)
                         // Cteni archivu
-                        success = nn(StreamDat, 3);
+                        success = ReadArchive(StreamDat, 3);
 
                     if (success && !_Stop && (k & SUB_COMMAND.ARCHIVMESICNI) != 0)
                         // Cteni archivu
-                        success = nn(StreamDat, 4);
+                        success = ReadArchive(StreamDat, 4);
 
                     if (success && !_Stop && (k & SUB_COMMAND.ARCHIVBINARNI) != 0)
                         // Cteni archivu
-                        success = nn(StreamDat, 2);
+                        success = ReadArchive(StreamDat, 2);
 
                     if (success && !_Stop && (k & SUB_COMMAND.ARCHIVEXTREMU) != 0)
                         // Cteni archivu
-                        success = nn(StreamDat, 0);
+                        success = ReadArchive(StreamDat, 0);
 
                     if (success && !_Stop && (k & SUB_COMMAND.ARCHIVRYCHLY1) != 0)
                         // Cteni archivu
-                        success = nn(StreamDat, 6);
+                        success = ReadArchive(StreamDat, 6);
 
                     if (success && !_Stop && (k & SUB_COMMAND.ARCHIVRYCHLY2) != 0)
                         // Cteni archivu
-                        success = nn(StreamDat, 7);
+                        success = ReadArchive(StreamDat, 7);
 
                     if (success && !_Stop && (k & SUB_COMMAND.ARCHIVNASTAVENI) != 0)
                         // Cteni archivu
-                        success = nn(StreamDat, 5);
+                        success = ReadArchive(StreamDat, 5);
 
                     // Feature 25 lifts the firmware minimum for these three archives: 1.2 for
                     // ARCHIVSTATUSU, 3.00 for ARCHIVFAKTURACNI and 4.01 for ARCHIVSLOZENIPLYNU.
-                    if (success && !_Stop && (jj >= 1.2 || PARAM.Umi_Vlastnost(DataKonst, 25)) && (k & SUB_COMMAND.ARCHIVSTATUSU) != 0)
+                    if (success && !_Stop && (firmwareVersion >= 1.2 || PARAM.Umi_Vlastnost(DataKonst, 25)) && (k & SUB_COMMAND.ARCHIVSTATUSU) != 0)
                         // Cteni archivu
-                        success = nn(StreamDat, 8);
+                        success = ReadArchive(StreamDat, 8);
 
-                    if (success && !_Stop && (jj >= 3.00 || PARAM.Umi_Vlastnost(DataKonst, 25)) && (k & SUB_COMMAND.ARCHIVFAKTURACNI) != 0)
+                    if (success && !_Stop && (firmwareVersion >= 3.00 || PARAM.Umi_Vlastnost(DataKonst, 25)) && (k & SUB_COMMAND.ARCHIVFAKTURACNI) != 0)
                         // Cteni archivu
-                        success = nn(StreamDat, 9);
+                        success = ReadArchive(StreamDat, 9);
 
-                    if (success && !_Stop && (jj >= 4.01 || PARAM.Umi_Vlastnost(DataKonst, 25)) && (k & SUB_COMMAND.ARCHIVSLOZENIPLYNU) != 0)
+                    if (success && !_Stop && (firmwareVersion >= 4.01 || PARAM.Umi_Vlastnost(DataKonst, 25)) && (k & SUB_COMMAND.ARCHIVSLOZENIPLYNU) != 0)
                         // Cteni archivu
-                        success = nn(StreamDat, 10);
+                        success = ReadArchive(StreamDat, 10);
 
                     // This read depends only on feature 25, not on any flag in k.
                     if (success && !_Stop && PARAM.Umi_Vlastnost(DataKonst, 25))
-                        success = nt(StreamDat);
+                        success = ReadRegistrationRecord(StreamDat);
 
                     // Bit 0x00040000 of k is tested as a raw value, and the read also needs
                     // feature 26.
@@ -301,15 +301,15 @@ namespace GarvoTo
 
                     if (success && !_Stop && PARAM.Umi_ELCOR3(DataKonst.Typ) && (k & SUB_COMMAND.ARCHIVDIAGNOSTICKY) != 0)
                         // Cteni archivu
-                        success = nn(StreamDat, 11);
+                        success = ReadArchive(StreamDat, 11);
 
                     if (success && !_Stop && PARAM.Umi_ELCOR3(DataKonst.Typ) && (k & SUB_COMMAND.ARCHIVVYJIMEK) != 0)
                         // Cteni archivu
-                        success = nn(StreamDat, 13);
+                        success = ReadArchive(StreamDat, 13);
 
                     if (success && !_Stop && PARAM.Umi_ELCOR3(DataKonst.Typ) && PARAM.Umi_Vlastnost(DataKonst, 41) && (k & SUB_COMMAND.ARCHIVKOMUNIKACE) != 0)
                         // Cteni archivu
-                        success = nn(StreamDat, 12);
+                        success = ReadArchive(StreamDat, 12);
 
                     // Bit 0x00080000 also needs software variant 4 or more. Range and length come
                     // from ParamServerMaster, and this call gets no stream.
@@ -617,7 +617,7 @@ namespace GarvoTo
                                 case 104:
                                 case 113:
                                 case 118:
-                                    if (no(((PARAM.HWELCOR2DATA)strom.Nodes[0].Nodes[i].Tag).Adresa, 0, 10))
+                                    if (ModbusReadHoldingRegisters(((PARAM.HWELCOR2DATA)strom.Nodes[0].Nodes[i].Tag).Adresa, 0, 10))
                                     {
                                         // The module version is one byte of units plus one byte of
                                         // hundredths, so 1 and 12 give 1.12. It is stored as
@@ -626,7 +626,7 @@ namespace GarvoTo
                                         // the same way 1.10 passes the test against 1.1. Only the
                                         // last answering module of these types sets the value. If
                                         // none answers, it stays 0.
-                                        verzediferparametru = (Single)(ij[5] + 0.01 * ij[6]);
+                                        verzediferparametru = (Single)(replyBuffer[5] + 0.01 * replyBuffer[6]);
                                     }
                                     else
                                     {
@@ -2092,14 +2092,14 @@ namespace GarvoTo
                                         // The source offset is fixed at 20 for these types, while
                                         // the length follows the range: 10 to 31 copies 42 bytes
                                         // and 23 to 49 copies 52 bytes, both to register i1.
-                                        Buffer.BlockCopy(nparam.DanielData[i], 20, ii, 0, (i2 - i1) * 2);
-                                        success &= nr(typModulu, ((PARAM.ZARIZENIDATA)strom.Nodes[0].Nodes[i].Tag).Adresa, i1, (UInt16)((i2 - i1) * 2));
+                                        Buffer.BlockCopy(nparam.DanielData[i], 20, requestBuffer, 0, (i2 - i1) * 2);
+                                        success &= ModbusWriteRegistersWithPassword(typModulu, ((PARAM.ZARIZENIDATA)strom.Nodes[0].Nodes[i].Tag).Adresa, i1, (UInt16)((i2 - i1) * 2));
                                         if (success && TypChybyKomunikace != TYPEERRORCOMMUNICATION.ERROR_TRANSMITTER && TypChybyKomunikace != TYPEERRORCOMMUNICATION.PASSWORD && TypChybyKomunikace != TYPEERRORCOMMUNICATION.ERROR_ARCHIVE_SETUP)
                                         {
                                             // Constants are applied only after a vector write that
                                             // left no transmitter, password or archive-setup
                                             // error.
-                                            success &= nq(((PARAM.ZARIZENIDATA)strom.Nodes[0].Nodes[i].Tag).Adresa, 1);
+                                            success &= ModbusWriteCoilOn(((PARAM.ZARIZENIDATA)strom.Nodes[0].Nodes[i].Tag).Adresa, 1);
                                         }
                                         break;
                                     case 93:
@@ -2109,36 +2109,36 @@ namespace GarvoTo
                                         // 93 copies 2 bytes from offset 14, type 96 copies 20
                                         // bytes from offset 20 and type 97 copies 16 bytes from
                                         // offset 38.
-                                        Buffer.BlockCopy(nparam.DanielData[i], i1 * 2, ii, 0, (i2 - i1) * 2);
-                                        success &= nr(typModulu, ((PARAM.ZARIZENIDATA)strom.Nodes[0].Nodes[i].Tag).Adresa, i1, (UInt16)((i2 - i1) * 2));
+                                        Buffer.BlockCopy(nparam.DanielData[i], i1 * 2, requestBuffer, 0, (i2 - i1) * 2);
+                                        success &= ModbusWriteRegistersWithPassword(typModulu, ((PARAM.ZARIZENIDATA)strom.Nodes[0].Nodes[i].Tag).Adresa, i1, (UInt16)((i2 - i1) * 2));
                                         if (success && TypChybyKomunikace != TYPEERRORCOMMUNICATION.ERROR_TRANSMITTER && TypChybyKomunikace != TYPEERRORCOMMUNICATION.PASSWORD && TypChybyKomunikace != TYPEERRORCOMMUNICATION.ERROR_ARCHIVE_SETUP)
                                         {
-                                            success &= nq(((PARAM.ZARIZENIDATA)strom.Nodes[0].Nodes[i].Tag).Adresa, 1);
+                                            success &= ModbusWriteCoilOn(((PARAM.ZARIZENIDATA)strom.Nodes[0].Nodes[i].Tag).Adresa, 1);
                                         }
                                         break;
                                     case 98:
                                     case 99:
                                         // The source offset is fixed at 14, and the range 93 to 96
                                         // copies 6 bytes.
-                                        Buffer.BlockCopy(nparam.DanielData[i], 14, ii, 0, (i2 - i1) * 2);
-                                        success &= nr(typModulu, ((PARAM.ZARIZENIDATA)strom.Nodes[0].Nodes[i].Tag).Adresa, i1, (UInt16)((i2 - i1) * 2));
+                                        Buffer.BlockCopy(nparam.DanielData[i], 14, requestBuffer, 0, (i2 - i1) * 2);
+                                        success &= ModbusWriteRegistersWithPassword(typModulu, ((PARAM.ZARIZENIDATA)strom.Nodes[0].Nodes[i].Tag).Adresa, i1, (UInt16)((i2 - i1) * 2));
                                         if (success && TypChybyKomunikace != TYPEERRORCOMMUNICATION.ERROR_TRANSMITTER && TypChybyKomunikace != TYPEERRORCOMMUNICATION.PASSWORD && TypChybyKomunikace != TYPEERRORCOMMUNICATION.ERROR_ARCHIVE_SETUP)
                                         {
-                                            success &= nq(((PARAM.ZARIZENIDATA)strom.Nodes[0].Nodes[i].Tag).Adresa, 1);
+                                            success &= ModbusWriteCoilOn(((PARAM.ZARIZENIDATA)strom.Nodes[0].Nodes[i].Tag).Adresa, 1);
                                         }
                                         break;
                                     case 27:
                                     case 39:
                                         for (Int32 j = 0; j < 7; j++) // Davkami po 16 registrech
                                         {
-                                            Buffer.BlockCopy(nparam.DanielData[i], 0, ii, 0, 16);
+                                            Buffer.BlockCopy(nparam.DanielData[i], 0, requestBuffer, 0, 16);
                                             // The target register steps by 8 over the seven
                                             // passes: 32, 40, 48, 56, 64, 72, 80.
-                                            success &= nr(typModulu, ((PARAM.ZARIZENIDATA)strom.Nodes[0].Nodes[i].Tag).Adresa, (UInt16)(32 + j * 16 / 2), 2);
+                                            success &= ModbusWriteRegistersWithPassword(typModulu, ((PARAM.ZARIZENIDATA)strom.Nodes[0].Nodes[i].Tag).Adresa, (UInt16)(32 + j * 16 / 2), 2);
                                         }
                                         if (success && TypChybyKomunikace != TYPEERRORCOMMUNICATION.ERROR_TRANSMITTER && TypChybyKomunikace != TYPEERRORCOMMUNICATION.PASSWORD && TypChybyKomunikace != TYPEERRORCOMMUNICATION.ERROR_ARCHIVE_SETUP)
                                         {
-                                            success &= nq(((PARAM.ZARIZENIDATA)strom.Nodes[0].Nodes[i].Tag).Adresa, 1);
+                                            success &= ModbusWriteCoilOn(((PARAM.ZARIZENIDATA)strom.Nodes[0].Nodes[i].Tag).Adresa, 1);
                                         }
                                         break;
                                 }
@@ -2206,10 +2206,10 @@ namespace GarvoTo
                                 // parameter record has tag 97. Example: 2000 bytes of parameters
                                 // give a length field of 2005. The checksum record at the end has
                                 // the same layout.
-                                Buffer.BlockCopy(BitConverter.GetBytes(ParametersSize + 5u), 0, ix, 0, 4);
-                                StreamDat.Write(ix, 0, 4);
-                                ix[0] = 97;
-                                StreamDat.Write(ix, 0, 1);
+                                Buffer.BlockCopy(BitConverter.GetBytes(ParametersSize + 5u), 0, recordHeaderBuffer, 0, 4);
+                                StreamDat.Write(recordHeaderBuffer, 0, 4);
+                                recordHeaderBuffer[0] = 97;
+                                StreamDat.Write(recordHeaderBuffer, 0, 1);
                                 StreamDat.Write(ParametersBuffer, 0, (Int32)ParametersSize);
                             }
 
@@ -2249,7 +2249,7 @@ namespace GarvoTo
                         success = CmdStationInfo(StreamDat);
 
                     if (success && !_Stop && PARAM.Umi_Vlastnost(DataKonst, 25))
-                        success = nt(StreamDat);
+                        success = ReadRegistrationRecord(StreamDat);
                     break;
 
                 case COMMAND.READ_PARAMETERS_ACTUAL_VALUES:
@@ -2272,8 +2272,8 @@ namespace GarvoTo
                         iKonst0 = 0;
                         // READ_ACTUAL_VALUES puts a fixed 4-byte prefix in front of the values:
                         // UInt16 0 from iKonst0, then UInt16 1, as bytes 00 00 01 00.
-                        Buffer.BlockCopy(BitConverter.GetBytes(iKonst0), 0, ix, 0, 2); StreamDat.Write(ix, 0, 2);
-                        Buffer.BlockCopy(BitConverter.GetBytes((UInt16)1), 0, ix, 0, 2); StreamDat.Write(ix, 0, 2);
+                        Buffer.BlockCopy(BitConverter.GetBytes(iKonst0), 0, recordHeaderBuffer, 0, 2); StreamDat.Write(recordHeaderBuffer, 0, 2);
+                        Buffer.BlockCopy(BitConverter.GetBytes((UInt16)1), 0, recordHeaderBuffer, 0, 2); StreamDat.Write(recordHeaderBuffer, 0, 2);
 
                         // Cteni momentalnich hodnot
                         success = ReadAllData(StreamDat, Parameters.ParentTreeStructure);
@@ -2316,7 +2316,7 @@ namespace GarvoTo
                         // apart (1 h 59 min 30 s) refuses the write. Example: device 10:00:00 and
                         // request 11:59:00 differ by 7140 s and pass, while 12:00:00 differs by
                         // 7200 s and is refused. DataObject must hold a DateTime.
-                        isSetTime = Math.Abs((Int32)(ToDeviceSeconds(hx, true) - (((DateTime)Parameters.DataObject) - new DateTime(1970, 01, 01)).Ticks / 1e7)) <= 7170;
+                        isSetTime = Math.Abs((Int32)(ToDeviceSeconds(deviceDateTime, true) - (((DateTime)Parameters.DataObject) - new DateTime(1970, 01, 01)).Ticks / 1e7)) <= 7170;
                     }
                     else
                         isSetTime = true;
@@ -2407,7 +2407,7 @@ namespace GarvoTo
                         success = CmdStationInfo(StreamDat);
 
                         if (success && !_Stop && (chyba & 0x00001000) > 0 && PARAM.Umi_Vlastnost(DataKonst, 25))
-                            success = nt(StreamDat);
+                            success = ReadRegistrationRecord(StreamDat);
                     }
                     break;
 
@@ -2466,7 +2466,7 @@ namespace GarvoTo
                         success = CmdStationInfo(StreamDat);
 
                         if (success && !_Stop && PARAM.Umi_Vlastnost(DataKonst, 25))
-                            success = nt(StreamDat);
+                            success = ReadRegistrationRecord(StreamDat);
                     }
                     break;
 
@@ -2496,7 +2496,7 @@ namespace GarvoTo
                     Object estrdat = ((PARAM.TreeStructure)Parameters.DataObject).SelectedNode.Tag;
                     // The module is the selected node of the tree in DataObject. 46 is passed here
                     // where the parameter write passes 1.
-                    success = nq(((PARAM.ZARIZENIDATA)estrdat).Adresa, 46);
+                    success = ModbusWriteCoilOn(((PARAM.ZARIZENIDATA)estrdat).Adresa, 46);
                     // A transmitter, password, archive-setup or Modbus error counts as failure
                     // even when the call returned true. Only the first three of these get their
                     // own message, with Modbus shown as a transmitter error.
@@ -2520,11 +2520,11 @@ namespace GarvoTo
                             Thread.Sleep(1000);
 
                             if (((PARAM.OBJEKTDATA)estrdat).Typ == 93)
-                                success = no(((PARAM.ZARIZENIDATA)estrdat).Adresa, 18, 1);
+                                success = ModbusReadHoldingRegisters(((PARAM.ZARIZENIDATA)estrdat).Adresa, 18, 1);
                             else if (((PARAM.OBJEKTDATA)estrdat).Typ == 99)
-                                success = no(((PARAM.ZARIZENIDATA)estrdat).Adresa, 198, 1);
+                                success = ModbusReadHoldingRegisters(((PARAM.ZARIZENIDATA)estrdat).Adresa, 198, 1);
                             else
-                                success = no(((PARAM.ZARIZENIDATA)estrdat).Adresa, 61, 1);
+                                success = ModbusReadHoldingRegisters(((PARAM.ZARIZENIDATA)estrdat).Adresa, 61, 1);
 
                             if (!success)
                             {
@@ -2542,17 +2542,17 @@ namespace GarvoTo
                                 // and bit 8. A zero status ends the wait. Example for type 99:
                                 // 0x0120 masks to 0x120, bit 256 is set, so polling goes on
                                 // without a question.
-                                iStav = (UInt16)(PARAM.ProhodShort(ij, 3) & 59);
+                                iStav = (UInt16)(PARAM.ProhodShort(replyBuffer, 3) & 59);
                                 smsTest = (iStav & 48) != 0;
                             }
                             else if (((PARAM.OBJEKTDATA)estrdat).Typ == 99)
                             {
-                                iStav = (UInt16)(PARAM.ProhodShort(ij, 3) & 504);
+                                iStav = (UInt16)(PARAM.ProhodShort(replyBuffer, 3) & 504);
                                 smsTest = (iStav & 256) != 0;
                             }
                             else
                             {
-                                iStav = (UInt16)(PARAM.ProhodShort(ij, 3) & 15);
+                                iStav = (UInt16)(PARAM.ProhodShort(replyBuffer, 3) & 15);
                                 smsTest = (iStav & 8) != 0;
                             }
 
@@ -2621,13 +2621,13 @@ namespace GarvoTo
                                 }
                                 if (((PARAM.OBJEKTDATA)((PARAM.TreeStructure)Parameters.DataObject).SelectedNode.Tag).Typ == 96)
                                 {
-                                    Buffer.BlockCopy(((PARAM.TreeStructure)Parameters.DataObject).FlashForWrite, 0, ii, 0, (UInt16)((PARAM.TreeStructure)Parameters.DataObject).FlashForWrite.Length);
+                                    Buffer.BlockCopy(((PARAM.TreeStructure)Parameters.DataObject).FlashForWrite, 0, requestBuffer, 0, (UInt16)((PARAM.TreeStructure)Parameters.DataObject).FlashForWrite.Length);
                                     // The byte count is the first UInt16 of FlashForWrite, rounded
                                     // up to an even number: 17 becomes 18.
-                                    success &= nr(((PARAM.OBJEKTDATA)((PARAM.TreeStructure)Parameters.DataObject).SelectedNode.Tag).Typ, ((PARAM.ZARIZENIDATA)((PARAM.TreeStructure)Parameters.DataObject).SelectedNode.Tag).Adresa, 20, (UInt16)((BitConverter.ToUInt16(((PARAM.TreeStructure)Parameters.DataObject).FlashForWrite, 0) + 1) / 2 * 2));
+                                    success &= ModbusWriteRegistersWithPassword(((PARAM.OBJEKTDATA)((PARAM.TreeStructure)Parameters.DataObject).SelectedNode.Tag).Typ, ((PARAM.ZARIZENIDATA)((PARAM.TreeStructure)Parameters.DataObject).SelectedNode.Tag).Adresa, 20, (UInt16)((BitConverter.ToUInt16(((PARAM.TreeStructure)Parameters.DataObject).FlashForWrite, 0) + 1) / 2 * 2));
 
                                     if (success && TypChybyKomunikace != TYPEERRORCOMMUNICATION.ERROR_TRANSMITTER && TypChybyKomunikace != TYPEERRORCOMMUNICATION.PASSWORD && TypChybyKomunikace != TYPEERRORCOMMUNICATION.ERROR_ARCHIVE_SETUP)
-                                        success &= nq(((PARAM.ZARIZENIDATA)((PARAM.TreeStructure)Parameters.DataObject).SelectedNode.Tag).Adresa, 1);
+                                        success &= ModbusWriteCoilOn(((PARAM.ZARIZENIDATA)((PARAM.TreeStructure)Parameters.DataObject).SelectedNode.Tag).Adresa, 1);
 
                                     if (success && TypChybyKomunikace != TYPEERRORCOMMUNICATION.ERROR_TRANSMITTER && TypChybyKomunikace != TYPEERRORCOMMUNICATION.PASSWORD && TypChybyKomunikace != TYPEERRORCOMMUNICATION.ERROR_ARCHIVE_SETUP)
                                     {
@@ -2635,11 +2635,11 @@ namespace GarvoTo
                                         // Bytes 0 and 1 are 0x04 and 0x00, bytes 2 to 18 take 17
                                         // bytes from FlashForWrite at offset 3, and bytes 19 to 35
                                         // take 17 bytes from offset 20.
-                                        ii[0] = 0x04;
-                                        ii[1] = 0x00;
+                                        requestBuffer[0] = 0x04;
+                                        requestBuffer[1] = 0x00;
 
-                                        Buffer.BlockCopy(((PARAM.TreeStructure)Parameters.DataObject).FlashForWrite, 3, ii, 2, 0x11);
-                                        Buffer.BlockCopy(((PARAM.TreeStructure)Parameters.DataObject).FlashForWrite, 20, ii, 19, 0x11);
+                                        Buffer.BlockCopy(((PARAM.TreeStructure)Parameters.DataObject).FlashForWrite, 3, requestBuffer, 2, 0x11);
+                                        Buffer.BlockCopy(((PARAM.TreeStructure)Parameters.DataObject).FlashForWrite, 20, requestBuffer, 19, 0x11);
 
                                         success &= nZapisNotifikaceZarizeni(StreamDat, 0x04, 0x0000);
                                     }
@@ -2692,8 +2692,8 @@ namespace GarvoTo
                     // replaced by the readings. Each entry takes the float at offset 7 before the
                     // one at offset 3.
                     foreach (Byte adr in (List<Byte>)Parameters.DataObject)
-                        if (no(adr, 54, 4))
-                            odecteno.Add(new PARAM.AdjustStructure(adr, PARAM.HonzaFloatToFloat(ij, 7), PARAM.HonzaFloatToFloat(ij, 3)));
+                        if (ModbusReadHoldingRegisters(adr, 54, 4))
+                            odecteno.Add(new PARAM.AdjustStructure(adr, PARAM.HonzaFloatToFloat(replyBuffer, 7), PARAM.HonzaFloatToFloat(replyBuffer, 3)));
 
                     success = odecteno.Count > 0;
                     Parameters.DataObject = odecteno;
@@ -2726,7 +2726,7 @@ namespace GarvoTo
 
                 case COMMAND.CTR_EN:
                     if (success && !_Stop)
-                        success = ns(StreamDat);
+                        success = ExecuteCtrEnCommand(StreamDat);
                     break;
             }
 
@@ -2750,11 +2750,11 @@ namespace GarvoTo
                     // 5 = 21 for an MD5 hash, tag 0xFF, then the hash. The hash covers every byte
                     // written since the stream was created at the start of this method, and
                     // nothing is appended after it.
-                    Buffer.BlockCopy(BitConverter.GetBytes((UInt32)(hashb.Length + 5)), 0, ii, 0, 4);
+                    Buffer.BlockCopy(BitConverter.GetBytes((UInt32)(hashb.Length + 5)), 0, requestBuffer, 0, 4);
                     StreamDat.Position = StreamDat.Length;
-                    StreamDat.Write(ii, 0, 4);
-                    ix[0] = 0xFF;
-                    StreamDat.Write(ix, 0, 1);
+                    StreamDat.Write(requestBuffer, 0, 4);
+                    recordHeaderBuffer[0] = 0xFF;
+                    StreamDat.Write(recordHeaderBuffer, 0, 1);
                     StreamDat.Write(hashb, 0, hashb.Length);
 
                     if (Parameters.CreateFileDT)

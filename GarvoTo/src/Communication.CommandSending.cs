@@ -37,22 +37,22 @@ public partial class Communication : IDisposable
         }
         else
         {
-            readTime = hw;
-            seconds = hy;
+            readTime = lastTimeReadPcTime;
+            seconds = lastDeviceSeconds;
             yearHex = ia;
         }
         condition = DateTime.Now.CompareTo(readTime + new TimeSpan(0, 0, 130)) <= 0;
         if (!condition)
         {
             Buffer.BlockCopy(buffer, 0, savedBuffer, 0, 16384);
-            Buffer.BlockCopy(ij, 0, savedReceived, 0, 16384);
+            Buffer.BlockCopy(replyBuffer, 0, savedReceived, 0, 16384);
             condition = ReadTime(null, tree);
             if (!condition)
             {
                 return false;
             }
             Buffer.BlockCopy(savedBuffer, 0, buffer, 0, 16384);
-            Buffer.BlockCopy(savedReceived, 0, ij, 0, 16384);
+            Buffer.BlockCopy(savedReceived, 0, replyBuffer, 0, 16384);
             condition = tree != null;
             if (condition)
             {
@@ -72,8 +72,8 @@ public partial class Communication : IDisposable
             }
             else
             {
-                readTime = hw;
-                seconds = hy;
+                readTime = lastTimeReadPcTime;
+                seconds = lastDeviceSeconds;
                 yearHex = ia;
             }
         }
@@ -216,7 +216,7 @@ public partial class Communication : IDisposable
         UInt16 packetLength, packetCommand;
         PARAM.TreeStructure node;
         bool ok = true;
-        jb = 0;
+        sendFrameLength = 0;
         packetCommand = command;
         Int32 i;
         UInt16 address;
@@ -253,12 +253,12 @@ public partial class Communication : IDisposable
         condition = waitForAnswer;
         if (condition)
         {
-            Buffer.SetByte(ij, 0, 0);
-            ja = 0;
+            Buffer.SetByte(replyBuffer, 0, 0);
+            replyLength = 0;
         }
 
-        Buffer.BlockCopy(ii, 0, im, 0, length);
-        it = length;
+        Buffer.BlockCopy(requestBuffer, 0, lastRequestData, 0, length);
+        lastRequestLength = length;
         while (node != null)
         {
             port = ((PARAM.ELCOR2DATA)node.SelectedNode.Tag).Adresa;
@@ -292,44 +292,44 @@ public partial class Communication : IDisposable
             condition = skipWrap;
             if (!condition)
             {
-                Buffer.BlockCopy(ii, 0, ii, 2, packetLength);
+                Buffer.BlockCopy(requestBuffer, 0, requestBuffer, 2, packetLength);
                 condition = packetCommand == 33920;
                 if (condition)
                 {
-                    ii[0] = 0;
+                    requestBuffer[0] = 0;
                 }
 
                 condition = packetCommand == 33922;
                 if (condition)
                 {
-                    ii[0] = 2;
+                    requestBuffer[0] = 2;
                 }
 
                 condition = packetCommand == 33921;
                 if (condition)
                 {
-                    ii[0] = 1;
+                    requestBuffer[0] = 1;
                 }
 
                 condition = packetCommand == 33923;
                 if (condition)
                 {
-                    ii[0] = 3;
+                    requestBuffer[0] = 3;
                 }
 
                 condition = packetCommand == 33932;
                 if (condition)
                 {
-                    ii[0] = 5;
+                    requestBuffer[0] = 5;
                 }
 
                 condition = packetCommand == 33931;
                 if (condition)
                 {
-                    ii[0] = 4;
+                    requestBuffer[0] = 4;
                 }
 
-                ii[1] = (byte)((((((PARAM.TreeStructure)Parameters.DataObject).SelectedNode.Tag as PARAM.ZARIZENIDATA)?.BitControl ?? 0) & 24) >> 3);
+                requestBuffer[1] = (byte)((((((PARAM.TreeStructure)Parameters.DataObject).SelectedNode.Tag as PARAM.ZARIZENIDATA)?.BitControl ?? 0) & 24) >> 3);
                 packetLength += 2;
                 packetCommand = 33934;
             }
@@ -350,11 +350,11 @@ public partial class Communication : IDisposable
                 case 33911:
                 case 33912:
                 case 33925:
-                    Buffer.BlockCopy(ii, 0, ii, 10, packetLength);
+                    Buffer.BlockCopy(requestBuffer, 0, requestBuffer, 10, packetLength);
                     packetLength += 10;
-                    Buffer.BlockCopy(password, 0, ii, 0, 10);
-                    Buffer.BlockCopy(BitConverter.GetBytes((UInt16)(passwordId + 800)), 0, ii, 6, 2);
-                    ok = FillPassword(ii, MOD_PASSWORD.MOD_HESLO_ZAPIS, node);
+                    Buffer.BlockCopy(password, 0, requestBuffer, 0, 10);
+                    Buffer.BlockCopy(BitConverter.GetBytes((UInt16)(passwordId + 800)), 0, requestBuffer, 6, 2);
+                    ok = FillPassword(requestBuffer, MOD_PASSWORD.MOD_HESLO_ZAPIS, node);
                     break;
                 case 33888:
                 case 33890:
@@ -373,44 +373,44 @@ public partial class Communication : IDisposable
                 case 33932:
                 case 33934:
                 case 33937:
-                    Buffer.BlockCopy(ii, 0, ii, 10, packetLength);
+                    Buffer.BlockCopy(requestBuffer, 0, requestBuffer, 10, packetLength);
                     packetLength += 10;
-                    Buffer.BlockCopy(password, 0, ii, 0, 10);
-                    Buffer.BlockCopy(BitConverter.GetBytes((UInt16)(passwordId + 800)), 0, ii, 6, 2);
-                    ok = FillPassword(ii, MOD_PASSWORD.MOD_HESLO_CTENI, node);
+                    Buffer.BlockCopy(password, 0, requestBuffer, 0, 10);
+                    Buffer.BlockCopy(BitConverter.GetBytes((UInt16)(passwordId + 800)), 0, requestBuffer, 6, 2);
+                    ok = FillPassword(requestBuffer, MOD_PASSWORD.MOD_HESLO_CTENI, node);
                     break;
                 case 33806:
-                    Buffer.BlockCopy(ii, 0, ii, 8, packetLength);
+                    Buffer.BlockCopy(requestBuffer, 0, requestBuffer, 8, packetLength);
                     packetLength += 8;
-                    Buffer.BlockCopy(password, 0, ii, 0, 10);
-                    ok = FillPassword(ii, MOD_PASSWORD.MOD_HESLO_ZAPIS, node);
+                    Buffer.BlockCopy(password, 0, requestBuffer, 0, 10);
+                    ok = FillPassword(requestBuffer, MOD_PASSWORD.MOD_HESLO_ZAPIS, node);
                     break;
                 case 33898:
                 case 33901:
                 case 33924:
-                    Buffer.BlockCopy(ii, 0, ii, 10, packetLength);
+                    Buffer.BlockCopy(requestBuffer, 0, requestBuffer, 10, packetLength);
                     packetLength += 10;
-                    Buffer.BlockCopy(password, 0, ii, 0, 10);
-                    Buffer.BlockCopy(BitConverter.GetBytes((UInt16)(passwordId + 800)), 0, ii, 6, 2);
-                    ok = FillPassword(ii, MOD_PASSWORD.MOD_HESLO_ZAPIS_KODOVAT, node);
+                    Buffer.BlockCopy(password, 0, requestBuffer, 0, 10);
+                    Buffer.BlockCopy(BitConverter.GetBytes((UInt16)(passwordId + 800)), 0, requestBuffer, 6, 2);
+                    ok = FillPassword(requestBuffer, MOD_PASSWORD.MOD_HESLO_ZAPIS_KODOVAT, node);
                     break;
                 case 33889:
                 case 33891:
                 case 33902:
                 case 33903:
                 case 33930:
-                    Buffer.BlockCopy(ii, 0, ii, 10, packetLength);
+                    Buffer.BlockCopy(requestBuffer, 0, requestBuffer, 10, packetLength);
                     packetLength += 10;
-                    Buffer.BlockCopy(password, 0, ii, 0, 10);
-                    Buffer.BlockCopy(BitConverter.GetBytes((UInt16)(passwordId + 800)), 0, ii, 6, 2);
+                    Buffer.BlockCopy(password, 0, requestBuffer, 0, 10);
+                    Buffer.BlockCopy(BitConverter.GetBytes((UInt16)(passwordId + 800)), 0, requestBuffer, 6, 2);
                     condition = DataKonst == null || PARAM.GetVersionFW(DataKonst) != 3.02 || PARAM.Umi_Vlastnost(DataKonst, 25);
                     if (!condition)
                     {
-                        ok = FillPassword(ii, MOD_PASSWORD.MOD_HESLO_ZAPIS, node);
+                        ok = FillPassword(requestBuffer, MOD_PASSWORD.MOD_HESLO_ZAPIS, node);
                     }
                     else
                     {
-                        ok = FillPassword(ii, MOD_PASSWORD.MOD_HESLO_ZAPIS_KODOVAT, node);
+                        ok = FillPassword(requestBuffer, MOD_PASSWORD.MOD_HESLO_ZAPIS_KODOVAT, node);
                     }
 
                     break;
@@ -418,18 +418,18 @@ public partial class Communication : IDisposable
                     condition = length > 0;
                     if (condition)
                     {
-                        Buffer.BlockCopy(ii, 0, ii, 10, packetLength);
+                        Buffer.BlockCopy(requestBuffer, 0, requestBuffer, 10, packetLength);
                         packetLength += 10;
-                        Buffer.BlockCopy(password, 0, ii, 0, 10);
-                        Buffer.BlockCopy(BitConverter.GetBytes((UInt16)(passwordId + 800)), 0, ii, 6, 2);
+                        Buffer.BlockCopy(password, 0, requestBuffer, 0, 10);
+                        Buffer.BlockCopy(BitConverter.GetBytes((UInt16)(passwordId + 800)), 0, requestBuffer, 6, 2);
                         condition = InformaceDownloadu.RemoteLoader;
                         if (condition)
                         {
-                            ok = FillPassword(ii, MOD_PASSWORD.MOD_HESLO_ZAPIS, node);
+                            ok = FillPassword(requestBuffer, MOD_PASSWORD.MOD_HESLO_ZAPIS, node);
                         }
                         else
                         {
-                            ok = FillPassword(ii, MOD_PASSWORD.MOD_HESLO_ZAPIS_KODOVAT, node);
+                            ok = FillPassword(requestBuffer, MOD_PASSWORD.MOD_HESLO_ZAPIS_KODOVAT, node);
                         }
                     }
 
@@ -441,65 +441,65 @@ public partial class Communication : IDisposable
             switch (protocol)
             {
                 case 0:
-                    INPUT_TEXT(packetCommand, ii, packetLength, address, port);
+                    INPUT_TEXT(packetCommand, requestBuffer, packetLength, address, port);
                     packetLength += 12;
                     packetCommand = 33922;
                     break;
                 case 3:
-                    packetLength = (ushort)(INPUT_TEXT_MODBUS(packetCommand, 83, ii, packetLength, 0, address, port) - 2);
+                    packetLength = (ushort)(INPUT_TEXT_MODBUS(packetCommand, 83, requestBuffer, packetLength, 0, address, port) - 2);
                     packetCommand = 33920;
                     condition = supportsElcor3;
                     if (condition)
                     {
-                        Buffer.BlockCopy(ii, 0, ii, 2, packetLength);
+                        Buffer.BlockCopy(requestBuffer, 0, requestBuffer, 2, packetLength);
                         condition = packetCommand == 33920;
                         if (condition)
                         {
-                            ii[0] = 0;
+                            requestBuffer[0] = 0;
                         }
 
                         condition = packetCommand == 33922;
                         if (condition)
                         {
-                            ii[0] = 2;
+                            requestBuffer[0] = 2;
                         }
 
                         condition = packetCommand == 33921;
                         if (condition)
                         {
-                            ii[0] = 1;
+                            requestBuffer[0] = 1;
                         }
 
                         condition = packetCommand == 33923;
                         if (condition)
                         {
-                            ii[0] = 3;
+                            requestBuffer[0] = 3;
                         }
 
                         condition = packetCommand == 33932;
                         if (condition)
                         {
-                            ii[0] = 5;
+                            requestBuffer[0] = 5;
                         }
 
                         condition = packetCommand == 33931;
                         if (condition)
                         {
-                            ii[0] = 4;
+                            requestBuffer[0] = 4;
                         }
 
-                        ii[1] = bitControl;
+                        requestBuffer[1] = bitControl;
                         packetLength += 2;
                         packetCommand = 33934;
                     }
 
                     break;
                 case 13:
-                    packetLength = (ushort)(INPUT_TEXT_MODBUS(packetCommand, 83, ii, packetLength, 1, address, port) - 2);
+                    packetLength = (ushort)(INPUT_TEXT_MODBUS(packetCommand, 83, requestBuffer, packetLength, 1, address, port) - 2);
                     packetCommand = 33920;
                     break;
                 case 14:
-                    packetLength = (ushort)(INPUT_TEXT_MODBUS(packetCommand, 83, ii, packetLength, 2, address, port) - 2);
+                    packetLength = (ushort)(INPUT_TEXT_MODBUS(packetCommand, 83, requestBuffer, packetLength, 2, address, port) - 2);
                     packetCommand = 33920;
                     break;
             }
@@ -510,10 +510,10 @@ public partial class Communication : IDisposable
         address = Parameters.AdresaCile;
         port = Parameters.PortCile;
         protocol = Parameters.Protokol;
-        PARAM.XorujUZIVATELSKE(ir, password, 6);
+        PARAM.XorujUZIVATELSKE(devicePassword, password, 6);
         for (i = 0; i < 6; i++)
         {
-            password[i] = (byte)(ir[i]^PARAM.SLOHEUZIVATELSKE[i]);
+            password[i] = (byte)(devicePassword[i]^PARAM.SLOHEUZIVATELSKE[i]);
         }
 
         bool skipTargetWrap = true;
@@ -536,44 +536,44 @@ public partial class Communication : IDisposable
         condition = skipTargetWrap;
         if (!condition)
         {
-            Buffer.BlockCopy(ii, 0, ii, 2, packetLength);
+            Buffer.BlockCopy(requestBuffer, 0, requestBuffer, 2, packetLength);
             condition = packetCommand == 33920;
             if (condition)
             {
-                ii[0] = 0;
+                requestBuffer[0] = 0;
             }
 
             condition = packetCommand == 33922;
             if (condition)
             {
-                ii[0] = 2;
+                requestBuffer[0] = 2;
             }
 
             condition = packetCommand == 33921;
             if (condition)
             {
-                ii[0] = 1;
+                requestBuffer[0] = 1;
             }
 
             condition = packetCommand == 33923;
             if (condition)
             {
-                ii[0] = 3;
+                requestBuffer[0] = 3;
             }
 
             condition = packetCommand == 33932;
             if (condition)
             {
-                ii[0] = 5;
+                requestBuffer[0] = 5;
             }
 
             condition = packetCommand == 33931;
             if (condition)
             {
-                ii[0] = 4;
+                requestBuffer[0] = 4;
             }
 
-            ii[1] = (byte)((((((PARAM.TreeStructure)Parameters.DataObject).SelectedNode.Tag as PARAM.ZARIZENIDATA)?.BitControl ?? 0) & 24) >> 3);
+            requestBuffer[1] = (byte)((((((PARAM.TreeStructure)Parameters.DataObject).SelectedNode.Tag as PARAM.ZARIZENIDATA)?.BitControl ?? 0) & 24) >> 3);
             packetLength += 2;
             packetCommand = 33934;
         }
@@ -581,8 +581,8 @@ public partial class Communication : IDisposable
         condition = packetCommand == 33934;
         if (condition)
         {
-            Buffer.BlockCopy(ii, 0, io, 0, packetLength);
-            ip = packetLength;
+            Buffer.BlockCopy(requestBuffer, 0, envelopeRequestCopy, 0, packetLength);
+            envelopeRequestLength = packetLength;
         }
 
         switch (packetCommand)
@@ -601,9 +601,9 @@ public partial class Communication : IDisposable
             case 33911:
             case 33912:
             case 33925:
-                Buffer.BlockCopy(ii, 0, ii, 10, packetLength);
+                Buffer.BlockCopy(requestBuffer, 0, requestBuffer, 10, packetLength);
                 packetLength += 10;
-                ok = FillPassword(ii, MOD_PASSWORD.MOD_HESLO_ZAPIS, node);
+                ok = FillPassword(requestBuffer, MOD_PASSWORD.MOD_HESLO_ZAPIS, node);
                 break;
             case 33888:
             case 33890:
@@ -622,37 +622,37 @@ public partial class Communication : IDisposable
             case 33932:
             case 33934:
             case 33937:
-                Buffer.BlockCopy(ii, 0, ii, 10, packetLength);
+                Buffer.BlockCopy(requestBuffer, 0, requestBuffer, 10, packetLength);
                 packetLength += 10;
-                ok = FillPassword(ii, MOD_PASSWORD.MOD_HESLO_CTENI, node);
+                ok = FillPassword(requestBuffer, MOD_PASSWORD.MOD_HESLO_CTENI, node);
                 break;
             case 33806:
-                Buffer.BlockCopy(ii, 0, ii, 8, packetLength);
+                Buffer.BlockCopy(requestBuffer, 0, requestBuffer, 8, packetLength);
                 packetLength += 8;
-                ok = FillPassword(ii, MOD_PASSWORD.MOD_HESLO_ZAPIS, node);
+                ok = FillPassword(requestBuffer, MOD_PASSWORD.MOD_HESLO_ZAPIS, node);
                 break;
             case 33898:
             case 33901:
             case 33924:
-                Buffer.BlockCopy(ii, 0, ii, 10, packetLength);
+                Buffer.BlockCopy(requestBuffer, 0, requestBuffer, 10, packetLength);
                 packetLength += 10;
-                ok = FillPassword(ii, MOD_PASSWORD.MOD_HESLO_ZAPIS_KODOVAT, node);
+                ok = FillPassword(requestBuffer, MOD_PASSWORD.MOD_HESLO_ZAPIS_KODOVAT, node);
                 break;
             case 33889:
             case 33891:
             case 33902:
             case 33903:
             case 33930:
-                Buffer.BlockCopy(ii, 0, ii, 10, packetLength);
+                Buffer.BlockCopy(requestBuffer, 0, requestBuffer, 10, packetLength);
                 packetLength += 10;
                 condition = DataKonst == null || PARAM.GetVersionFW(DataKonst) != 3.02 || PARAM.Umi_Vlastnost(DataKonst, 25);
                 if (!condition)
                 {
-                    ok = FillPassword(ii, MOD_PASSWORD.MOD_HESLO_ZAPIS, node);
+                    ok = FillPassword(requestBuffer, MOD_PASSWORD.MOD_HESLO_ZAPIS, node);
                 }
                 else
                 {
-                    ok = FillPassword(ii, MOD_PASSWORD.MOD_HESLO_ZAPIS_KODOVAT, node);
+                    ok = FillPassword(requestBuffer, MOD_PASSWORD.MOD_HESLO_ZAPIS_KODOVAT, node);
                 }
 
                 break;
@@ -660,16 +660,16 @@ public partial class Communication : IDisposable
                 condition = length > 0;
                 if (condition)
                 {
-                    Buffer.BlockCopy(ii, 0, ii, 10, packetLength);
+                    Buffer.BlockCopy(requestBuffer, 0, requestBuffer, 10, packetLength);
                     packetLength += 10;
                     condition = InformaceDownloadu.RemoteLoader;
                     if (condition)
                     {
-                        ok = FillPassword(ii, MOD_PASSWORD.MOD_HESLO_ZAPIS, node);
+                        ok = FillPassword(requestBuffer, MOD_PASSWORD.MOD_HESLO_ZAPIS, node);
                     }
                     else
                     {
-                        ok = FillPassword(ii, MOD_PASSWORD.MOD_HESLO_ZAPIS_KODOVAT, node);
+                        ok = FillPassword(requestBuffer, MOD_PASSWORD.MOD_HESLO_ZAPIS_KODOVAT, node);
                     }
                 }
 
@@ -686,74 +686,74 @@ public partial class Communication : IDisposable
         }
 
         condition = (!Parameters.Kryptovat || packetCommand == 34439) &&
-            (!hq || packetCommand != 34439) ||
+            (!lastReplyEncrypted || packetCommand != 34439) ||
             Parameters.Protokol == 16 ||
             packetCommand == 33793 ||
             packetCommand == 33794;
         if (!condition)
         {
-            Buffer.BlockCopy(ii, 0, ii, 3, packetLength);
-            Buffer.BlockCopy(BitConverter.GetBytes(packetLength), 0, ii, 0, 2);
-            ii[2] = Parameters.IDKryptovacihoKlice;
+            Buffer.BlockCopy(requestBuffer, 0, requestBuffer, 3, packetLength);
+            Buffer.BlockCopy(BitConverter.GetBytes(packetLength), 0, requestBuffer, 0, 2);
+            requestBuffer[2] = Parameters.IDKryptovacihoKlice;
             packetLength += 3;
             while ((packetLength - 1) %16 != 0)
             {
-                ii[packetLength++] = (byte)(random.Next(255));
+                requestBuffer[packetLength++] = (byte)(random.Next(255));
             }
 
-            PARAM.GetCRC(packetLength, ii, -1, ref crc, false);
+            PARAM.GetCRC(packetLength, requestBuffer, -1, ref crc, false);
             packetLength += 2;
             packetCommand += 256;
-            condition = ii[2] >= 0 && ii[2] <= 7;
+            condition = requestBuffer[2] >= 0 && requestBuffer[2] <= 7;
             if (condition)
             {
-                encryptor = jk.CreateEncryptor();
-                Buffer.BlockCopy(encryptor.TransformFinalBlock(ii, 3, packetLength - 3), 0, ii, 3, packetLength - 3);
+                encryptor = aesProvider.CreateEncryptor();
+                Buffer.BlockCopy(encryptor.TransformFinalBlock(requestBuffer, 3, packetLength - 3), 0, requestBuffer, 3, packetLength - 3);
             }
         }
 
         TypChybyKomunikace = TYPEERRORCOMMUNICATION.NONE;
-        je = 0;
-        ih = Parameters.Opakovani;
+        pendingEscapeByte = 0;
+        retriesLeft = Parameters.Opakovani;
         switch (protocol)
         {
             case 3:
-                jb = INPUT_TEXT_MODBUS(packetCommand, 83, ii, packetLength, 0, address, port);
+                sendFrameLength = INPUT_TEXT_MODBUS(packetCommand, 83, requestBuffer, packetLength, 0, address, port);
                 break;
             case 13:
-                jb = INPUT_TEXT_MODBUS(packetCommand, 83, ii, packetLength, 1, address, port);
+                sendFrameLength = INPUT_TEXT_MODBUS(packetCommand, 83, requestBuffer, packetLength, 1, address, port);
                 break;
             case 14:
                 condition = Parameters.TypKomunikacnihoKanalu == 2 || Parameters.TypKomunikacnihoKanalu == 3;
                 if (!condition)
                 {
-                    jb = INPUT_TEXT_MODBUS(packetCommand, 83, ii, packetLength, 0, address, port);
+                    sendFrameLength = INPUT_TEXT_MODBUS(packetCommand, 83, requestBuffer, packetLength, 0, address, port);
                 }
                 else
                 {
-                    jb = INPUT_TEXT_MODBUS(packetCommand, 83, ii, packetLength, 2, address, port);
+                    sendFrameLength = INPUT_TEXT_MODBUS(packetCommand, 83, requestBuffer, packetLength, 2, address, port);
                 }
 
                 break;
             case 12:
-                jb = ld(packetCommand, ii, packetLength);
+                sendFrameLength = BuildCtrFrame(packetCommand, requestBuffer, packetLength);
                 break;
             case 16:
-                jb = lf(packetCommand, ii, packetLength);
+                sendFrameLength = BuildCtrEnFrame(packetCommand, requestBuffer, packetLength);
                 break;
             case 11:
-                jb = INPUT_TEXT_BISYNC(packetCommand, ii, packetLength, new byte?(), new ushort?());
+                sendFrameLength = INPUT_TEXT_BISYNC(packetCommand, requestBuffer, packetLength, new byte?(), new ushort?());
                 break;
             case 9:
             case 10:
-                jb = INPUT_TEXT(packetCommand, ii, packetLength, new ushort?(), new byte?(), true);
-                jb = INIT_COUNT_IN_DATA(ii, (short)jb);
+                sendFrameLength = INPUT_TEXT(packetCommand, requestBuffer, packetLength, new ushort?(), new byte?(), true);
+                sendFrameLength = INIT_COUNT_IN_DATA(requestBuffer, (short)sendFrameLength);
                 break;
             case 15:
-                jb = kz(packetCommand, ii, packetLength);
+                sendFrameLength = BuildGazModemFrame(packetCommand, requestBuffer, packetLength);
                 break;
             default:
-                jb = INPUT_TEXT(packetCommand, ii, packetLength, new ushort?(), new byte?());
+                sendFrameLength = INPUT_TEXT(packetCommand, requestBuffer, packetLength, new ushort?(), new byte?());
                 break;
         }
 
@@ -763,18 +763,18 @@ public partial class Communication : IDisposable
             Thread.Sleep(50);
         }
 
-        while (ih >= 0 && !_Stop)
+        while (retriesLeft >= 0 && !_Stop)
         {
-            sentStream = new MemoryStream(ii, 0, jb);
+            sentStream = new MemoryStream(requestBuffer, 0, sendFrameLength);
             BackgroundUserRequest(backgroundWorker1, 10, new PARAM.MyProgressChangedEventArgs(TYPEMESSAGE.SEND, TYPEERRORCOMMUNICATION.NONE, sentStream,
-                new PARAM.ProgressInfo(hs > 100 ? 100 : hs, hr)));
+                new PARAM.ProgressInfo(progressPercent > 100 ? 100 : progressPercent, progressText)));
             LogRecData(string.Format("\r\n[{0}]\r\n", DateTime.Now.ToLongTimeString()));
-            for (byteIndex = 0; byteIndex < jb; byteIndex++)
+            for (byteIndex = 0; byteIndex < sendFrameLength; byteIndex++)
             {
-                LogRecData(string.Format("{0:X1}{1:X1} ", ii[byteIndex] >> 4, ii[byteIndex] & 0x000F));
+                LogRecData(string.Format("{0:X1}{1:X1} ", requestBuffer[byteIndex] >> 4, requestBuffer[byteIndex] & 0x000F));
             }
 
-            condition = WriteDataPort(ii, jb);
+            condition = WriteDataPort(requestBuffer, sendFrameLength);
             if (!condition)
             {
                 return false;
@@ -800,13 +800,13 @@ public partial class Communication : IDisposable
                 break;
             }
 
-            Buffer.SetByte(ij, 0, 0);
-            ja = 0;
+            Buffer.SetByte(replyBuffer, 0, 0);
+            replyLength = 0;
             condition = packetCommand == 33905;
             if (condition)
             {
-                SestavPaketSyncronizaceCasu(true, ii);
-                jb = INPUT_TEXT(packetCommand, ii, length, Parameters.AdresaCile, Parameters.PortCile);
+                SestavPaketSyncronizaceCasu(true, requestBuffer);
+                sendFrameLength = INPUT_TEXT(packetCommand, requestBuffer, length, Parameters.AdresaCile, Parameters.PortCile);
             }
 
             condition = TypChybyKomunikace == TYPEERRORCOMMUNICATION.ERROR_TRANSMITTER;
@@ -815,10 +815,10 @@ public partial class Communication : IDisposable
                 break;
             }
 
-            ih--;
+            retriesLeft--;
         }
 
-        condition = ih >= 0 || TypChybyKomunikace != TYPEERRORCOMMUNICATION.NONE;
+        condition = retriesLeft >= 0 || TypChybyKomunikace != TYPEERRORCOMMUNICATION.NONE;
         if (!condition)
         {
             TypChybyKomunikace = TYPEERRORCOMMUNICATION.TIMEOUTERROR;

@@ -13,7 +13,7 @@ namespace GarvoTo
         /// little-endian bytes read most significant digit first: 0x1A2F yields '1','A','2','F'.
         /// Only the low four bytes are used.
         /// </summary>
-        private UInt64 kx(UInt16 value)
+        private UInt64 HexDigitsToAscii(UInt16 value)
         {
             UInt64 result = 0;
             for (Int32 i = 0; i < 4; i++)
@@ -25,15 +25,15 @@ namespace GarvoTo
             return result;
         }
         /// <summary>
-        /// Same pattern as lc with a four-byte text checksum. It writes kw's result as hex text
+        /// Same pattern as CheckGazModemCrc with a four-byte text checksum. It writes kw's result as hex text
         /// after the data and reports whether that text was already there.
         /// </summary>
-        private Boolean ky(Byte[] data, Int32 offset, Int32 length)
+        private Boolean CheckBisyncCrc(Byte[] data, Int32 offset, Int32 length)
         {
             UInt16 checksum;
             UInt32 received = BitConverter.ToUInt32(data, length + offset);
             checksum = (UInt16)Hi_ComputeBufferCRC(0, data, offset, (UInt16)length);
-            Buffer.BlockCopy(BitConverter.GetBytes(kx(checksum)), 0, data, length + offset, 4);
+            Buffer.BlockCopy(BitConverter.GetBytes(HexDigitsToAscii(checksum)), 0, data, length + offset, 4);
             return (received == BitConverter.ToUInt32(data, length + offset));
         }
         /// <summary>
@@ -42,7 +42,7 @@ namespace GarvoTo
         /// 16-byte frame. The caller's data array must hold length + 14 bytes, and length must not
         /// exceed 16370.
         /// </summary>
-        private Int32 kz(UInt16 instruction, Byte[] data, UInt16 length)
+        private Int32 BuildGazModemFrame(UInt16 instruction, Byte[] data, UInt16 length)
         {
             Byte[] frame = new Byte[0x4000];
             Array.Clear(frame, 0, frame.Length);
@@ -63,20 +63,20 @@ namespace GarvoTo
             }
             // The check covers indices 1 to 10 + length and is written at 11 + length and 12 +
             // length.
-            lc(frame, 1, length + 10);
+            CheckGazModemCrc(frame, 1, length + 10);
             frame[13 + length] = 0x16;
             Buffer.BlockCopy(frame, 0, data, 0, length + 14);
-            // il keeps the sent frame; la matches replies against its instruction, port and
+            // lastSentFrame keeps the sent frame; FindGazModemFrame matches replies against its instruction, port and
             // addresses.
-            Buffer.BlockCopy(frame, 0, il, 0, length + 14);
+            Buffer.BlockCopy(frame, 0, lastSentFrame, 0, length + 14);
             return (Int16)(length + 14);
         }
         /// <summary>
         /// Accumulates bytes for a 0x68 reply. A start is accepted only with 0xFF at +7, reply code
-        /// 0x86 or 0x87 at +8, and the last request's instruction low byte (il) at +9. Returns
+        /// 0x86 or 0x87 at +8, and the last request's instruction low byte (lastSentFrame) at +9. Returns
         /// false until a full frame is held.
         /// </summary>
-        private Boolean la(Byte[] buffer, ref UInt16 count, Byte[] received, UInt16 receivedCount)
+        private Boolean FindGazModemFrame(Byte[] buffer, ref UInt16 count, Byte[] received, UInt16 receivedCount)
         {
             UInt16 i;
             if (receivedCount > 0)
@@ -89,7 +89,7 @@ namespace GarvoTo
                 }
                 for (i = 0; i + 10 < count; i++)
                 {
-                    if ((buffer[i] == 0x68) && (buffer[i + 7] == 0xFF) && (((buffer[i + 8] == 0x86) || (buffer[i + 8] == 0x87)) && (buffer[i + 9] == il[9])) && ((Parameters.PortCile == buffer[i + 10]) || (Parameters.PortCile == 0)))
+                    if ((buffer[i] == 0x68) && (buffer[i + 7] == 0xFF) && (((buffer[i + 8] == 0x86) || (buffer[i + 8] == 0x87)) && (buffer[i + 9] == lastSentFrame[9])) && ((Parameters.PortCile == buffer[i + 10]) || (Parameters.PortCile == 0)))
                     {
                         receivedCount = (UInt16)(i);
                         count -= receivedCount;
@@ -102,14 +102,14 @@ namespace GarvoTo
                 // accepts any port. The length at 1–2 counts from index 3, so the whole frame is
                 // that value + 6, with 0x16 at value + 5.
                 if ((buffer[0] == 0x68) && (buffer[7] == 0xFF) &&
-                    (((buffer[8] == 0x86) || (buffer[8] == 0x87)) && (buffer[9] == il[9])) && ((il[10] == buffer[10]) || (il[10] == 0)) &&
-                    ((BitConverter.ToUInt16(il, 3) == BitConverter.ToUInt16(buffer, 5)) || (BitConverter.ToUInt16(il, 3) == 0xFFFF)) &&
-                    ((BitConverter.ToUInt16(il, 5) == BitConverter.ToUInt16(buffer, 3)) || (BitConverter.ToUInt16(il, 5) == 0xFFFF)) &&
+                    (((buffer[8] == 0x86) || (buffer[8] == 0x87)) && (buffer[9] == lastSentFrame[9])) && ((lastSentFrame[10] == buffer[10]) || (lastSentFrame[10] == 0)) &&
+                    ((BitConverter.ToUInt16(lastSentFrame, 3) == BitConverter.ToUInt16(buffer, 5)) || (BitConverter.ToUInt16(lastSentFrame, 3) == 0xFFFF)) &&
+                    ((BitConverter.ToUInt16(lastSentFrame, 5) == BitConverter.ToUInt16(buffer, 3)) || (BitConverter.ToUInt16(lastSentFrame, 5) == 0xFFFF)) &&
                     (count >= 14) && (count >= (BitConverter.ToUInt16(buffer, 1) + 6)) && (buffer[(BitConverter.ToUInt16(buffer, 1) + 5)] == 0x16))
                 {
                     // On success, count becomes the exact frame length. On a bad check, the buffer
                     // is cleared and accumulation starts over.
-                    if (lc(buffer, 1, BitConverter.ToUInt16(buffer, 1) + 2))
+                    if (CheckGazModemCrc(buffer, 1, BitConverter.ToUInt16(buffer, 1) + 2))
                     {
                         count = (UInt16)(BitConverter.ToUInt16(buffer, 1) + 6);
                         return true;
@@ -122,14 +122,14 @@ namespace GarvoTo
             return false;
         }
         /// <summary>
-        /// Byte-wise table step, most significant bit first: each byte indexes hi with the high
+        /// Byte-wise table step, most significant bit first: each byte indexes crc16CcittTable with the high
         /// byte of the running value.
         /// </summary>
-        private UInt16 lb(UInt16 crc, Byte[] data, Int32 offset, Int32 count)
+        private UInt16 ComputeCrc16Ccitt(UInt16 crc, Byte[] data, Int32 offset, Int32 count)
         {
             while (count-- > 0)
             {
-                crc = (UInt16)((crc << 8) ^ (UInt16)hi[((crc >> 8) ^ data[offset++]) & 0xFF]);
+                crc = (UInt16)((crc << 8) ^ (UInt16)crc16CcittTable[((crc >> 8) ^ data[offset++]) & 0xFF]);
             }
             return crc;
         }
@@ -138,11 +138,11 @@ namespace GarvoTo
         /// bytes at offset + length and reports whether they already held it, so verifying
         /// overwrites a wrong received value.
         /// </summary>
-        private Boolean lc(Byte[] data, Int32 offset, Int32 length)
+        private Boolean CheckGazModemCrc(Byte[] data, Int32 offset, Int32 length)
         {
             UInt16 crc;
             UInt32 received = BitConverter.ToUInt16(data, length + offset);
-            crc = PARAM.ProhodShort(lb(0, data, offset, length));
+            crc = PARAM.ProhodShort(ComputeCrc16Ccitt(0, data, offset, length));
             Buffer.BlockCopy(BitConverter.GetBytes(crc), 0, data, length + offset, 2);
             return (received == BitConverter.ToUInt16(data, length + offset));
         }
@@ -150,7 +150,7 @@ namespace GarvoTo
         /// Two layouts chosen by CTR_OldFrame. Both start with 0x0A, end with 13, and carry length
         /// + 3 (instruction and port) in a little-endian field.
         /// </summary>
-        private Int32 ld(UInt16 instruction, Byte[] data, UInt16 length)
+        private Int32 BuildCtrFrame(UInt16 instruction, Byte[] data, UInt16 length)
         {
             Byte[] frame = new Byte[0x4000];
             Array.Clear(frame, 0, frame.Length);
@@ -185,7 +185,7 @@ namespace GarvoTo
                 CheckBlockCRC16(frame, 1, length + 13);
                 frame[16 + length] = 13;
                 Buffer.BlockCopy(frame, 0, data, 0, length + 16 + 1);
-                Buffer.BlockCopy(frame, 0, il, 0, length + 16 + 1);
+                Buffer.BlockCopy(frame, 0, lastSentFrame, 0, length + 16 + 1);
                 return (Int16)(length + 14 + 3);
             }
             else
@@ -212,16 +212,16 @@ namespace GarvoTo
                 CheckBlockCRC16(frame, 1, length + 11 + 4);
                 frame[18 + length] = 13;
                 Buffer.BlockCopy(frame, 0, data, 0, length + 14 + 5);
-                Buffer.BlockCopy(frame, 0, il, 0, length + 14 + 5);
+                Buffer.BlockCopy(frame, 0, lastSentFrame, 0, length + 14 + 5);
                 return (Int16)(length + 14 + 5);
             }
         }
         /// <summary>
         /// Replies must carry the fixed marker bytes, reply code 0x86 or 0x87, and the request's
-        /// instruction low byte from il (index 12 in the old layout, 10 in the new). The old layout
+        /// instruction low byte from lastSentFrame (index 12 in the old layout, 10 in the new). The old layout
         /// also requires the request port at index 13.
         /// </summary>
-        private Boolean le(Byte[] buffer, ref UInt16 count, Byte[] received, UInt16 receivedCount)
+        private Boolean FindCtrFrame(Byte[] buffer, ref UInt16 count, Byte[] received, UInt16 receivedCount)
         {
             UInt16 i;
             if (receivedCount > 0)
@@ -238,7 +238,7 @@ namespace GarvoTo
                     {
                         if ((buffer[i] == 0x0A) && (buffer[i + 5] == (Byte)0x78) && (buffer[i + 6] == (Byte)0) &&
                         (buffer[i + 7] == (Byte)0xF0) && (buffer[i + 8] == (Byte)0) &&
-                        ((buffer[i + 11] == 0x86) || (buffer[i + 11] == 0x87)) && (buffer[i + 12] == il[12]) && (buffer[i + 13] == Parameters.PortCile))
+                        ((buffer[i + 11] == 0x86) || (buffer[i + 11] == 0x87)) && (buffer[i + 12] == lastSentFrame[12]) && (buffer[i + 13] == Parameters.PortCile))
                         {
                             receivedCount = (UInt16)(i);
                             count -= receivedCount;
@@ -248,7 +248,7 @@ namespace GarvoTo
                     }
                     if ((buffer[0] == 0x0A) && (buffer[5] == (Byte)0x78) && (buffer[6] == (Byte)0) &&
                     (buffer[7] == (Byte)0xF0) && (buffer[8] == (Byte)0) &&
-                    ((buffer[11] == 0x86) || (buffer[11] == 0x87)) && (buffer[12] == il[12]) && (count >= 17) && (count >= (BitConverter.ToUInt16(buffer, 9) + 14)))
+                    ((buffer[11] == 0x86) || (buffer[11] == 0x87)) && (buffer[12] == lastSentFrame[12]) && (count >= 17) && (count >= (BitConverter.ToUInt16(buffer, 9) + 14)))
                     {
                         if (CheckBlockCRC16(buffer, 1, BitConverter.ToUInt16(buffer, 9) + 10))
                         {
@@ -268,7 +268,7 @@ namespace GarvoTo
                     for (i = 0; i + 10 < count; i++)
                     {
                         if ((buffer[i] == 0x0A) && (buffer[i + 4] == 0x18) && (buffer[i + 5] == 0xF0) && (buffer[i + 6] == (Byte)0) &&
-                        ((buffer[i + 9] == 0x86) || (buffer[i + 9] == 0x87)) && (buffer[i + 10] == il[10]))
+                        ((buffer[i + 9] == 0x86) || (buffer[i + 9] == 0x87)) && (buffer[i + 10] == lastSentFrame[10]))
                         {
                             receivedCount = (UInt16)(i);
                             count -= receivedCount;
@@ -277,7 +277,7 @@ namespace GarvoTo
                         }
                     }
                     if ((buffer[0] == 0x0A) && (buffer[4] == 0x18) && (buffer[5] == 0xF0) && (buffer[6] == (Byte)0) &&
-                    ((buffer[9] == 0x86) || (buffer[9] == 0x87)) && (buffer[10] == il[10]) && (count >= 17) && (count >= (BitConverter.ToUInt16(buffer, 7) + 14)))
+                    ((buffer[9] == 0x86) || (buffer[9] == 0x87)) && (buffer[10] == lastSentFrame[10]) && (count >= 17) && (count >= (BitConverter.ToUInt16(buffer, 7) + 14)))
                     {
                         if (CheckBlockCRC16(buffer, 1, BitConverter.ToUInt16(buffer, 7) + 10))
                         {
@@ -295,7 +295,7 @@ namespace GarvoTo
             }
             return false;
         }
-        private Int32 lf(UInt16 instruction, Byte[] data, UInt16 length)
+        private Int32 BuildCtrEnFrame(UInt16 instruction, Byte[] data, UInt16 length)
         {
             Byte[] frame = new Byte[0x4000];
             Byte[] payload = new Byte[0x100];
@@ -564,9 +564,9 @@ namespace GarvoTo
                 frame[3] |= 3;
             else if (Parameters.IDKryptovacihoKlice == 7)
                 frame[3] |= 4;
-            // && binds tighter than ||. While hp is set, a request is encrypted only if the last
-            // accepted reply was (hq); otherwise Kryptovat decides.
-            if (Parameters.Kryptovat && !(hp) || (hq && hp))
+            // && binds tighter than ||. While eventServerMode is set, a request is encrypted only if the last
+            // accepted reply was (lastReplyEncrypted); otherwise Kryptovat decides.
+            if (Parameters.Kryptovat && !(eventServerMode) || (lastReplyEncrypted && eventServerMode))
             {
                 if (Parameters.IDKryptovacihoKlice == 1)
                     frame[4] |= 0xC0;
@@ -576,15 +576,15 @@ namespace GarvoTo
                     frame[4] |= 0x40;
                 // Encryption must come before lo so the check covers the ciphertext, which is also
                 // what NajdiProtokolCTR_EN checks before decrypting.
-                lg(frame, 1);
+                EncryptCtrFrame(frame, 1);
             }
             CheckBlockCRC16(frame, 1, 138);
             tajn += 2;
             frame[tajn++] = 13;
-            // The caller's data array must hold 142 bytes; il keeps the request so replies can be
+            // The caller's data array must hold 142 bytes; lastSentFrame keeps the request so replies can be
             // matched against it.
             Buffer.BlockCopy(frame, 0, data, 0, 142);
-            Buffer.BlockCopy(frame, 0, il, 0, 142);
+            Buffer.BlockCopy(frame, 0, lastSentFrame, 0, 142);
             return 142;
         }
         /// <summary>
@@ -604,16 +604,16 @@ namespace GarvoTo
                     PrijataData[DelkaDat] = DalsiData[i];
                 }
                 // Moves the first plausible frame start to index 0. The function code is compared
-                // with its encryption bits masked off. 0x29 is accepted only if hp is set or the
+                // with its encryption bits masked off. 0x29 is accepted only if eventServerMode is set or the
                 // last request was 0x28, and 0x2B only after a 0x2F or 0x26 request.
                 for (UInt16 i = 0; i + 4 < DelkaDat; i++)
                 {
                     if ((PrijataData[i] == 0x0A) &&
                     (((PrijataData[i + 4] & ~0xC0) == 0x21) ||
                     ((PrijataData[i + 4] & ~0xC0) == 0x3F) ||
-                    (((PrijataData[i + 4] & ~0xC0) == 0x29) && hp) ||
-                    (((PrijataData[i + 4] & ~0xC0) == 0x29) && ((il[4] & ~0xC0) == 0x28)) ||
-                    (((PrijataData[i + 4] & ~0xC0) == 0x2B) && (((il[4] & ~0xC0) == 0x2F) || ((il[4] & ~0xC0) == 0x26))) ||
+                    (((PrijataData[i + 4] & ~0xC0) == 0x29) && eventServerMode) ||
+                    (((PrijataData[i + 4] & ~0xC0) == 0x29) && ((lastSentFrame[4] & ~0xC0) == 0x28)) ||
+                    (((PrijataData[i + 4] & ~0xC0) == 0x2B) && (((lastSentFrame[4] & ~0xC0) == 0x2F) || ((lastSentFrame[4] & ~0xC0) == 0x26))) ||
                     ((PrijataData[i + 4] & ~0xC0) == 0x3B) ||
                     ((PrijataData[i + 4] & ~0xC0) == 0x2D))
                     )
@@ -625,19 +625,19 @@ namespace GarvoTo
                 }
                 if ((DelkaDat >= 142) && (PrijataData[0] == 0x0A) && (PrijataData[141] == 13))
                 {
-                    // The check runs on the still-encrypted bytes, matching the order used in lf.
+                    // The check runs on the still-encrypted bytes, matching the order used in BuildCtrEnFrame.
                     if (CheckBlockCRC16(PrijataData, 1, 138) == true)
                     {
-                        hq = false;
-                        // 0x29 replies are never decrypted here, even with the flag bits set. hq
+                        lastReplyEncrypted = false;
+                        // 0x29 replies are never decrypted here, even with the flag bits set. lastReplyEncrypted
                         // records whether this reply was encrypted, and that steers the next
-                        // request in lf.
+                        // request in BuildCtrEnFrame.
                         if (((PrijataData[4] & 0xC0) != 0) && ((PrijataData[4] & ~0xC0) != 0x29))
                         {
-                            hq = true;
+                            lastReplyEncrypted = true;
                             // A failed decryption still returns true. The failure shows only in
-                            // TypChybyKomunikace, and lh has zeroed the frame.
-                            if (!lh(PrijataData, 1))
+                            // TypChybyKomunikace, and DecryptCtrFrame has zeroed the frame.
+                            if (!DecryptCtrFrame(PrijataData, 1))
                             {
                                 TypChybyKomunikace = TYPEERRORCOMMUNICATION.ERROR_DECRYPT;
                                 LogRecData(w.dg(-1088823914));
@@ -669,7 +669,7 @@ namespace GarvoTo
         /// <summary>
         /// Text-message replies are exactly 140 bytes, with the function code at index 3 and the
         /// check taken from index 0. Unlike the network path, 0x29 is always accepted and is
-        /// decrypted when flagged, and hq is left unchanged.
+        /// decrypted when flagged, and lastReplyEncrypted is left unchanged.
         /// </summary>
         public Boolean NajdiProtokolCTR_EN_SMS(Byte[] PrijataData, Int32 DelkaDat)
         {
@@ -684,7 +684,7 @@ namespace GarvoTo
                 {
                     if ((PrijataData[3] & 0xC0) != 0)
                     {
-                        if (!lh(PrijataData, 0))
+                        if (!DecryptCtrFrame(PrijataData, 0))
                         {
                             TypChybyKomunikace = TYPEERRORCOMMUNICATION.ERROR_DECRYPT;
                             LogRecData(w.dg(-1088823914));
@@ -709,14 +709,14 @@ namespace GarvoTo
             }
             return false;
         }
-        private Boolean lg(Byte[] frame, Int32 offset)
+        private Boolean EncryptCtrFrame(Byte[] frame, Int32 offset)
         {
             PARAM.CTR_PROTOCOL_FRAME header = new PARAM.CTR_PROTOCOL_FRAME(frame, offset);
             Byte[] counter = new Byte[0x10];
             Byte keyIndex;
             // Key choice: if the top two FunctionCode bits are 3 the key is 1, and if they are 2
             // the key is 2. Otherwise the low three Profi bits decide: 7 selects key 0, and 0–4
-            // select keys 3–7. Profi values 5 and 6 zero the whole frame and return false. lh uses
+            // select keys 3–7. Profi values 5 and 6 zero the whole frame and return false. DecryptCtrFrame uses
             // the same table, so the two must change together.
             switch ((Byte)(header.FunctionCode >> 6))
             {
@@ -740,7 +740,7 @@ namespace GarvoTo
                     break;
             }
             // ln runs over the 134 plaintext bytes from index 1 before anything is encrypted. Its
-            // first four output bytes become CPA, which seeds the counter. lh recomputes the same
+            // first four output bytes become CPA, which seeds the counter. DecryptCtrFrame recomputes the same
             // value after decrypting, so CPA also serves as the check of the contents.
             MyAESCryptoRAW(frame, 1, 134, byarrKey[keyIndex], counter);
             header.CPA = BitConverter.ToUInt32(counter, 0);
@@ -750,12 +750,12 @@ namespace GarvoTo
             Buffer.BlockCopy(BitConverter.GetBytes(header.CPA), 0, counter, 12, 4);
             // CipherMode offers no counter mode, so it is built here: counter blocks are
             // ECB-encrypted with no padding and the result is XORed into the frame.
-            jk = new AesCryptoServiceProvider();
-            jk.Mode = CipherMode.ECB;
-            jk.Padding = PaddingMode.None;
-            jk.IV = counter;
+            aesProvider = new AesCryptoServiceProvider();
+            aesProvider.Mode = CipherMode.ECB;
+            aesProvider.Padding = PaddingMode.None;
+            aesProvider.IV = counter;
             MemoryStream keystream = new MemoryStream();
-            ICryptoTransform encryptor = jk.CreateEncryptor(byarrKey[keyIndex], counter);
+            ICryptoTransform encryptor = aesProvider.CreateEncryptor(byarrKey[keyIndex], counter);
             CryptoStream cryptoStream = new CryptoStream(keystream, encryptor, CryptoStreamMode.Write);
             // Eight blocks give 128 keystream bytes. Only byte 15 of the counter is incremented,
             // with no carry into byte 14, so it wraps within that byte.
@@ -779,7 +779,7 @@ namespace GarvoTo
             Buffer.BlockCopy(counter, 0, frame, offset + 4 + 129 + 1, 4);
             return true;
         }
-        private Boolean lh(Byte[] frame, Int32 offset)
+        private Boolean DecryptCtrFrame(Byte[] frame, Int32 offset)
         {
             PARAM.CTR_PROTOCOL_FRAME header = new PARAM.CTR_PROTOCOL_FRAME(frame, offset);
             Byte[] counter = new Byte[0x10];
@@ -805,18 +805,18 @@ namespace GarvoTo
                     }
                     break;
             }
-            // The counter is rebuilt from the received CPA alone, so the keystream matches lg's
+            // The counter is rebuilt from the received CPA alone, so the keystream matches EncryptCtrFrame's
             // only when both sides pick the same key.
             Buffer.BlockCopy(BitConverter.GetBytes(header.CPA), 0, counter, 0, 4);
             Buffer.BlockCopy(BitConverter.GetBytes(header.CPA), 0, counter, 4, 4);
             Buffer.BlockCopy(BitConverter.GetBytes(header.CPA), 0, counter, 8, 4);
             Buffer.BlockCopy(BitConverter.GetBytes(header.CPA), 0, counter, 12, 4);
-            jk = new AesCryptoServiceProvider();
-            jk.Mode = CipherMode.ECB;
-            jk.Padding = PaddingMode.None;
-            jk.IV = counter;
+            aesProvider = new AesCryptoServiceProvider();
+            aesProvider.Mode = CipherMode.ECB;
+            aesProvider.Padding = PaddingMode.None;
+            aesProvider.IV = counter;
             MemoryStream keystream = new MemoryStream();
-            ICryptoTransform encryptor = jk.CreateEncryptor(byarrKey[keyIndex], counter);
+            ICryptoTransform encryptor = aesProvider.CreateEncryptor(byarrKey[keyIndex], counter);
             CryptoStream cryptoStream = new CryptoStream(keystream, encryptor, CryptoStreamMode.Write);
             for (Int32 i = 0; i < 8; i++)
             {
@@ -839,7 +839,7 @@ namespace GarvoTo
             Array.Clear(frame, 0, frame.Length);
             return false;
         }
-        private void li(Byte[] key, Byte[] input, ref Byte[] output)
+        private void AesEncryptBlock(Byte[] key, Byte[] input, ref Byte[] output)
         {
             Buffer.BlockCopy(input, 0, output, 0, 16);
             AesCryptoServiceProvider aes = new AesCryptoServiceProvider();
@@ -852,7 +852,7 @@ namespace GarvoTo
             cryptoStream.Write(input, 0, 16);
             Buffer.BlockCopy(stream.GetBuffer(), 0, output, 0, 16);
         }
-        private void lj(Byte[] left, Byte[] right, ref Byte[] result)
+        private void XorBlocks(Byte[] left, Byte[] right, ref Byte[] result)
         {
             for (Int32 i = 0; i < 16; i++)
             {
@@ -863,7 +863,7 @@ namespace GarvoTo
         /// Shifts the 16-byte value left by one bit, with byte 0 most significant. The bit shifted
         /// out of byte 0 is dropped, so callers test it first.
         /// </summary>
-        private void lk(Byte[] input, ref Byte[] output)
+        private void ShiftLeftOneBit(Byte[] input, ref Byte[] output)
         {
             byte carry = 0;
             for (Int32 i = 15; i >= 0; i--)
@@ -875,9 +875,9 @@ namespace GarvoTo
         }
         /// <summary>
         /// The encrypted zero block is doubled to give subkey1: shifted left one bit, then XORed
-        /// with hk when the dropped top bit was 1. subkey1 is doubled the same way to give subkey2.
+        /// with cmacRbConstant when the dropped top bit was 1. subkey1 is doubled the same way to give subkey2.
         /// </summary>
-        private void ll(Byte[] key, ref Byte[] subkey1, ref Byte[] subkey2)
+        private void GenerateCmacSubkeys(Byte[] key, ref Byte[] subkey1, ref Byte[] subkey2)
         {
             Byte[] zero = new Byte[16];
             Byte[] encrypted = new Byte[16];
@@ -886,31 +886,31 @@ namespace GarvoTo
             {
                 zero[n] = 0;
             }
-            li(key, zero, ref encrypted);
+            AesEncryptBlock(key, zero, ref encrypted);
             if ((encrypted[0] & 0x80) == 0)
             {
-                lk(encrypted, ref subkey1);
+                ShiftLeftOneBit(encrypted, ref subkey1);
             }
             else
             {
-                lk(encrypted, ref shifted);
-                lj(shifted, hk, ref subkey1);
+                ShiftLeftOneBit(encrypted, ref shifted);
+                XorBlocks(shifted, cmacRbConstant, ref subkey1);
             }
             if ((subkey1[0] & 0x80) == 0)
             {
-                lk(subkey1, ref subkey2);
+                ShiftLeftOneBit(subkey1, ref subkey2);
             }
             else
             {
-                lk(subkey1, ref shifted);
-                lj(shifted, hk, ref subkey2);
+                ShiftLeftOneBit(subkey1, ref shifted);
+                XorBlocks(shifted, cmacRbConstant, ref subkey2);
             }
         }
         /// <summary>
         /// Pads a final short block with the input bytes, then 0x80, then zeros. Length 3 gives in0
         /// in1 in2 80 00…; length 16 or more copies 16 bytes with no marker.
         /// </summary>
-        private void lm(Byte[] input, ref Byte[] block, UInt16 length)
+        private void PadCmacBlock(Byte[] input, ref Byte[] block, UInt16 length)
         {
             UInt16 i = 0;
             for (i = 0; i < 16; i++)

@@ -43,12 +43,12 @@ namespace GarvoTo
             {
                 InformaceDownloadu.Init();
 
-                hr = PARAM.resourceManager.GetString("cmsNEJEŠTĚDOVYPLNĚNO");
-                hs = 2;
+                progressText = PARAM.resourceManager.GetString("cmsNEJEŠTĚDOVYPLNĚNO");
+                progressPercent = 2;
 
-                if ((bOK &= SendCommand((ushort)WriteReadApplicClass.ReadType.REQUEST, ii, 0, null)) == false) goto endOFprogram;
+                if ((bOK &= SendCommand((ushort)WriteReadApplicClass.ReadType.REQUEST, requestBuffer, 0, null)) == false) goto endOFprogram;
 
-                hs = 3;
+                progressPercent = 3;
 
                 for (ikonfUF = 0; ikonfUF < PARAM.KONST.TypyLoaderu.Length; ikonfUF++)
                 {
@@ -56,7 +56,7 @@ namespace GarvoTo
                     // otherwise at offset 0. When several entries match, the last one wins. The
                     // same "longer than 50" test selects the newer reply layout throughout the
                     // method.
-                    if (String.Equals(Encoding.Default.GetString(ij, (ja > 50) ? 26 : 0, 12), PARAM.KONST.TypyLoaderu[ikonfUF])) InformaceDownloadu.TypLoaderu = ikonfUF;
+                    if (String.Equals(Encoding.Default.GetString(replyBuffer, (replyLength > 50) ? 26 : 0, 12), PARAM.KONST.TypyLoaderu[ikonfUF])) InformaceDownloadu.TypLoaderu = ikonfUF;
                 }
 
                 if (InformaceDownloadu.TypLoaderu == (int)TYPELOADERVERSION.NONAME_LOADER)
@@ -69,7 +69,7 @@ namespace GarvoTo
                 // Sets how many 256-byte blocks go in one packet. 32 bytes of each packet are left
                 // for framing. For example, MaxPaket 1056 gives (1056-32)/256 = 4 blocks. Loaders
                 // below version 1.1, or packets too small for two blocks, get one block.
-                if ((Convert.ToDouble(PARAM.EnglishNumberStringToString(Encoding.Default.GetString(ij, (ja > 50) ? 45 : 19, 4))) >= 1.1) && ((Parameters.MaxPaket - 32) / 256 > 1))
+                if ((Convert.ToDouble(PARAM.EnglishNumberStringToString(Encoding.Default.GetString(replyBuffer, (replyLength > 50) ? 45 : 19, 4))) >= 1.1) && ((Parameters.MaxPaket - 32) / 256 > 1))
                     InformaceDownloadu.MaxPocetPrenasenychBloku = (Parameters.MaxPaket - 32) / 256;
                 else
                     InformaceDownloadu.MaxPocetPrenasenychBloku = 1;
@@ -78,13 +78,13 @@ namespace GarvoTo
                 if ((InformaceDownloadu.TypLoaderu == (int)TYPELOADERVERSION.FW_COMPATIBILITY_CHECK_PLUS) && (InformaceDownloadu.MaxPocetPrenasenychBloku == 1))
                     InformaceDownloadu.MaxPocetPrenasenychBloku = 2;
 
-                InformaceDownloadu.VerzeFWLoaderStary = Convert.ToDouble(PARAM.EnglishNumberStringToString(Encoding.Default.GetString(ij, (ja > 50) ? 45 : 19, 4)));
+                InformaceDownloadu.VerzeFWLoaderStary = Convert.ToDouble(PARAM.EnglishNumberStringToString(Encoding.Default.GetString(replyBuffer, (replyLength > 50) ? 45 : 19, 4)));
 
-                if (ja > 50)
+                if (replyLength > 50)
                 {
                     if (((ParamServerMaster.ServerMasterParent == SERVER_MASTER_PARENT.MASTER) || (ParamServerMaster.ServerMasterParent == SERVER_MASTER_PARENT.SERVER))
-                      && (ParamServerMaster.RequiredVersionFW == Convert.ToDouble(PARAM.EnglishNumberStringToString(Encoding.Default.GetString(ij, 19, 4))))
-                      && (ParamServerMaster.RequiredFWCRC == BitConverter.ToUInt16(ij, 24)))
+                      && (ParamServerMaster.RequiredVersionFW == Convert.ToDouble(PARAM.EnglishNumberStringToString(Encoding.Default.GetString(replyBuffer, 19, 4))))
+                      && (ParamServerMaster.RequiredFWCRC == BitConverter.ToUInt16(replyBuffer, 24)))
                     {
                         return 2;
                     }
@@ -93,25 +93,25 @@ namespace GarvoTo
                     // delkaBufferOut1. The loader reply is therefore saved in pomData here and
                     // copied back below, so later offsets still read the loader reply. pomData
                     // holds 256 bytes, which bounds the reply length this copy can take.
-                    pomocnaVerzeLoader = ja;
-                    Buffer.BlockCopy(ij, 0, pomData, 0, pomocnaVerzeLoader);
+                    pomocnaVerzeLoader = replyLength;
+                    Buffer.BlockCopy(replyBuffer, 0, pomData, 0, pomocnaVerzeLoader);
                     if ((bOK &= CmdStationInfo(TreeStructureData)) == false) goto endOFprogram;
 
 
                     // The device constants are kept in InformaceDownloadu so a resumed download
                     // can rebuild DataKonst without reading them again.
-                    Buffer.BlockCopy(ij, 0, InformaceDownloadu.KonstantniParametry, 0, ja);
+                    Buffer.BlockCopy(replyBuffer, 0, InformaceDownloadu.KonstantniParametry, 0, replyLength);
                     if (Command == COMMAND.REDOWNLOAD_FW)
                     {
                         if ((bOK &= ReadAllData(TreeStructureData)) == false) goto endOFprogram;
                         if ((bOK &= CmdParamDownload(TreeStructureData)) == false) goto endOFprogram;
-                        // The first UInt16 of iq is taken as the byte length to copy.
-                        Buffer.BlockCopy(iq, 0, InformaceDownloadu.PromenneParametry, 0, BitConverter.ToUInt16(iq, 0));
+                        // The first UInt16 of deviceParameterImage is taken as the byte length to copy.
+                        Buffer.BlockCopy(deviceParameterImage, 0, InformaceDownloadu.PromenneParametry, 0, BitConverter.ToUInt16(deviceParameterImage, 0));
                     }
 
-                    ja = pomocnaVerzeLoader;
+                    replyLength = pomocnaVerzeLoader;
 
-                    Buffer.BlockCopy(pomData, 0, ij, 0, pomocnaVerzeLoader);
+                    Buffer.BlockCopy(pomData, 0, replyBuffer, 0, pomocnaVerzeLoader);
                     // With the download access bit set, a TCP or RTU channel ends the operation
                     // with DOWNNLOAD_THROUGH_TCP before anything is sent.
                     if (((DataKonst.PristupNaData & PARAM.PR_DOWNLOAD_SW) == PARAM.PR_DOWNLOAD_SW) && (((int)Parameters.TypKomunikacnihoKanalu == (int)KOMUNIKACNI_KANAL.TCP) || ((int)Parameters.TypKomunikacnihoKanalu == (int)KOMUNIKACNI_KANAL.RTU)))
@@ -132,26 +132,26 @@ namespace GarvoTo
 
                     for (ikonfUF = 0; ikonfUF < PARAM.KONST.TypySW.Length; ikonfUF++)
                     {
-                        if (String.Equals(Encoding.Default.GetString(ij, 0, 12), PARAM.KONST.TypySW[ikonfUF])) InformaceDownloadu.TypSWAplikacniStary = ikonfUF;
+                        if (String.Equals(Encoding.Default.GetString(replyBuffer, 0, 12), PARAM.KONST.TypySW[ikonfUF])) InformaceDownloadu.TypSWAplikacniStary = ikonfUF;
                     }
 
-                    if (ja > 52)
+                    if (replyLength > 52)
                     {
                         for (ikonfUF = 0; ikonfUF < PARAM.KONST.TypySWMetrolog.Length; ikonfUF++)
                         {
-                            if (String.Equals(Encoding.Default.GetString(ij, 52, 12), PARAM.KONST.TypySWMetrolog[ikonfUF])) InformaceDownloadu.TypSWMetrologStary = ikonfUF;
+                            if (String.Equals(Encoding.Default.GetString(replyBuffer, 52, 12), PARAM.KONST.TypySWMetrolog[ikonfUF])) InformaceDownloadu.TypSWMetrologStary = ikonfUF;
                         }
-                        InformaceDownloadu.VerzeFWMetrologStary = Convert.ToDouble(PARAM.EnglishNumberStringToString(Encoding.Default.GetString(ij, 71, 4)));
+                        InformaceDownloadu.VerzeFWMetrologStary = Convert.ToDouble(PARAM.EnglishNumberStringToString(Encoding.Default.GetString(replyBuffer, 71, 4)));
                     }
 
-                    if (ja > 78)
+                    if (replyLength > 78)
                     {
                         // The bounds are stored as hundredths, so a raw value of 115 means version
                         // 1.15.
-                        InformaceDownloadu.DolniMezSWMetrolog = (Double)BitConverter.ToUInt16(ij, 78) / 100;
-                        InformaceDownloadu.HorniMezSWMetrolog = (Double)BitConverter.ToUInt16(ij, 80) / 100;
-                        InformaceDownloadu.DolniMezSWLoader = (Double)BitConverter.ToUInt16(ij, 82) / 100;
-                        InformaceDownloadu.HorniMezSWLoader = (Double)BitConverter.ToUInt16(ij, 84) / 100;
+                        InformaceDownloadu.DolniMezSWMetrolog = (Double)BitConverter.ToUInt16(replyBuffer, 78) / 100;
+                        InformaceDownloadu.HorniMezSWMetrolog = (Double)BitConverter.ToUInt16(replyBuffer, 80) / 100;
+                        InformaceDownloadu.DolniMezSWLoader = (Double)BitConverter.ToUInt16(replyBuffer, 82) / 100;
+                        InformaceDownloadu.HorniMezSWLoader = (Double)BitConverter.ToUInt16(replyBuffer, 84) / 100;
                     }
                 }
 
@@ -264,7 +264,7 @@ namespace GarvoTo
                                 // A pPV image is refused for product variants below OEM_NETECH
                                 // when the device reports the newer layout and lacks the download
                                 // access bit.
-                                if ((InformaceDownloadu.TypSWAplikacniNovy == (int)TYPSWAPLIKACNI.pPV) && ((int)PARAM.HaspInfo.VariantaSW < (int)TYPVARIANTASW.OEM_NETECH) && (ja > 50) && ((DataKonst.PristupNaData & PARAM.PR_DOWNLOAD_SW) == 0))
+                                if ((InformaceDownloadu.TypSWAplikacniNovy == (int)TYPSWAPLIKACNI.pPV) && ((int)PARAM.HaspInfo.VariantaSW < (int)TYPVARIANTASW.OEM_NETECH) && (replyLength > 50) && ((DataKonst.PristupNaData & PARAM.PR_DOWNLOAD_SW) == 0))
                                 {
                                     TypChybyKomunikace = TYPEERRORCOMMUNICATION.DOWNLOAD_FW_DENIED;
                                     bOK = false;
@@ -380,7 +380,7 @@ namespace GarvoTo
 
                 if ((popUp == true) && (InformaceDownloadu.JeAplikacniSW == true))
                 {
-                    if ((InformaceDownloadu.VerzeFWAplikacniNovy == PARAM.GetVersionFW(DataKonst)) && (InformaceDownloadu.CRCAplikacniNovy == DataKonst.CRCSW) && (ja > 50) && (InformaceDownloadu.BuildSWNovy == DataKonst.BuildSW))
+                    if ((InformaceDownloadu.VerzeFWAplikacniNovy == PARAM.GetVersionFW(DataKonst)) && (InformaceDownloadu.CRCAplikacniNovy == DataKonst.CRCSW) && (replyLength > 50) && (InformaceDownloadu.BuildSWNovy == DataKonst.BuildSW))
                     {
                         InformaceDownloadu.JeAplikacniSW = false;
 
@@ -406,7 +406,7 @@ namespace GarvoTo
                 //Metrologicke SW
                 if ((popUp == true) && (InformaceDownloadu.JeMetrologSW == true))
                 {
-                    if ((InformaceDownloadu.VerzeFWMetrologNovy == PARAM.GetVersionFW(DataKonst.VerzeMetrolog, 0)) && (InformaceDownloadu.CRCMetrologNovy == DataKonst.CRCMetrolog) && (ja > 50) && (InformaceDownloadu.BuildMetrologNovy == DataKonst.BuildMetrolog))
+                    if ((InformaceDownloadu.VerzeFWMetrologNovy == PARAM.GetVersionFW(DataKonst.VerzeMetrolog, 0)) && (InformaceDownloadu.CRCMetrologNovy == DataKonst.CRCMetrolog) && (replyLength > 50) && (InformaceDownloadu.BuildMetrologNovy == DataKonst.BuildMetrolog))
                     {
                         InformaceDownloadu.JeMetrologSW = false;
                         if (InformaceDownloadu.MinimalniAdresaMetrolog < InformaceDownloadu.MaximalniAdresaMetrolog)
@@ -438,14 +438,14 @@ namespace GarvoTo
                 // within its bounds. An application-only download needs the old metrology within
                 // the metrology bounds. Downloading both needs the old loader and the new
                 // metrology in range.
-                if (((ja > 78) && (InformaceDownloadu.JeAplikacniSW == false) && (InformaceDownloadu.JeMetrologSW == true)
+                if (((replyLength > 78) && (InformaceDownloadu.JeAplikacniSW == false) && (InformaceDownloadu.JeMetrologSW == true)
                     && ((InformaceDownloadu.VerzeFWLoaderStary < InformaceDownloadu.DolniMezSWLoader) || (InformaceDownloadu.VerzeFWLoaderStary > InformaceDownloadu.HorniMezSWLoader)
                     || (InformaceDownloadu.VerzeFWMetrologNovy < InformaceDownloadu.DolniMezSWMetrolog) || (InformaceDownloadu.VerzeFWMetrologNovy > InformaceDownloadu.HorniMezSWMetrolog)))
                     ||
-                    ((ja > 78) && (InformaceDownloadu.JeAplikacniSW == true) && (InformaceDownloadu.JeMetrologSW == false)
+                    ((replyLength > 78) && (InformaceDownloadu.JeAplikacniSW == true) && (InformaceDownloadu.JeMetrologSW == false)
                     && ((InformaceDownloadu.VerzeFWMetrologStary < InformaceDownloadu.DolniMezSWMetrolog) || (InformaceDownloadu.VerzeFWMetrologStary > InformaceDownloadu.HorniMezSWMetrolog)))
                     ||
-                    ((ja <= 50) && (InformaceDownloadu.JeAplikacniSW == false) && (InformaceDownloadu.JeMetrologSW == true)
+                    ((replyLength <= 50) && (InformaceDownloadu.JeAplikacniSW == false) && (InformaceDownloadu.JeMetrologSW == true)
                     && ((InformaceDownloadu.VerzeFWLoaderStary < InformaceDownloadu.DolniMezSWLoader) || (InformaceDownloadu.VerzeFWLoaderStary > InformaceDownloadu.HorniMezSWLoader)))
                     ||
                     ((InformaceDownloadu.JeAplikacniSW == true) && (InformaceDownloadu.JeMetrologSW == true)
@@ -459,13 +459,13 @@ namespace GarvoTo
 
 
                 bOK = true;
-                if (ja > 50)
+                if (replyLength > 50)
                 {
                     if (InformaceDownloadu.JeAplikacniSW == true)
                     {
                         // A loader at version 1.14 or higher refuses application images below
                         // 4.02.
-                        if ((Convert.ToDouble(PARAM.EnglishNumberStringToString(Encoding.Default.GetString(ij, (ja > 50) ? 45 : 19, 4))) >= 1.14) && (InformaceDownloadu.VerzeFWAplikacniNovy < 4.02))
+                        if ((Convert.ToDouble(PARAM.EnglishNumberStringToString(Encoding.Default.GetString(replyBuffer, (replyLength > 50) ? 45 : 19, 4))) >= 1.14) && (InformaceDownloadu.VerzeFWAplikacniNovy < 4.02))
                         {
                             TypChybyKomunikace = TYPEERRORCOMMUNICATION.NEW_LOADER_OLD_FW;
                             bOK = false;
@@ -477,14 +477,14 @@ namespace GarvoTo
                             || (InformaceDownloadu.TypSWAplikacniNovy == (int)TYPSWAPLIKACNI.pEC) || (InformaceDownloadu.TypSWAplikacniNovy == (int)TYPSWAPLIKACNI.pEC2)
                             || (InformaceDownloadu.TypSWAplikacniNovy == (int)TYPSWAPLIKACNI.pEC3) || (InformaceDownloadu.TypSWAplikacniNovy == (int)TYPSWAPLIKACNI.pHV))
                         {
-                            if (!no(240, 0, 10))
+                            if (!ModbusReadHoldingRegisters(240, 0, 10))
                             {
                                 bOK = false;
                                 goto endOFprogram;
                             }
                             // The running version is built from register bytes 5 and 6. For
                             // example, 3 and 2 give 3.2.
-                            Double DataKonstSWVerzeCelaCast = ij[5] + (ij[6] / 10.0);
+                            Double DataKonstSWVerzeCelaCast = replyBuffer[5] + (replyBuffer[6] / 10.0);
 
                             if ((InformaceDownloadu.TypSWAplikacniNovy == (int)TYPSWAPLIKACNI.pPV) || (InformaceDownloadu.TypSWAplikacniNovy == (int)TYPSWAPLIKACNI.pTV))
                             {
@@ -519,23 +519,23 @@ namespace GarvoTo
 
                             if ((bOK &= CmdParamDownload(TreeStructureData)) == false) goto endOFprogram;
                             pomInt = 0;
-                            pomoctkaParametru = new PARAM.STRKTPARAMETRU(iq, ref pomInt, false);
+                            pomoctkaParametru = new PARAM.STRKTPARAMETRU(deviceParameterImage, ref pomInt, false);
                             //adresa vzoru
                             adresaDat = pomoctkaParametru.Hlavicka.AdresaDat;
                             //adresa kontaktu
                             adresaZpet = pomoctkaParametru.Hlavicka.AdresaZpetnychOdkazu;
                             //pocet validnich
-                            pocetvalidnichDat = BitConverter.ToUInt16(iq, (Int32)adresaZpet);
+                            pocetvalidnichDat = BitConverter.ToUInt16(deviceParameterImage, (Int32)adresaZpet);
 
                             // The back-reference table starts with a UInt16 byte count that
                             // includes its own 2 bytes, followed by 4-byte absolute addresses. For
                             // example, a count of 14 gives three entries, at offsets 2, 6 and 10.
-                            // Subtracting adresaDat gives the offset in iq, and the byte at
+                            // Subtracting adresaDat gives the offset in deviceParameterImage, and the byte at
                             // offset+2 is the variable type.
                             for (indexOdkazu = 0; 2 + (indexOdkazu * 4) < pocetvalidnichDat; indexOdkazu++)
                             {
-                                downloadDelka = (int)(BitConverter.ToUInt32(iq, (Int32)adresaZpet + 2 + ((Int32)indexOdkazu * 4)) - adresaDat);
-                                switch (iq[downloadDelka + 2])
+                                downloadDelka = (int)(BitConverter.ToUInt32(deviceParameterImage, (Int32)adresaZpet + 2 + ((Int32)indexOdkazu * 4)) - adresaDat);
+                                switch (deviceParameterImage[downloadDelka + 2])
                                 {
                                     case ((Byte)TYPEVAR.PREP):
                                     case ((Byte)TYPEVAR.PREP2):
@@ -574,19 +574,19 @@ namespace GarvoTo
                         {
                             if ((bOK &= CmdParamDownload(TreeStructureData)) == false) goto endOFprogram;
                             pomInt = 0;
-                            pomoctkaParametru = new PARAM.STRKTPARAMETRU(iq, ref pomInt, false);
+                            pomoctkaParametru = new PARAM.STRKTPARAMETRU(deviceParameterImage, ref pomInt, false);
                             //adresa vzoru
                             adresaDat = pomoctkaParametru.Hlavicka.AdresaDat;
                             //adresa kontaktu
                             adresaZpet = pomoctkaParametru.Hlavicka.AdresaZpetnychOdkazu;
                             //pocet validnich
-                            pocetvalidnichDat = BitConverter.ToUInt16(iq, (Int32)adresaZpet);
+                            pocetvalidnichDat = BitConverter.ToUInt16(deviceParameterImage, (Int32)adresaZpet);
 
                             for (indexOdkazu = 0; 2 + (indexOdkazu * 4) < pocetvalidnichDat; indexOdkazu++)
                             {
-                                downloadDelka = (int)(BitConverter.ToUInt32(iq, (Int32)adresaZpet + 2 + ((Int32)indexOdkazu * 4)) - adresaDat);
-                                if (iq[downloadDelka + 2] == (byte)TYPEVAR.PRUTOK)
-                                    if ((((PARAM.PRUTOKPREPDATA)PARAM.CreateClassData(iq, (uint)downloadDelka, null, null, null, null)).BitControl & 0x10) == 0x10)
+                                downloadDelka = (int)(BitConverter.ToUInt32(deviceParameterImage, (Int32)adresaZpet + 2 + ((Int32)indexOdkazu * 4)) - adresaDat);
+                                if (deviceParameterImage[downloadDelka + 2] == (byte)TYPEVAR.PRUTOK)
+                                    if ((((PARAM.PRUTOKPREPDATA)PARAM.CreateClassData(deviceParameterImage, (uint)downloadDelka, null, null, null, null)).BitControl & 0x10) == 0x10)
                                     {
                                         bOK = false;
                                         TypChybyKomunikace = TYPEERRORCOMMUNICATION.UNIFLOW_IN_PARAMETERS;
@@ -672,10 +672,10 @@ namespace GarvoTo
                             InformaceDownloadu.RemoteLoader = true;
                         }
 
-                        hr = PARAM.resourceManager.GetString("cmsWAITFORUPDATE");
+                        progressText = PARAM.resourceManager.GetString("cmsWAITFORUPDATE");
                         if (InformaceDownloadu.TypLoaderu == (int)TYPELOADERVERSION.NONE)
                         {
-                            bOK = SendCommand((ushort)WriteReadApplicClass.ReadType.DOWNLOAD, ii, 0, null);
+                            bOK = SendCommand((ushort)WriteReadApplicClass.ReadType.DOWNLOAD, requestBuffer, 0, null);
                         }
                         else
                         {
@@ -683,16 +683,16 @@ namespace GarvoTo
                             // name location, the 4-byte start address at 26, and the activation
                             // time from offset 30, 36 bytes in all. A loader without memory
                             // protection is sent only the first 26 bytes.
-                            Array.Clear(ii, 0, ii.Length);
+                            Array.Clear(requestBuffer, 0, requestBuffer.Length);
                             if (InformaceDownloadu.FWproPicoELCOR)
-                                Buffer.BlockCopy(InformaceDownloadu.ProgramBuffer, ((InformaceDownloadu.JeMetrologSW == true) ? InformaceDownloadu.MinimalniAdresaMetrolog : InformaceDownloadu.MinimalniAdresaAplikacni) + 0x100 + 48, ii, 0, 26);
+                                Buffer.BlockCopy(InformaceDownloadu.ProgramBuffer, ((InformaceDownloadu.JeMetrologSW == true) ? InformaceDownloadu.MinimalniAdresaMetrolog : InformaceDownloadu.MinimalniAdresaAplikacni) + 0x100 + 48, requestBuffer, 0, 26);
                             else
-                                Buffer.BlockCopy(InformaceDownloadu.ProgramBuffer, (-33 + BitConverter.ToInt32(InformaceDownloadu.ProgramBuffer, 0xC001 + Convert.ToInt32(InformaceDownloadu.TypLoaderu <= (int)TYPELOADERVERSION.WITH_PGFEATURE_MAIN) * 0x500)) & 0xFFFFFF, ii, 0, 26);
+                                Buffer.BlockCopy(InformaceDownloadu.ProgramBuffer, (-33 + BitConverter.ToInt32(InformaceDownloadu.ProgramBuffer, 0xC001 + Convert.ToInt32(InformaceDownloadu.TypLoaderu <= (int)TYPELOADERVERSION.WITH_PGFEATURE_MAIN) * 0x500)) & 0xFFFFFF, requestBuffer, 0, 26);
 
-                            Buffer.BlockCopy(BitConverter.GetBytes((InformaceDownloadu.JeMetrologSW == true) ? InformaceDownloadu.MinimalniAdresaMetrolog : InformaceDownloadu.MinimalniAdresaAplikacni), 0, ii, 26, 4);
+                            Buffer.BlockCopy(BitConverter.GetBytes((InformaceDownloadu.JeMetrologSW == true) ? InformaceDownloadu.MinimalniAdresaMetrolog : InformaceDownloadu.MinimalniAdresaAplikacni), 0, requestBuffer, 26, 4);
                             if (InformaceDownloadu.TypLoaderu == (int)TYPELOADERVERSION.WITHOUT_MEMORY_PROTECTION)
                             {
-                                bOK = SendCommand((ushort)WriteReadApplicClass.ReadType.DOWNLOAD_VERIFY, ii, 26, false, null);
+                                bOK = SendCommand((ushort)WriteReadApplicClass.ReadType.DOWNLOAD_VERIFY, requestBuffer, 26, false, null);
                             }
                             else
                              {
@@ -700,12 +700,12 @@ namespace GarvoTo
                                 // after it.
                                 if (Parameters.Opakovani > 2) Parameters.Opakovani = 2;
 
-                                PripravTimeActivation(ii, 30, InformaceDownloadu.KdyAktivovat, InformaceDownloadu);
+                                PripravTimeActivation(requestBuffer, 30, InformaceDownloadu.KdyAktivovat, InformaceDownloadu);
 
                                 // The continue commands skip DOWNLOAD_INFO because the device
                                 // already has it.
                                 if ((Command != COMMAND.DOWNLOAD_FW_CONTINUE) && (Command != COMMAND.REDOWNLOAD_FW_CONTINUE))
-                                    bOK = SendCommand((ushort)WriteReadApplicClass.ReadType.DOWNLOAD_INFO, ii, 36, null);
+                                    bOK = SendCommand((ushort)WriteReadApplicClass.ReadType.DOWNLOAD_INFO, requestBuffer, 36, null);
 
                                 Parameters.Opakovani = ParamOpakovani;
 
@@ -726,7 +726,7 @@ namespace GarvoTo
                                 }
                                  // The remote loader protocol is used only when the reply is
                                  // exactly 2 bytes holding 0x5AA5.
-                                 InformaceDownloadu.RemoteLoader = ((bOK) && (ja == 2) && (BitConverter.ToUInt16(ij, 0) == 0x5AA5));
+                                 InformaceDownloadu.RemoteLoader = ((bOK) && (replyLength == 2) && (BitConverter.ToUInt16(replyBuffer, 0) == 0x5AA5));
                             }
                             Thread.Sleep(500);
                             // Password, archive-setup and encryption errors stop the download
@@ -736,7 +736,7 @@ namespace GarvoTo
                                 || (TypChybyKomunikace == TYPEERRORCOMMUNICATION.ERROR_ARCHIVE_SETUP)
                                 || (TypChybyKomunikace == TYPEERRORCOMMUNICATION.ERROR_ENCRYPT_DOWNLOAD))
                             {
-                                Array.Clear(im, 0, im.Length);
+                                Array.Clear(lastRequestData, 0, lastRequestData.Length);
                                 bOK = false;
                             }
                         }
@@ -748,14 +748,14 @@ namespace GarvoTo
                     // header payload.
                     if (InformaceDownloadu.TypLoaderu == (int)TYPELOADERVERSION.NONE)
                     {
-                        bOK = SendCommand((UInt16)WriteReadApplicClass.ReadType.DOWNLOAD, ii, 0);
+                        bOK = SendCommand((UInt16)WriteReadApplicClass.ReadType.DOWNLOAD, requestBuffer, 0);
                     }
                     else if (InformaceDownloadu.TypLoaderu == (int)TYPELOADERVERSION.WITHOUT_MEMORY_PROTECTION)
                     {
-                        bOK = SendCommand((UInt16)WriteReadApplicClass.ReadType.DOWNLOAD_VERIFY, ii, 0);
+                        bOK = SendCommand((UInt16)WriteReadApplicClass.ReadType.DOWNLOAD_VERIFY, requestBuffer, 0);
                     }
                     else if ((Command != COMMAND.DOWNLOAD_FW_CONTINUE) && (Command != COMMAND.REDOWNLOAD_FW_CONTINUE))
-                            bOK = SendCommand((UInt16)WriteReadApplicClass.ReadType.DOWNLOAD_INFO, ii, 0);
+                            bOK = SendCommand((UInt16)WriteReadApplicClass.ReadType.DOWNLOAD_INFO, requestBuffer, 0);
 
                 }
             }
@@ -774,7 +774,7 @@ namespace GarvoTo
                 {
                     // Progress runs from 5 to 90 across the application range. For example,
                     // halfway through gives 5 + 42 = 47.
-                    hs = (int)(5 + ((adresaDownloadu - InformaceDownloadu.MinimalniAdresaAplikacni) * 85.0) / (InformaceDownloadu.MaximalniAdresaAplikacni - InformaceDownloadu.MinimalniAdresaAplikacni));
+                    progressPercent = (int)(5 + ((adresaDownloadu - InformaceDownloadu.MinimalniAdresaAplikacni) * 85.0) / (InformaceDownloadu.MaximalniAdresaAplikacni - InformaceDownloadu.MinimalniAdresaAplikacni));
                     // The address is saved before each packet, so an interruption resumes with
                     // this packet.
                     InformaceDownloadu.AdresaDownloadu = adresaDownloadu;
@@ -808,12 +808,12 @@ namespace GarvoTo
                             // Remote packet: command byte 1, a 4-byte address, then the blocks.
                             // The reply must carry status 1 in byte 1 and echo the same address at
                             // offset 2.
-                            ii[0] = 1;
-                            Buffer.BlockCopy(BitConverter.GetBytes((UInt32)adresaDownloadu), 0, ii, 1, 4);
-                            Buffer.BlockCopy(InformaceDownloadu.ProgramBuffer, (Int32)adresaDownloadu, ii, 5, blok * 256);
-                            if (!(bOK = (SendCommand((UInt16)WriteReadApplicClass.ReadType.DOWNLOAD_STATUS, ii, (UInt16)((blok * 256) + 5), null)
-                                && (ij[1] == 0x01)
-                                && (adresaDownloadu == BitConverter.ToUInt32(ij, 2)))))
+                            requestBuffer[0] = 1;
+                            Buffer.BlockCopy(BitConverter.GetBytes((UInt32)adresaDownloadu), 0, requestBuffer, 1, 4);
+                            Buffer.BlockCopy(InformaceDownloadu.ProgramBuffer, (Int32)adresaDownloadu, requestBuffer, 5, blok * 256);
+                            if (!(bOK = (SendCommand((UInt16)WriteReadApplicClass.ReadType.DOWNLOAD_STATUS, requestBuffer, (UInt16)((blok * 256) + 5), null)
+                                && (replyBuffer[1] == 0x01)
+                                && (adresaDownloadu == BitConverter.ToUInt32(replyBuffer, 2)))))
                             {
                                 TypChybyKomunikace = TYPEERRORCOMMUNICATION.DOWNLOAD_INTERRUPTED;
                                 break;
@@ -822,9 +822,9 @@ namespace GarvoTo
                         else
                         {
                             // Direct loader packet: a 4-byte address followed by the blocks.
-                            Buffer.BlockCopy(BitConverter.GetBytes((UInt32)adresaDownloadu), 0, ii, 0, 4);
-                            Buffer.BlockCopy(InformaceDownloadu.ProgramBuffer, (Int32)adresaDownloadu, ii, 4, blok * 256);
-                            if (!(bOK = SendCommand((UInt16)WriteReadApplicClass.ReadType.DOWNLOAD_DATA, ii, (UInt16)((blok * 256) + 4), null)))
+                            Buffer.BlockCopy(BitConverter.GetBytes((UInt32)adresaDownloadu), 0, requestBuffer, 0, 4);
+                            Buffer.BlockCopy(InformaceDownloadu.ProgramBuffer, (Int32)adresaDownloadu, requestBuffer, 4, blok * 256);
+                            if (!(bOK = SendCommand((UInt16)WriteReadApplicClass.ReadType.DOWNLOAD_DATA, requestBuffer, (UInt16)((blok * 256) + 4), null)))
                             {
                                 TypChybyKomunikace = TYPEERRORCOMMUNICATION.DOWNLOAD_INTERRUPTED;
                                 break;
@@ -846,8 +846,8 @@ namespace GarvoTo
             {
                 if (InformaceDownloadu.RemoteLoader)
                 {
-                    hr = PARAM.resourceManager.GetString("cmsWAITFORUPDATEVERIFY");
-                    hs = 5;
+                    progressText = PARAM.resourceManager.GetString("cmsWAITFORUPDATEVERIFY");
+                    progressPercent = 5;
 
                     pocatek = DateTime.Now;
 
@@ -859,16 +859,16 @@ namespace GarvoTo
                     // Verification polls the status with request 2 first and then 4. It continues
                     // while the device answers 2 or 4 and reports received but not yet executed,
                     // waiting 10.2 s between polls.
-                    ii[0] = 2;
+                    requestBuffer[0] = 2;
                     BackgroundUserRequest(backgroundWorker1, 10, new PARAM.MyProgressChangedEventArgs(TYPEMESSAGE.INFORMATION_YES_NO, TYPEERRORCOMMUNICATION.VERIFY_STARTED, (MemoryStream)null, PARAM.GetStringCommError(TYPEERRORCOMMUNICATION.VERIFY_STARTED)));
 
-                    while ((bOK = (SendCommand((UInt16)WriteReadApplicClass.ReadType.DOWNLOAD_STATUS, ii, 1, null) && ((ij[1] == 2) || (ij[1] == 4))))
+                    while ((bOK = (SendCommand((UInt16)WriteReadApplicClass.ReadType.DOWNLOAD_STATUS, requestBuffer, 1, null) && ((replyBuffer[1] == 2) || (replyBuffer[1] == 4))))
                         && (TypChybyKomunikace == TYPEERRORCOMMUNICATION.RECEIVED_YET_NO_EXECUTED)
                         && (TypChybyKomunikace != TYPEERRORCOMMUNICATION.ACTIVATE_STARTED))
                     {
                         Thread.Sleep(10200);
-                        ii[0] = 4;
-                        hs = hs + 3;
+                        requestBuffer[0] = 4;
+                        progressPercent = progressPercent + 3;
                     }
 
                     if ((bOK) && (TypChybyKomunikace != TYPEERRORCOMMUNICATION.ERROR_VERIFY) && (TypChybyKomunikace != TYPEERRORCOMMUNICATION.REFUSED_EXECUTE))
@@ -889,9 +889,9 @@ namespace GarvoTo
                             bOK = false;
                             while (!bOK && !HorniOmezZpozdeniAktivace && (((int)((TimeSpan)(DateTime.Now - pocatek)).TotalSeconds) < 120))
                             {
-                                hs = hs + 3;
-                                ii[0] = 3;
-                                bOK = (SendCommand((UInt16)WriteReadApplicClass.ReadType.DOWNLOAD_STATUS, ii, 1, null) && (ij[1] == 3));
+                                progressPercent = progressPercent + 3;
+                                requestBuffer[0] = 3;
+                                bOK = (SendCommand((UInt16)WriteReadApplicClass.ReadType.DOWNLOAD_STATUS, requestBuffer, 1, null) && (replyBuffer[1] == 3));
                                 InformaceDownloadu.AdresaDownloadu = 0;
                                 Thread.Sleep(10200);
                             }
@@ -936,23 +936,23 @@ namespace GarvoTo
 
                     if ((pomInt != 0x100) || (InformaceDownloadu.FWproPicoELCOR))
                     {
-                        Buffer.BlockCopy(BitConverter.GetBytes((UInt32)adresaDownloadu), 0, ii, 0, 4);
-                        Buffer.BlockCopy(InformaceDownloadu.ProgramBuffer, (Int32)adresaDownloadu, ii, 4, 0x100);
+                        Buffer.BlockCopy(BitConverter.GetBytes((UInt32)adresaDownloadu), 0, requestBuffer, 0, 4);
+                        Buffer.BlockCopy(InformaceDownloadu.ProgramBuffer, (Int32)adresaDownloadu, requestBuffer, 4, 0x100);
                         // Over non-RTU channels, or for Pico, the verify request is sent three
                         // times, 2 s apart, each time reloading bufferIn1 from
-                        // im. The original connection is then restored and the
+                        // lastRequestData. The original connection is then restored and the
                         // request repeated every 10.2 s for up to 120 s. Loaders older than
                         // MTDT_UPGRADE get a length of 0x104, which is 4 address bytes plus one
                         // page; newer loaders get 0.
                         if ((Protokol != (Byte)PROTOCOL.RTU) || (InformaceDownloadu.FWproPicoELCOR))
                         {
-                            bOK = SendCommand((UInt16)WriteReadApplicClass.ReadType.DOWNLOAD_VERIFY_ADDR, ii, (UInt16)((InformaceDownloadu.TypLoaderu < (int)TYPELOADERVERSION.MTDT_UPGRADE) ? 0x0104 : 0), false, null);
+                            bOK = SendCommand((UInt16)WriteReadApplicClass.ReadType.DOWNLOAD_VERIFY_ADDR, requestBuffer, (UInt16)((InformaceDownloadu.TypLoaderu < (int)TYPELOADERVERSION.MTDT_UPGRADE) ? 0x0104 : 0), false, null);
                             Thread.Sleep(2000);
-                            Buffer.BlockCopy(im, 0, ii, 0, 0x104);
-                            bOK = SendCommand((UInt16)WriteReadApplicClass.ReadType.DOWNLOAD_VERIFY_ADDR, ii, (UInt16)((InformaceDownloadu.TypLoaderu < (int)TYPELOADERVERSION.MTDT_UPGRADE) ? 0x0104 : 0), false, null);
+                            Buffer.BlockCopy(lastRequestData, 0, requestBuffer, 0, 0x104);
+                            bOK = SendCommand((UInt16)WriteReadApplicClass.ReadType.DOWNLOAD_VERIFY_ADDR, requestBuffer, (UInt16)((InformaceDownloadu.TypLoaderu < (int)TYPELOADERVERSION.MTDT_UPGRADE) ? 0x0104 : 0), false, null);
                             Thread.Sleep(2000);
-                            Buffer.BlockCopy(im, 0, ii, 0, 0x104);
-                            bOK = SendCommand((UInt16)WriteReadApplicClass.ReadType.DOWNLOAD_VERIFY_ADDR, ii, (UInt16)((InformaceDownloadu.TypLoaderu < (int)TYPELOADERVERSION.MTDT_UPGRADE) ? 0x0104 : 0), false, null);
+                            Buffer.BlockCopy(lastRequestData, 0, requestBuffer, 0, 0x104);
+                            bOK = SendCommand((UInt16)WriteReadApplicClass.ReadType.DOWNLOAD_VERIFY_ADDR, requestBuffer, (UInt16)((InformaceDownloadu.TypLoaderu < (int)TYPELOADERVERSION.MTDT_UPGRADE) ? 0x0104 : 0), false, null);
                             Thread.Sleep(2000);
 
                             if (Protokol != (Byte)PROTOCOL.RTU)
@@ -965,15 +965,15 @@ namespace GarvoTo
                             pocatek = DateTime.Now;
                             while (!bOK && !HorniOmezZpozdeniAktivace && (((int)((TimeSpan)(DateTime.Now - pocatek)).TotalSeconds) < 120))
                             {
-                                hs = hs + 3;
-                                Buffer.BlockCopy(im, 0, ii, 0, (InformaceDownloadu.TypLoaderu < (int)TYPELOADERVERSION.MTDT_UPGRADE) ? 0x0104 : 0);
-                                bOK = SendCommand((UInt16)WriteReadApplicClass.ReadType.DOWNLOAD_VERIFY_ADDR, ii, 0x0104, false, null);
+                                progressPercent = progressPercent + 3;
+                                Buffer.BlockCopy(lastRequestData, 0, requestBuffer, 0, (InformaceDownloadu.TypLoaderu < (int)TYPELOADERVERSION.MTDT_UPGRADE) ? 0x0104 : 0);
+                                bOK = SendCommand((UInt16)WriteReadApplicClass.ReadType.DOWNLOAD_VERIFY_ADDR, requestBuffer, 0x0104, false, null);
                                 InformaceDownloadu.AdresaDownloadu = 0;
                                 Thread.Sleep(10200);
                             }
-                            Buffer.BlockCopy(im, 0, ii, 0, 0x0104);
+                            Buffer.BlockCopy(lastRequestData, 0, requestBuffer, 0, 0x0104);
                         }
-                        bOK = SendCommand((UInt16)WriteReadApplicClass.ReadType.DOWNLOAD_VERIFY_ADDR, ii, (UInt16)((InformaceDownloadu.TypLoaderu < (int)TYPELOADERVERSION.MTDT_UPGRADE) ? 0x0104 : 0), null);
+                        bOK = SendCommand((UInt16)WriteReadApplicClass.ReadType.DOWNLOAD_VERIFY_ADDR, requestBuffer, (UInt16)((InformaceDownloadu.TypLoaderu < (int)TYPELOADERVERSION.MTDT_UPGRADE) ? 0x0104 : 0), null);
 
                     }
                 }
@@ -1077,11 +1077,11 @@ namespace GarvoTo
                 }
                 else pomByte = (byte)HWCRC.CRC_FW_HW_DATA_LEN;
 
-                ii[0] = pomByte;
-                Buffer.BlockCopy(DataKonst.VerzeSW, 19, ii, 1, 5);
-                Buffer.BlockCopy(BitConverter.GetBytes(DataKonst.CRCSW), 0, ii, 6, 2);
-                Buffer.BlockCopy(InformaceDownloadu.ProgramBuffer, (Int32)((-14) + (0xFFFFFF & BitConverter.ToUInt32(InformaceDownloadu.ProgramBuffer, 0xC001 + ((InformaceDownloadu.TypLoaderu <= (int)TYPELOADERVERSION.WITH_PGFEATURE_MAIN) ? 0x500 : 0)))), ii, 8, 7);
-                Buffer.BlockCopy(InformaceDownloadu.ProgramBuffer, InformaceDownloadu.MinimalniAdresaAplikacni + 0x100 + 67, ii, 8, 7);
+                requestBuffer[0] = pomByte;
+                Buffer.BlockCopy(DataKonst.VerzeSW, 19, requestBuffer, 1, 5);
+                Buffer.BlockCopy(BitConverter.GetBytes(DataKonst.CRCSW), 0, requestBuffer, 6, 2);
+                Buffer.BlockCopy(InformaceDownloadu.ProgramBuffer, (Int32)((-14) + (0xFFFFFF & BitConverter.ToUInt32(InformaceDownloadu.ProgramBuffer, 0xC001 + ((InformaceDownloadu.TypLoaderu <= (int)TYPELOADERVERSION.WITH_PGFEATURE_MAIN) ? 0x500 : 0)))), requestBuffer, 8, 7);
+                Buffer.BlockCopy(InformaceDownloadu.ProgramBuffer, InformaceDownloadu.MinimalniAdresaAplikacni + 0x100 + 67, requestBuffer, 8, 7);
                 bOK = CommandRD(TreeStructureData, pomByte, 0);
             }
 

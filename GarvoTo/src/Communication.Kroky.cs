@@ -13,7 +13,7 @@ namespace GarvoTo
         #region Kody prikazu
         // Kody, ktere zadna jina metoda tridy nepouziva. Dotaz je 0x84xx, odpoved 0x86xx (dotaz +
         // 0x0200). SendCommand je vsechny zna: 0x846A a 0x8486 doplni heslem (zapis kodovany /
-        // cteni), 0x8477 posila bez hesla a DataTransfer u nej kontroluje ozvenu typu v ij[0].
+        // cteni), 0x8477 posila bez hesla a DataTransfer u nej kontroluje ozvenu typu v replyBuffer[0].
 
         /// <summary>Zapis hesel (nZapisHesel).</summary>
         const UInt16 PRIKAZ_ZAPIS_HESEL = 0x846A;
@@ -64,12 +64,12 @@ namespace GarvoTo
         /// <returns>Uspech operace</returns>
         private bool nZapisVynulovaniArchivuRun(MemoryStream ms, UInt32 priznaky)
         {
-            hs = 0;
+            progressPercent = 0;
 
             bool Vysledek = MeritkoVersionFW(priznaky);
 
-            // MeritkoVersionFW nastavi ja = 0 pred povelem; bez odeslaneho povelu se nic neloguje.
-            if (Vysledek && ms != null && ja > 0)
+            // MeritkoVersionFW nastavi replyLength = 0 pred povelem; bez odeslaneho povelu se nic neloguje.
+            if (Vysledek && ms != null && replyLength > 0)
                 ZapisPaketDoStreamu(ms);
 
             return Vysledek;
@@ -84,7 +84,7 @@ namespace GarvoTo
         /// <returns>Uspech operace</returns>
         private bool nZapisHesel(MemoryStream ms, int index)
         {
-            hs = 0;
+            progressPercent = 0;
 
             PARAM.TreeStructure strom = Parameters.DataObject as PARAM.TreeStructure;
             if (strom == null || strom.Nodes.Count == 0 || !(strom.Nodes[0].Tag is PARAM.SYSTEMDATA))
@@ -95,18 +95,18 @@ namespace GarvoTo
             byte[] heslo1 = nsystem.Heslo1;
             byte[] heslo2 = nsystem.Heslo2;
 
-            Array.Clear(ii, 0, ii.Length);
+            Array.Clear(requestBuffer, 0, requestBuffer.Length);
             int pozice = 0;
-            ii[pozice++] = (byte)index;
-            Buffer.BlockCopy(heslo, 0, ii, pozice, heslo.Length);
+            requestBuffer[pozice++] = (byte)index;
+            Buffer.BlockCopy(heslo, 0, requestBuffer, pozice, heslo.Length);
             pozice += heslo.Length;
-            Buffer.BlockCopy(heslo1, 0, ii, pozice, heslo1.Length);
+            Buffer.BlockCopy(heslo1, 0, requestBuffer, pozice, heslo1.Length);
             pozice += heslo1.Length;
-            Buffer.BlockCopy(heslo2, 0, ii, pozice, heslo2.Length);
+            Buffer.BlockCopy(heslo2, 0, requestBuffer, pozice, heslo2.Length);
             pozice += heslo2.Length;
 
-            ja = 0;
-            bool Vysledek = SendCommand(PRIKAZ_ZAPIS_HESEL, ii, (UInt16)pozice, null);
+            replyLength = 0;
+            bool Vysledek = SendCommand(PRIKAZ_ZAPIS_HESEL, requestBuffer, (UInt16)pozice, null);
 
             if (ms != null)
                 ZapisPaketDoStreamu(ms);
@@ -116,7 +116,7 @@ namespace GarvoTo
 
         /// <summary>
         /// Notifikace zarizeni. Typ 0 nova baterie, 1 vymena enkoderu, 4 zapis dat modulu: u typu
-        /// 4 volajici pripravi ii[0] = 4, ii[1] = 0 a 34 bajtu dat od ii[2], proto se tu nic
+        /// 4 volajici pripravi requestBuffer[0] = 4, requestBuffer[1] = 0 a 34 bajtu dat od requestBuffer[2], proto se tu nic
         /// nemaze. Data: [typ][hodnota] (u typu 4 jen dolni bajt hodnoty a za nim data volajiciho).
         /// </summary>
         /// <param name="ms">Prostor pro logovani paketu</param>
@@ -125,23 +125,23 @@ namespace GarvoTo
         /// <returns>Uspech operace</returns>
         private bool nZapisNotifikaceZarizeni(MemoryStream ms, byte typ, UInt16 hodnota)
         {
-            hs = 0;
+            progressPercent = 0;
 
             UInt16 delka;
-            ii[0] = typ;
+            requestBuffer[0] = typ;
             if (typ == 4)
             {
-                ii[1] = (byte)(hodnota & 255);
+                requestBuffer[1] = (byte)(hodnota & 255);
                 delka = 36;
             }
             else
             {
-                Buffer.BlockCopy(BitConverter.GetBytes(hodnota), 0, ii, 1, 2);
+                Buffer.BlockCopy(BitConverter.GetBytes(hodnota), 0, requestBuffer, 1, 2);
                 delka = 3;
             }
 
-            ja = 0;
-            bool Vysledek = SendCommand(PRIKAZ_NOTIFIKACE, ii, delka, null);
+            replyLength = 0;
+            bool Vysledek = SendCommand(PRIKAZ_NOTIFIKACE, requestBuffer, delka, null);
 
             if (ms != null)
                 ZapisPaketDoStreamu(ms);
@@ -159,7 +159,7 @@ namespace GarvoTo
         /// <returns>Uspech operace</returns>
         private bool nCteniArchivuLogElgasu(MemoryStream ms)
         {
-            hs = 0;
+            progressPercent = 0;
 
             bool Vysledek = true;
             MemoryStream data = new MemoryStream();
@@ -168,32 +168,32 @@ namespace GarvoTo
 
             while (Vysledek && !_Stop)
             {
-                Array.Clear(ii, 0, ii.Length);
-                Buffer.BlockCopy(BitConverter.GetBytes(pozice), 0, ii, 0, 4);
-                Buffer.BlockCopy(BitConverter.GetBytes(maxDelka), 0, ii, 4, 2);
+                Array.Clear(requestBuffer, 0, requestBuffer.Length);
+                Buffer.BlockCopy(BitConverter.GetBytes(pozice), 0, requestBuffer, 0, 4);
+                Buffer.BlockCopy(BitConverter.GetBytes(maxDelka), 0, requestBuffer, 4, 2);
 
-                ja = 0;
-                Vysledek = SendCommand(PRIKAZ_CTENI_LOGU, ii, 6, null);
-                if (!Vysledek || ja == 0)
+                replyLength = 0;
+                Vysledek = SendCommand(PRIKAZ_CTENI_LOGU, requestBuffer, 6, null);
+                if (!Vysledek || replyLength == 0)
                     break;
 
-                data.Write(ij, 0, ja);
-                pozice += ja;
+                data.Write(replyBuffer, 0, replyLength);
+                pozice += replyLength;
                 // Delka logu neni predem znama, prubeh jen ukazuje, ze se cte.
-                hs = (int)(5 + (pozice / 1024) % 95);
+                progressPercent = (int)(5 + (pozice / 1024) % 95);
 
-                if (ja < maxDelka)
+                if (replyLength < maxDelka)
                     break;
             }
 
             if (Vysledek && ms != null)
             {
                 ms.Position = ms.Length;
-                iz = (UInt32)(data.Length + 5 + 4);
-                Buffer.BlockCopy(BitConverter.GetBytes(iz), 0, ix, 0, 4);
-                ms.Write(ix, 0, 4);
-                ix[0] = ZNACKA_ARCHIV_LOGU;
-                ms.Write(ix, 0, 1);
+                streamRecordLength = (UInt32)(data.Length + 5 + 4);
+                Buffer.BlockCopy(BitConverter.GetBytes(streamRecordLength), 0, recordHeaderBuffer, 0, 4);
+                ms.Write(recordHeaderBuffer, 0, 4);
+                recordHeaderBuffer[0] = ZNACKA_ARCHIV_LOGU;
+                ms.Write(recordHeaderBuffer, 0, 1);
                 ms.Write(BitConverter.GetBytes((UInt32)0), 0, 4);
                 ms.Write(data.ToArray(), 0, (int)data.Length);
             }
@@ -286,9 +286,9 @@ namespace GarvoTo
             {
                 if (SeriovyPort != null && SeriovyPort.IsOpen)
                     SeriovyPort.DiscardInBuffer();
-                ib = 0;
+                receivedChunkLength = 0;
             }
-            ja = 0;
+            replyLength = 0;
             SmsIndex = 0;
         }
 
@@ -297,7 +297,7 @@ namespace GarvoTo
         /// </summary>
         bool dt_Buffer_Empty()
         {
-            return ib == 0 && ja == 0;
+            return receivedChunkLength == 0 && replyLength == 0;
         }
 
         /// <summary>
@@ -305,26 +305,26 @@ namespace GarvoTo
         /// </summary>
         bool dt_Txt_SMS_Read_to_the_End()
         {
-            ja = 0;
-            bool ret = DataTransfer(true, false, true) && ja > 0;
-            SmsIndex = ja;
+            replyLength = 0;
+            bool ret = DataTransfer(true, false, true) && replyLength > 0;
+            SmsIndex = replyLength;
             return ret;
         }
         #endregion
 
         /// <summary>
-        /// Zapise odpoved ij (ja bajtu) do streamu jako paket 0x6C, stejne jako ReloadConfiguration.
+        /// Zapise odpoved replyBuffer (replyLength bajtu) do streamu jako paket 0x6C, stejne jako ReloadConfiguration.
         /// </summary>
         void ZapisPaketDoStreamu(MemoryStream ms)
         {
-            iz = ja + 5u;
+            streamRecordLength = replyLength + 5u;
 
-            Buffer.BlockCopy(BitConverter.GetBytes(iz), 0, ix, 0, 4);
+            Buffer.BlockCopy(BitConverter.GetBytes(streamRecordLength), 0, recordHeaderBuffer, 0, 4);
             ms.Position = ms.Length;
-            ms.Write(ix, 0, 4);
-            ix[0] = 0x6C;
-            ms.Write(ix, 0, 1);
-            ms.Write(ij, 0, ja);
+            ms.Write(recordHeaderBuffer, 0, 4);
+            recordHeaderBuffer[0] = 0x6C;
+            ms.Write(recordHeaderBuffer, 0, 1);
+            ms.Write(replyBuffer, 0, replyLength);
         }
     }
 }

@@ -25,13 +25,13 @@ namespace GarvoTo
                 if (nPauseMS > 0)
                     nPauseMS--;
             }
-            // A connection counts only when ja is nonzero. The target from iu and iv is stored
+            // A connection counts only when replyLength is nonzero. The target from peerAddress and iv is stored
             // before command 34439 goes out.
-            if (bPripojeno && this.ja > (ushort)0)
+            if (bPripojeno && this.replyLength > (ushort)0)
             {
-                this.Parameters.AdresaCile = this.iu;
+                this.Parameters.AdresaCile = this.peerAddress;
                 this.Parameters.PortCile = this.iv;
-                this.SendCommand(34439, this.ii, 0, false, null);
+                this.SendCommand(34439, this.requestBuffer, 0, false, null);
                 result = true;
             }
             else
@@ -212,15 +212,15 @@ namespace GarvoTo
             }
             int result;
             // Only with no explicit target and nuleni false is the frame escaped and wrapped in
-            // STX and CR. il then keeps the unescaped copy with STX, and replies are matched
+            // STX and CR. lastSentFrame then keeps the unescaped copy with STX, and replies are matched
             // against it.
             if (!adresaCile.HasValue && !portCile.HasValue && !nuleni)
             {
                 this.ZMENA_CRC_NA_MODBUS(array, (ushort)(DataSize + 11));
                 bData[0] = 2;
-                this.il[0] = bData[0];
+                this.lastSentFrame[0] = bData[0];
                 Buffer.BlockCopy(array, 0, bData, 1, DataSize + 11 + 3);
-                Buffer.BlockCopy(array, 0, this.il, 1, DataSize + 11 + 3);
+                Buffer.BlockCopy(array, 0, this.lastSentFrame, 1, DataSize + 11 + 3);
                 ushort num2 = 0;
                 ushort num3 = 1;
                 // Escaping can double each byte, so bData must hold up to 2 * (DataSize + 14) + 2
@@ -288,21 +288,21 @@ namespace GarvoTo
             // chunk is dropped.
             if (lenBuff == (ushort)0)
             {
-                this.je = 0;
+                this.pendingEscapeByte = 0;
             }
             if (lenCit > (ushort)0)
             {
                 // The previous chunk ended on a lone 0x1B, held in je while its output slot was
                 // still appended to Buf. That slot is removed and the escape is put back in front
                 // of this chunk so the pair decodes together.
-                if (lenBuff > (ushort)0 && this.je == Convert.ToByte('\u001b'))
+                if (lenBuff > (ushort)0 && this.pendingEscapeByte == Convert.ToByte('\u001b'))
                 {
                     Buffer.BlockCopy(input, 0, input, 1, (int)lenCit);
                     input[0] = Convert.ToByte('\u001b');
                     lenCit += 1;
                     lenBuff -= 1;
                 }
-                this.je = 0;
+                this.pendingEscapeByte = 0;
                 ushort num = 0;
                 int i = 0;
                 // Decodes in place, since the write index never passes the read index. 1B 0E
@@ -335,7 +335,7 @@ namespace GarvoTo
                         {
                             // A trailing escape cannot be decoded yet, so it is kept for the next
                             // call.
-                            this.je = input[i];
+                            this.pendingEscapeByte = input[i];
                         }
                     }
                     else
@@ -360,10 +360,10 @@ namespace GarvoTo
                 while (num + 3 < lenBuff)
                 {
                     // A frame starts with STX 2 and then 254. The command is either one of the two
-                    // fixed ones, accepted only while ho is false and hp true, or one whose high
-                    // byte is 134 or 135 and whose low byte equals the last request's in il. Bytes
+                    // fixed ones, accepted only while ho is false and eventServerMode true, or one whose high
+                    // byte is 134 or 135 and whose low byte equals the last request's in lastSentFrame. Bytes
                     // before the start are discarded.
-                    if (Buf[(int)num] == 2 && Buf[(int)num + 1] == 254 && (((Buf[(int)num + 2] * 256 + Buf[(int)num + 3] == 33927 || Buf[(int)num + 2] * 256 + Buf[(int)num + 3] == 34183) && !this._Stop && this.hp) || ((Buf[(int)num + 2] == 134 || Buf[(int)num + 2] == 135) && Buf[(int)num + 3] == this.il[3])))
+                    if (Buf[(int)num] == 2 && Buf[(int)num + 1] == 254 && (((Buf[(int)num + 2] * 256 + Buf[(int)num + 3] == 33927 || Buf[(int)num + 2] * 256 + Buf[(int)num + 3] == 34183) && !this._Stop && this.eventServerMode) || ((Buf[(int)num + 2] == 134 || Buf[(int)num + 2] == 135) && Buf[(int)num + 3] == this.lastSentFrame[3])))
                     {
                         lenCit = (ushort)(lenBuff - num);
                         Buffer.BlockCopy(Buf, (int)num, Buf, 0, (int)lenCit);
@@ -375,7 +375,7 @@ namespace GarvoTo
                 // Buf[4..5] is the little-endian frame length L, counting STX through the check
                 // bytes, so the CR must be at Buf[L]. With no data L is 15, so fewer bytes can
                 // never be a frame.
-                if (Buf[0] == 2 && Buf[1] == 254 && lenBuff >= (ushort)15 && (ushort)lenBuff > (ushort)((int)Buf[4] + (int)Buf[5] * 256) && (ushort)Buf[4] + (ushort)Buf[5] * 256 <= 16384 && Buf[(int)((ushort)Buf[4] + (ushort)Buf[5] * 256)] == 13 && (((Buf[2] * 256 + Buf[3] == 33927 || Buf[2] * 256 + Buf[3] == 34183) && !this._Stop && this.hp) || ((Buf[2] == 134 || Buf[2] == 135) && Buf[3] == this.il[3])))
+                if (Buf[0] == 2 && Buf[1] == 254 && lenBuff >= (ushort)15 && (ushort)lenBuff > (ushort)((int)Buf[4] + (int)Buf[5] * 256) && (ushort)Buf[4] + (ushort)Buf[5] * 256 <= 16384 && Buf[(int)((ushort)Buf[4] + (ushort)Buf[5] * 256)] == 13 && (((Buf[2] * 256 + Buf[3] == 33927 || Buf[2] * 256 + Buf[3] == 34183) && !this._Stop && this.eventServerMode) || ((Buf[2] == 134 || Buf[2] == 135) && Buf[3] == this.lastSentFrame[3])))
                 {
                     byte b = 0;
                     byte b3;
@@ -405,7 +405,7 @@ namespace GarvoTo
                         // and port. Buf[9..10] and Buf[11] must match the target, unless the
                         // command is one of the fixed ones, the configured address is 0, or the
                         // configured port is 0 or 170.
-                        flag = ((Buf[2] * 256 + Buf[3] == 33927 || Buf[2] * 256 + Buf[3] == 34183 || this.Parameters.AdresaCile == BitConverter.ToUInt16(Buf, 9) || this.Parameters.AdresaCile == 0 || (Buf[2] * 256 + Buf[3] == 34341 && BitConverter.ToUInt16(this.il, 8) == BitConverter.ToUInt16(Buf, 9))) && (this.Parameters.PortCile == Buf[11] || this.Parameters.PortCile == 0 || (Buf[2] * 256 + Buf[3] == 34341 && this.il[10] == Buf[11]) || this.Parameters.PortCile == 170) && this.Parameters.AdresaZdroje == BitConverter.ToUInt16(Buf, 6) && this.Parameters.PortZdroje == Buf[8]);
+                        flag = ((Buf[2] * 256 + Buf[3] == 33927 || Buf[2] * 256 + Buf[3] == 34183 || this.Parameters.AdresaCile == BitConverter.ToUInt16(Buf, 9) || this.Parameters.AdresaCile == 0 || (Buf[2] * 256 + Buf[3] == 34341 && BitConverter.ToUInt16(this.lastSentFrame, 8) == BitConverter.ToUInt16(Buf, 9))) && (this.Parameters.PortCile == Buf[11] || this.Parameters.PortCile == 0 || (Buf[2] * 256 + Buf[3] == 34341 && this.lastSentFrame[10] == Buf[11]) || this.Parameters.PortCile == 170) && this.Parameters.AdresaZdroje == BitConverter.ToUInt16(Buf, 6) && this.Parameters.PortZdroje == Buf[8]);
                         if (flag)
                         {
                             lenBuff = (ushort)((int)Buf[4] + (int)Buf[5] * 256);
@@ -448,8 +448,8 @@ namespace GarvoTo
         }
 
         /// <summary>
-        /// Builds a Modbus-style request in bData and keeps it in il for matching the reply. nType
-        /// 1 prefixes 0xFF and a two-byte address. nType 2 prefixes the counter ic, two zero bytes,
+        /// Builds a Modbus-style request in bData and keeps it in lastSentFrame for matching the reply. nType
+        /// 1 prefixes 0xFF and a two-byte address. nType 2 prefixes the counter modbusTransactionId, two zero bytes,
         /// the length DataSize + 7 and a unit byte. Other values use a single address byte.
         /// </summary>
         private int INPUT_TEXT_MODBUS(ushort iCommand, byte cMacro, byte[] bData, ushort DataSize, int nType, ushort? adresaCile, byte? portCile)
@@ -458,7 +458,7 @@ namespace GarvoTo
             int result = 0;
             ushort nCRC = 0;
             Array.Clear(array, 0, array.Length);
-            this.ic++;
+            this.modbusTransactionId++;
             switch (nType)
             {
                 case 1:
@@ -475,7 +475,7 @@ namespace GarvoTo
                     }
                     break;
                 case 2:
-                    Buffer.BlockCopy(BitConverter.GetBytes(PARAM.ProhodShort(this.ic)), 0, array, result, 2);
+                    Buffer.BlockCopy(BitConverter.GetBytes(PARAM.ProhodShort(this.modbusTransactionId)), 0, array, result, 2);
                     result += 2;
                     array[result++] = 0;
                     array[result++] = 0;
@@ -525,7 +525,7 @@ namespace GarvoTo
             // Both copies take two bytes past the body. The returned length includes them only
             // when address and port are both given and nType is not 2.
             Buffer.BlockCopy(array, 0, bData, 0, result + 2);
-            Buffer.BlockCopy(array, 0, this.il, 0, result + 2);
+            Buffer.BlockCopy(array, 0, this.lastSentFrame, 0, result + 2);
             if (adresaCile.HasValue && portCile.HasValue && nType != 2)
             {
                 result += 2;
@@ -563,7 +563,7 @@ namespace GarvoTo
                     // frame is length + 8 bytes and the CRC covers all but the last two.
                     while (num2 + 3 < lenBuff && num2 + 8 < Buf.Length)
                     {
-                        if (Buf[num2 + 3] == 83 && (Buf[num2 + 6] == 134 || Buf[num2 + 6] == 135) && Buf[num2 + 7] == this.il[7] && this.Parameters.AdresaCile == (Buf[num2 + 1] << 8 | Buf[num2 + 2]) && this.Parameters.PortCile == Buf[num2 + 8])
+                        if (Buf[num2 + 3] == 83 && (Buf[num2 + 6] == 134 || Buf[num2 + 6] == 135) && Buf[num2 + 7] == this.lastSentFrame[7] && this.Parameters.AdresaCile == (Buf[num2 + 1] << 8 | Buf[num2 + 2]) && this.Parameters.PortCile == Buf[num2 + 8])
                         {
                             lenCit = (ushort)(lenBuff - num2);
                             Buffer.BlockCopy(Buf, (int)num2, Buf, 0, (int)lenCit);
@@ -572,7 +572,7 @@ namespace GarvoTo
                         }
                         num2 += 1;
                     }
-                    if (!(Buf[3] == 83 && (Buf[6] == 134 || Buf[6] == 135) && Buf[7] == this.il[7] && this.Parameters.AdresaCile == (Buf[1] << 8 | Buf[2]) && this.Parameters.PortCile == Buf[8] && lenBuff >= 11 && lenBuff >= BitConverter.ToUInt16(Buf, 4) + 8))
+                    if (!(Buf[3] == 83 && (Buf[6] == 134 || Buf[6] == 135) && Buf[7] == this.lastSentFrame[7] && this.Parameters.AdresaCile == (Buf[1] << 8 | Buf[2]) && this.Parameters.PortCile == Buf[8] && lenBuff >= 11 && lenBuff >= BitConverter.ToUInt16(Buf, 4) + 8))
                     {
                         return false;
                     }
@@ -585,7 +585,7 @@ namespace GarvoTo
                 case 2:
                     while (num2 + 3 < lenBuff && num2 + 12 < Buf.Length)
                     {
-                        if (Buf[num2 + 7] == 83 && (((Buf[num2 + 10] * 256 + Buf[num2 + 11] == 33927 || Buf[num2 + 10] * 256 + Buf[num2 + 11] == 34183) && !this._Stop && this.hp) || ((Buf[num2 + 10] == 134 || Buf[num2 + 10] == 135) && Buf[num2 + 11] == this.il[11] && this.Parameters.AdresaCile == Buf[num2 + 6] && this.Parameters.PortCile == Buf[num2 + 12])))
+                        if (Buf[num2 + 7] == 83 && (((Buf[num2 + 10] * 256 + Buf[num2 + 11] == 33927 || Buf[num2 + 10] * 256 + Buf[num2 + 11] == 34183) && !this._Stop && this.eventServerMode) || ((Buf[num2 + 10] == 134 || Buf[num2 + 10] == 135) && Buf[num2 + 11] == this.lastSentFrame[11] && this.Parameters.AdresaCile == Buf[num2 + 6] && this.Parameters.PortCile == Buf[num2 + 12])))
                         {
                             lenCit = (ushort)(lenBuff - num2);
                             Buffer.BlockCopy(Buf, (int)num2, Buf, 0, (int)lenCit);
@@ -594,14 +594,14 @@ namespace GarvoTo
                         }
                         num2 += 1;
                     }
-                    if (!(Buf[7] == 83 && lenBuff >= 13 && lenBuff >= BitConverter.ToUInt16(Buf, 8) + 10 && (((Buf[10] * 256 + Buf[11] == 33927 || Buf[10] * 256 + Buf[11] == 34183) && !this._Stop && this.hp) || ((Buf[10] == 134 || Buf[10] == 135) && Buf[11] == this.il[11] && this.Parameters.AdresaCile == Buf[6] && this.Parameters.PortCile == Buf[12]))))
+                    if (!(Buf[7] == 83 && lenBuff >= 13 && lenBuff >= BitConverter.ToUInt16(Buf, 8) + 10 && (((Buf[10] * 256 + Buf[11] == 33927 || Buf[10] * 256 + Buf[11] == 34183) && !this._Stop && this.eventServerMode) || ((Buf[10] == 134 || Buf[10] == 135) && Buf[11] == this.lastSentFrame[11] && this.Parameters.AdresaCile == Buf[6] && this.Parameters.PortCile == Buf[12]))))
                     {
                         return false;
                     }
                     // The header length must equal the inner length plus 4, and the first two
                     // bytes must echo the last request's counter. This form is checked without a
                     // CRC, and a frame is inner length + 10 bytes.
-                    if (BitConverter.ToUInt16(Buf, 8) + 4 == PARAM.ProhodShort(Buf, 4) && BitConverter.ToUInt16(Buf, 0) == BitConverter.ToUInt16(this.il, 0))
+                    if (BitConverter.ToUInt16(Buf, 8) + 4 == PARAM.ProhodShort(Buf, 4) && BitConverter.ToUInt16(Buf, 0) == BitConverter.ToUInt16(this.lastSentFrame, 0))
                     {
                         lenBuff = (ushort)(BitConverter.ToUInt16(Buf, 8) + 10);
                         return true;
@@ -610,7 +610,7 @@ namespace GarvoTo
                 default:
                     while (num2 + 3 < lenBuff && num2 + 6 < Buf.Length)
                     {
-                        if (Buf[num2 + 1] == 83 && (((Buf[num2 + 4] * 256 + Buf[num2 + 5] == 33927 || Buf[num2 + 4] * 256 + Buf[num2 + 5] == 34183) && !this._Stop && this.hp) || ((Buf[num2 + 4] == 134 || Buf[num2 + 4] == 135) && Buf[num2 + 5] == this.il[5] && this.Parameters.AdresaCile == Buf[(int)num2] && this.Parameters.PortCile == Buf[num2 + 6])))
+                        if (Buf[num2 + 1] == 83 && (((Buf[num2 + 4] * 256 + Buf[num2 + 5] == 33927 || Buf[num2 + 4] * 256 + Buf[num2 + 5] == 34183) && !this._Stop && this.eventServerMode) || ((Buf[num2 + 4] == 134 || Buf[num2 + 4] == 135) && Buf[num2 + 5] == this.lastSentFrame[5] && this.Parameters.AdresaCile == Buf[(int)num2] && this.Parameters.PortCile == Buf[num2 + 6])))
                         {
                             lenCit = (ushort)(lenBuff - num2);
                             Buffer.BlockCopy(Buf, (int)num2, Buf, 0, (int)lenCit);
@@ -622,7 +622,7 @@ namespace GarvoTo
                     // A default frame is address, macro, two length bytes, the length-counted part
                     // and two CRC bytes: length + 6. Example: two data bytes give length 5, an
                     // 11-byte frame and a CRC over the first 9.
-                    if (!(Buf[1] == 83 && lenBuff >= 9 && lenBuff >= BitConverter.ToUInt16(Buf, 2) + 6 && (((Buf[4] * 256 + Buf[5] == 33927 || Buf[4] * 256 + Buf[5] == 34183) && !this._Stop && this.hp) || ((Buf[4] == 134 || Buf[4] == 135) && Buf[5] == this.il[5] && this.Parameters.AdresaCile == Buf[0] && this.Parameters.PortCile == Buf[6]))))
+                    if (!(Buf[1] == 83 && lenBuff >= 9 && lenBuff >= BitConverter.ToUInt16(Buf, 2) + 6 && (((Buf[4] * 256 + Buf[5] == 33927 || Buf[4] * 256 + Buf[5] == 34183) && !this._Stop && this.eventServerMode) || ((Buf[4] == 134 || Buf[4] == 135) && Buf[5] == this.lastSentFrame[5] && this.Parameters.AdresaCile == Buf[0] && this.Parameters.PortCile == Buf[6]))))
                     {
                         return false;
                     }
@@ -647,7 +647,7 @@ namespace GarvoTo
             int i = 0;
             for (; nPocet > (ushort)0; nPocet -= 1)
             {
-                nCRC = (ushort)((nCRC >> 8) ^ hj[(nCRC ^ buffer[i++]) & 255]);
+                nCRC = (ushort)((nCRC >> 8) ^ crc16BisyncTable[(nCRC ^ buffer[i++]) & 255]);
             }
             return nCRC;
         }
@@ -663,7 +663,7 @@ namespace GarvoTo
 
         /// <summary>
         /// Bisync frame: 2, 101, DataSize + 3 little-endian, command big-endian, port, data, ETX 3.
-        /// ky runs from offset 1 over DataSize + 7 bytes, ending at the ETX. The returned DataSize
+        /// CheckBisyncCrc runs from offset 1 over DataSize + 7 bytes, ending at the ETX. The returned DataSize
         /// + 12 includes four bytes after the ETX.
         /// </summary>
         private int INPUT_TEXT_BISYNC(ushort iCommand, byte[] bData, ushort DataSize, byte? port, ushort? adr)
@@ -689,14 +689,14 @@ namespace GarvoTo
                 array[7 + num] = bData[num];
             }
             array[7 + DataSize] = 3;
-            this.ky(array, 1, DataSize + 7);
+            this.CheckBisyncCrc(array, 1, DataSize + 7);
             Buffer.BlockCopy(array, 0, bData, 0, DataSize + 8 + 4);
-            Buffer.BlockCopy(array, 0, this.il, 0, DataSize + 8 + 4);
+            Buffer.BlockCopy(array, 0, this.lastSentFrame, 0, DataSize + 8 + 4);
             return DataSize + 8 + 4;
         }
 
         /// <summary>
-        /// Appends a chunk and returns true once a frame starting with 2, 101 passes ky. A
+        /// Appends a chunk and returns true once a frame starting with 2, 101 passes CheckBisyncCrc. A
         /// configured port 0 accepts any port. lenBuff is never trimmed and the buffer is never
         /// cleared here.
         /// </summary>
@@ -716,7 +716,7 @@ namespace GarvoTo
                 ushort num2 = 0;
                 while (num2 + 3 < lenBuff && num2 + 6 < Buf.Length)
                 {
-                    if (Buf[(int)num2] == 2 && Buf[(int)num2 + 1] == 101 && (Buf[(int)num2 + 4] == 134 || Buf[(int)num2 + 4] == 135) && Buf[(int)num2 + 5] == this.il[5] && (this.Parameters.PortCile == Buf[(int)num2 + 6] || this.Parameters.PortCile == 0))
+                    if (Buf[(int)num2] == 2 && Buf[(int)num2 + 1] == 101 && (Buf[(int)num2 + 4] == 134 || Buf[(int)num2 + 4] == 135) && Buf[(int)num2 + 5] == this.lastSentFrame[5] && (this.Parameters.PortCile == Buf[(int)num2 + 6] || this.Parameters.PortCile == 0))
                     {
                         lenCit = (ushort)(lenBuff - num2);
                         Buffer.BlockCopy(Buf, (int)num2, Buf, 0, (int)lenCit);
@@ -728,7 +728,7 @@ namespace GarvoTo
                 // 12 bytes is a frame with no data; in general a frame is length + 9 bytes.
                 if (lenBuff >= 12)
                 {
-                    if (Buf[0] == 2 && Buf[1] == 101 && (Buf[4] == 134 || Buf[4] == 135) && Buf[5] == this.il[5] && (this.Parameters.PortCile == Buf[6] || this.Parameters.PortCile == 0) && lenBuff >= BitConverter.ToUInt16(Buf, 2) + 9 && this.ky(Buf, 1, BitConverter.ToUInt16(Buf, 2) + 4))
+                    if (Buf[0] == 2 && Buf[1] == 101 && (Buf[4] == 134 || Buf[4] == 135) && Buf[5] == this.lastSentFrame[5] && (this.Parameters.PortCile == Buf[6] || this.Parameters.PortCile == 0) && lenBuff >= BitConverter.ToUInt16(Buf, 2) + 9 && this.CheckBisyncCrc(Buf, 1, BitConverter.ToUInt16(Buf, 2) + 4))
                     {
                         return true;
                     }
@@ -744,7 +744,7 @@ namespace GarvoTo
         {
             for (; cnt > (ushort)0; cnt -= 1)
             {
-                nCRC = (ushort)((nCRC >> 8) ^ hj[(nCRC ^ buffer[ptr++]) & 255]);
+                nCRC = (ushort)((nCRC >> 8) ^ crc16BisyncTable[(nCRC ^ buffer[ptr++]) & 255]);
             }
             return nCRC;
         }

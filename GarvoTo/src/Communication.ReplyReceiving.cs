@@ -25,8 +25,8 @@ namespace GarvoTo
             bool RetVal = false;
             int receiveTimeOut;
 
-            jc = 0;
-            ja = 0;
+            replyCode = 0;
+            replyLength = 0;
 
             // The modem timeout applies to serial reads and to the asynchronous wait. The
             // synchronous TCP read below always uses Parameters.TimeOut.
@@ -51,7 +51,7 @@ namespace GarvoTo
                             {
                                 this.SeriovyPort.ReadTimeout = receiveTimeOut;
                                 // Mono has no ReceivedBytesThreshold (NotImplementedException): there one byte is read.
-                                ib = (ushort)this.SeriovyPort.Read(ik, 0, Environment.OSVersion.Platform != PlatformID.Win32NT ? 1 : this.SeriovyPort.ReceivedBytesThreshold);
+                                receivedChunkLength = (ushort)this.SeriovyPort.Read(receiveChunk, 0, Environment.OSVersion.Platform != PlatformID.Win32NT ? 1 : this.SeriovyPort.ReceivedBytesThreshold);
                             }
                             break;
 
@@ -59,12 +59,12 @@ namespace GarvoTo
                         case 3:
                             if (Parameters.Asynchronous)
                             {
-                                this.SocketTCP.BeginReceive(ik, 0, this.SocketTCP.ReceiveBufferSize, SocketFlags.None, new AsyncCallback(ReceiveCallBack), ig);
+                                this.SocketTCP.BeginReceive(receiveChunk, 0, this.SocketTCP.ReceiveBufferSize, SocketFlags.None, new AsyncCallback(ReceiveCallBack), receiveState);
                             }
                             else
                             {
                                 this.tcpClient.ReceiveTimeout = Parameters.TimeOut;
-                                ib = (ushort)netStreamTcpClient.Read(ik, 0, tcpClient.ReceiveBufferSize);
+                                receivedChunkLength = (ushort)netStreamTcpClient.Read(receiveChunk, 0, tcpClient.ReceiveBufferSize);
                             }
                             break;
                     }
@@ -72,28 +72,28 @@ namespace GarvoTo
                     // A timeout on the asynchronous wait leaves the do loop with RetVal false.
                     if (Parameters.Asynchronous && WaitHandle.WaitAny(waitHandles, receiveTimeOut, false) == WaitHandle.WaitTimeout)
                     {
-                        ja = 0;
-                        ib = 0;
+                        replyLength = 0;
+                        receivedChunkLength = 0;
                         break;
                     }
                 }
                 catch (Exception)
                 {
-                    ib = 0;
-                    ja = 0;
-                    // After an exception in asynchronous mode, ih is set to -1 as well.
+                    receivedChunkLength = 0;
+                    replyLength = 0;
+                    // After an exception in asynchronous mode, retriesLeft is set to -1 as well.
                     if (Parameters.Asynchronous)
                     {
-                        ih = -1;
+                        retriesLeft = -1;
                     }
                     break;
                 }
 
-                if (ib > 0)
+                if (receivedChunkLength > 0)
                 {
                     lock (this)
                     {
-                        MemoryStream workStream = new MemoryStream(ik, 0, ib);
+                        MemoryStream workStream = new MemoryStream(receiveChunk, 0, receivedChunkLength);
                         // The raw chunk is published before any parsing, so incomplete or rejected
                         // frames still reach the listener.
                         BackgroundUserRequest(backgroundWorker1, 10, new PARAM.MyProgressChangedEventArgs(TYPEMESSAGE.RECEIVE_ANY, TYPEERRORCOMMUNICATION.NONE, workStream, null));
@@ -101,46 +101,46 @@ namespace GarvoTo
                         if (Send)
                         {
                             // Encoding.Default uses the system's ANSI code page.
-                            LogRecData(System.Text.Encoding.Default.GetString(ik, 0, ib));
+                            LogRecData(System.Text.Encoding.Default.GetString(receiveChunk, 0, receivedChunkLength));
                         }
                         else
                         {
-                            // A new timestamped log line starts only while ja is still 0.
-                            if (ja == 0) LogRecData(String.Format("\r\n{0}: ", DateTime.Now.ToLongTimeString()));
-                            for (int i = 0; i < ib; i++)
+                            // A new timestamped log line starts only while replyLength is still 0.
+                            if (replyLength == 0) LogRecData(String.Format("\r\n{0}: ", DateTime.Now.ToLongTimeString()));
+                            for (int i = 0; i < receivedChunkLength; i++)
                             {
                                 // Each nibble is formatted separately so every byte prints as two
                                 // digits, e.g. 0x0A prints as " 0x0A" rather than " 0xA".
-                                LogRecData(String.Format(" 0x{0}{1}", (ik[i] >> 4).ToString("X"), (ik[i] & 0x0F).ToString("X")));
+                                LogRecData(String.Format(" 0x{0}{1}", (receiveChunk[i] >> 4).ToString("X"), (receiveChunk[i] & 0x0F).ToString("X")));
                             }
                         }
 
                         if (Send)
                         {
-                            if (isDLajPostupKomtraceDlagtm) RetVal = PREVOD_COM_TO_TCP(ij, ref ja, ik, ib);
-                            else RetVal = PREVOD_TCP_TO_COM(ij, ref ja, ik, ib);
+                            if (isDLajPostupKomtraceDlagtm) RetVal = PREVOD_COM_TO_TCP(replyBuffer, ref replyLength, receiveChunk, receivedChunkLength);
+                            else RetVal = PREVOD_TCP_TO_COM(replyBuffer, ref replyLength, receiveChunk, receivedChunkLength);
                         }
                         else
                         {
                             switch (Parameters.Protokol)
                             {
                                 case 0:
-                                    RetVal = DEJ_POZOR_NA_CR(ij, ref ja, ik, ib);
+                                    RetVal = DEJ_POZOR_NA_CR(replyBuffer, ref replyLength, receiveChunk, receivedChunkLength);
                                     if (RetVal)
                                     {
-                                        // Example: ij[2] of 0x86 and ij[3] of 0x80 give
+                                        // Example: replyBuffer[2] of 0x86 and replyBuffer[3] of 0x80 give
                                         // (134-2)*256+128 = 33920.
-                                        jc = (ushort)((ij[2] - 2) * 256 + ij[3]);
+                                        replyCode = (ushort)((replyBuffer[2] - 2) * 256 + replyBuffer[3]);
                                         // The length is little-endian. Bytes 0x20 0x00 give 32-15
                                         // = 17. A value below 15 wraps the ushort to a large
                                         // number, which the bounds check rejects only if it
-                                        // exceeds ij.Length.
-                                        ja = (ushort)(BitConverter.ToUInt16(ij, 4) - 15);
-                                        iu = BitConverter.ToUInt16(ij, 9);
-                                        iv = ij[11];
-                                        iw = ij[14];
-                                        if (!DelkaVRamci(12, ja)) return NeplatnaDelkaRamce();
-                                        Buffer.BlockCopy(ij, 12, ij, 0, ja);
+                                        // exceeds replyBuffer.Length.
+                                        replyLength = (ushort)(BitConverter.ToUInt16(replyBuffer, 4) - 15);
+                                        peerAddress = BitConverter.ToUInt16(replyBuffer, 9);
+                                        iv = replyBuffer[11];
+                                        iw = replyBuffer[14];
+                                        if (!DelkaVRamci(12, replyLength)) return NeplatnaDelkaRamce();
+                                        Buffer.BlockCopy(replyBuffer, 12, replyBuffer, 0, replyLength);
                                     }
                                     break;
                                 case 3:
@@ -151,129 +151,129 @@ namespace GarvoTo
                                     // the offsets below.
                                     if ((Parameters.TypKomunikacnihoKanalu == 2 || Parameters.TypKomunikacnihoKanalu == 3) && Parameters.Protokol != 3)
                                     {
-                                        RetVal = DEJ_POZOR_NA_CR_MODBUS(ij, ref ja, ik, ib, 2);
+                                        RetVal = DEJ_POZOR_NA_CR_MODBUS(replyBuffer, ref replyLength, receiveChunk, receivedChunkLength, 2);
                                         addMezera = 6;
                                     }
                                     else
                                     {
-                                        RetVal = DEJ_POZOR_NA_CR_MODBUS(ij, ref ja, ik, ib, 0);
+                                        RetVal = DEJ_POZOR_NA_CR_MODBUS(replyBuffer, ref replyLength, receiveChunk, receivedChunkLength, 0);
                                     }
                                     if (RetVal)
                                     {
-                                        jc = (ushort)((ij[4 + addMezera] - 2) * 256 + ij[5 + addMezera]);
-                                        ja = (ushort)(BitConverter.ToUInt16(ij, 2 + addMezera) - 3);
-                                        if (!DelkaVRamci(7 + addMezera, ja)) return NeplatnaDelkaRamce();
-                                        Buffer.BlockCopy(ij, 7 + addMezera, ij, 0, ja);
-                                        iu = BitConverter.ToUInt16(ij, 55 + addMezera);
-                                        iv = ij[57 + addMezera];
+                                        replyCode = (ushort)((replyBuffer[4 + addMezera] - 2) * 256 + replyBuffer[5 + addMezera]);
+                                        replyLength = (ushort)(BitConverter.ToUInt16(replyBuffer, 2 + addMezera) - 3);
+                                        if (!DelkaVRamci(7 + addMezera, replyLength)) return NeplatnaDelkaRamce();
+                                        Buffer.BlockCopy(replyBuffer, 7 + addMezera, replyBuffer, 0, replyLength);
+                                        peerAddress = BitConverter.ToUInt16(replyBuffer, 55 + addMezera);
+                                        iv = replyBuffer[57 + addMezera];
                                     }
                                     break;
                                 case 13:
-                                    RetVal = DEJ_POZOR_NA_CR_MODBUS(ij, ref ja, ik, ib, 1);
+                                    RetVal = DEJ_POZOR_NA_CR_MODBUS(replyBuffer, ref replyLength, receiveChunk, receivedChunkLength, 1);
                                     if (RetVal)
                                     {
-                                        jc = (ushort)((ij[6] - 2) * 256 + ij[7]);
-                                        ja = (ushort)(BitConverter.ToUInt16(ij, 4) - 3);
-                                        if (!DelkaVRamci(9, ja)) return NeplatnaDelkaRamce();
-                                        Buffer.BlockCopy(ij, 9, ij, 0, ja);
+                                        replyCode = (ushort)((replyBuffer[6] - 2) * 256 + replyBuffer[7]);
+                                        replyLength = (ushort)(BitConverter.ToUInt16(replyBuffer, 4) - 3);
+                                        if (!DelkaVRamci(9, replyLength)) return NeplatnaDelkaRamce();
+                                        Buffer.BlockCopy(replyBuffer, 9, replyBuffer, 0, replyLength);
                                     }
                                     break;
                                 case 15:
-                                    RetVal = la(ij, ref ja, ik, ib);
+                                    RetVal = FindGazModemFrame(replyBuffer, ref replyLength, receiveChunk, receivedChunkLength);
                                     if (RetVal)
                                     {
-                                        jc = (ushort)((ij[8] - 2) * 256 + ij[9]);
-                                        ja = (ushort)(BitConverter.ToUInt16(ij, 1) - 8);
-                                        if (!DelkaVRamci(11, ja)) return NeplatnaDelkaRamce();
-                                        Buffer.BlockCopy(ij, 11, ij, 0, ja);
+                                        replyCode = (ushort)((replyBuffer[8] - 2) * 256 + replyBuffer[9]);
+                                        replyLength = (ushort)(BitConverter.ToUInt16(replyBuffer, 1) - 8);
+                                        if (!DelkaVRamci(11, replyLength)) return NeplatnaDelkaRamce();
+                                        Buffer.BlockCopy(replyBuffer, 11, replyBuffer, 0, replyLength);
                                     }
                                     break;
                                 case 12:
-                                    RetVal = le(ij, ref ja, ik, ib);
+                                    RetVal = FindCtrFrame(replyBuffer, ref replyLength, receiveChunk, receivedChunkLength);
                                     if (RetVal)
                                     {
                                         // The old frame layout puts the code and length two bytes
                                         // further in.
                                         if (Parameters.CTR_OldFrame)
                                         {
-                                            jc = (ushort)((ij[11] - 2) * 256 + ij[12]);
-                                            ja = (ushort)(BitConverter.ToUInt16(ij, 9) - 3);
-                                            if (!DelkaVRamci(14, ja)) return NeplatnaDelkaRamce();
-                                            Buffer.BlockCopy(ij, 14, ij, 0, ja);
+                                            replyCode = (ushort)((replyBuffer[11] - 2) * 256 + replyBuffer[12]);
+                                            replyLength = (ushort)(BitConverter.ToUInt16(replyBuffer, 9) - 3);
+                                            if (!DelkaVRamci(14, replyLength)) return NeplatnaDelkaRamce();
+                                            Buffer.BlockCopy(replyBuffer, 14, replyBuffer, 0, replyLength);
                                         }
                                         else
                                         {
-                                            jc = (ushort)((ij[9] - 2) * 256 + ij[10]);
-                                            ja = (ushort)(BitConverter.ToUInt16(ij, 7) - 3);
-                                            if (!DelkaVRamci(12, ja)) return NeplatnaDelkaRamce();
-                                            Buffer.BlockCopy(ij, 12, ij, 0, ja);
+                                            replyCode = (ushort)((replyBuffer[9] - 2) * 256 + replyBuffer[10]);
+                                            replyLength = (ushort)(BitConverter.ToUInt16(replyBuffer, 7) - 3);
+                                            if (!DelkaVRamci(12, replyLength)) return NeplatnaDelkaRamce();
+                                            Buffer.BlockCopy(replyBuffer, 12, replyBuffer, 0, replyLength);
                                         }
                                     }
                                     break;
                                 case 16:
-                                    RetVal = NajdiProtokolCTR_EN(ij, ref ja, ik, ib);
+                                    RetVal = NajdiProtokolCTR_EN(replyBuffer, ref replyLength, receiveChunk, receivedChunkLength);
                                     if (RetVal)
                                     {
                                         // A decrypt failure reported by NajdiProtokolCTR_EN sets
-                                        // ih to -1 and stops without publishing the frame.
+                                        // retriesLeft to -1 and stops without publishing the frame.
                                         if (TypChybyKomunikace == TYPEERRORCOMMUNICATION.ERROR_DECRYPT)
                                         {
-                                            ih = -1;
+                                            retriesLeft = -1;
                                             return false;
                                         }
-                                        jc = 0;
+                                        replyCode = 0;
                                         // Protocol 16 frames always yield 140 bytes starting at
-                                        // offset 1, with jc left at 0.
-                                        ja = 140;
-                                        Buffer.BlockCopy(ij, 1, ij, 0, ja);
+                                        // offset 1, with replyCode left at 0.
+                                        replyLength = 140;
+                                        Buffer.BlockCopy(replyBuffer, 1, replyBuffer, 0, replyLength);
                                     }
                                     break;
                                 case 11:
-                                    RetVal = DEJ_POZOR_NA_CR_BISYNC(ij, ref ja, ik, ib);
+                                    RetVal = DEJ_POZOR_NA_CR_BISYNC(replyBuffer, ref replyLength, receiveChunk, receivedChunkLength);
                                     if (RetVal)
                                     {
-                                        jc = (ushort)((ij[4] - 2) * 256 + ij[5]);
-                                        ja = (ushort)(BitConverter.ToUInt16(ij, 2) - 3);
-                                        if (!DelkaVRamci(7, ja)) return NeplatnaDelkaRamce();
-                                        Buffer.BlockCopy(ij, 7, ij, 0, ja);
+                                        replyCode = (ushort)((replyBuffer[4] - 2) * 256 + replyBuffer[5]);
+                                        replyLength = (ushort)(BitConverter.ToUInt16(replyBuffer, 2) - 3);
+                                        if (!DelkaVRamci(7, replyLength)) return NeplatnaDelkaRamce();
+                                        Buffer.BlockCopy(replyBuffer, 7, replyBuffer, 0, replyLength);
                                     }
                                     break;
                             }
                             if (RetVal)
                             {
-                                workStream = new MemoryStream(ij, 0, ja);
+                                workStream = new MemoryStream(replyBuffer, 0, replyLength);
                                 BackgroundUserRequest(backgroundWorker1, 10, new PARAM.MyProgressChangedEventArgs(TYPEMESSAGE.RECEIVE, TYPEERRORCOMMUNICATION.NONE, workStream,
-                                    new PARAM.ProgressInfo((this.hs > 100) ? 100 : hs, hr)));
+                                    new PARAM.ProgressInfo((this.progressPercent > 100) ? 100 : progressPercent, progressText)));
                                 // Protocol 16 returns here. Its frame skips the secured
                                 // unwrapping, the envelopes and the request matching.
                                 if (Parameters.Protokol != 16)
                                 {
-                                    hq = false;
-                                    // A high byte of 133 marks a secured frame. On success jc
+                                    lastReplyEncrypted = false;
+                                    // A high byte of 133 marks a secured frame. On success replyCode
                                     // drops by 256, e.g. 0x8580 (34176) becomes 0x8480 (33920),
                                     // and the inner length is read from bytes 0 and 1.
-                                    if ((jc >> 8) == 133)
+                                    if ((replyCode >> 8) == 133)
                                     {
-                                        hq = true;
-                                        if (ja < 3) return NeplatnaDelkaRamce();
+                                        lastReplyEncrypted = true;
+                                        if (replyLength < 3) return NeplatnaDelkaRamce();
                                         // Only bytes from offset 3 onward are decrypted, in place,
                                         // and only when byte 2 is 0 to 7. Bytes 0 to 2 stay in
                                         // clear because the length read below comes from bytes 0
                                         // and 1.
-                                        if ((ij[2] >= 0) && (ij[2] <= 7))
+                                        if ((replyBuffer[2] >= 0) && (replyBuffer[2] <= 7))
                                         {
-                                            ICryptoTransform PrivatEncryptor = jk.CreateDecryptor();
-                                            Buffer.BlockCopy(PrivatEncryptor.TransformFinalBlock(ij, 3, ja - 3), 0, ij, 3, ja - 3);
+                                            ICryptoTransform PrivatEncryptor = aesProvider.CreateDecryptor();
+                                            Buffer.BlockCopy(PrivatEncryptor.TransformFinalBlock(replyBuffer, 3, replyLength - 3), 0, replyBuffer, 3, replyLength - 3);
                                         }
                                         // The CRC is taken over the decrypted frame. A mismatch
                                         // returns true, which ends the receive loop, and the
                                         // failure is left in TypChybyKomunikace as ERROR_DECRYPT.
-                                        if (RetVal = PARAM.GetCRC((ushort)(ja - 2), ij, -1, ref iy, false))
+                                        if (RetVal = PARAM.GetCRC((ushort)(replyLength - 2), replyBuffer, -1, ref iy, false))
                                         {
-                                            jc -= 256;
-                                            ja = BitConverter.ToUInt16(ij, 0);
-                                            if (!DelkaVRamci(3, ja)) return NeplatnaDelkaRamce();
-                                            Buffer.BlockCopy(ij, 3, ij, 0, ja);
+                                            replyCode -= 256;
+                                            replyLength = BitConverter.ToUInt16(replyBuffer, 0);
+                                            if (!DelkaVRamci(3, replyLength)) return NeplatnaDelkaRamce();
+                                            Buffer.BlockCopy(replyBuffer, 3, replyBuffer, 0, replyLength);
                                         }
                                         else
                                         {
@@ -283,9 +283,9 @@ namespace GarvoTo
                                     }
                                     // A one-byte reply, other than for 33924, is a status byte.
                                     // CheckError decodes its flags and the loop ends.
-                                    if (ja == 1 && jc != 33924)
+                                    if (replyLength == 1 && replyCode != 33924)
                                     {
-                                        CheckError(ij, ja, jc);
+                                        CheckError(replyBuffer, replyLength, replyCode);
                                         return true;
                                     }
                                 }
@@ -296,77 +296,77 @@ namespace GarvoTo
                             }
                             if (RetVal)
                             {
-                                // Zeroes everything past ja. The request checks below read fixed
+                                // Zeroes everything past replyLength. The request checks below read fixed
                                 // widths, such as four bytes at offset 0, and on a short reply
                                 // they must see zeros rather than bytes left from an earlier
                                 // frame.
-                                Array.Clear(ij, ja, ij.Length - ja);
+                                Array.Clear(replyBuffer, replyLength, replyBuffer.Length - replyLength);
                                 // Envelope codes are peeled off one layer per pass until an inner
-                                // code remains. 33934 is tested first because it remaps jc to
+                                // code remains. 33934 is tested first because it remaps replyCode to
                                 // 33920 or 33922, and the tests below then handle that code in the
                                 // same pass.
-                                while (jc == 33920 || jc == 33922 || jc == 33928 || jc == 33934)
+                                while (replyCode == 33920 || replyCode == 33922 || replyCode == 33928 || replyCode == 33934)
                                 {
-                                    if (jc == 33934)
+                                    if (replyCode == 33934)
                                     {
-                                        if (ja == 1 || ja == 0)
+                                        if (replyLength == 1 || replyLength == 0)
                                         {
-                                            CheckError(ij, ja, jc);
+                                            CheckError(replyBuffer, replyLength, replyCode);
                                             return false;
                                         }
-                                        else if ((ij[0] != io[0]) || (ij[1] != io[1]))
+                                        else if ((replyBuffer[0] != envelopeRequestCopy[0]) || (replyBuffer[1] != envelopeRequestCopy[1]))
                                         {
-                                            Array.Clear(ij, 0, ij.Length);
-                                            ja = 0;
+                                            Array.Clear(replyBuffer, 0, replyBuffer.Length);
+                                            replyLength = 0;
                                             return false;
                                         }
-                                        switch (ij[0])
+                                        switch (replyBuffer[0])
                                         {
                                             case 1:
-                                                jc = 33921;
+                                                replyCode = 33921;
                                                 break;
                                             case 2:
-                                                jc = 33922;
+                                                replyCode = 33922;
                                                 break;
                                             case 3:
-                                                jc = 33923;
+                                                replyCode = 33923;
                                                 break;
                                             case 4:
-                                                jc = 33931;
+                                                replyCode = 33931;
                                                 break;
                                             case 5:
-                                                jc = 33932;
+                                                replyCode = 33932;
                                                 break;
                                             default:
-                                                jc = 33920;
+                                                replyCode = 33920;
                                                 break;
                                         }
-                                        // Drops two bytes from both ij and io so that the
+                                        // Drops two bytes from both replyBuffer and envelopeRequestCopy so that the
                                         // request-matching checks below compare the same offsets.
-                                        // ip follows io's shrinking length.
-                                        Buffer.BlockCopy(ij, 2, ij, 0, ja);
-                                        ja -= 2;
-                                        Array.Clear(ij, ja, ij.Length - ja);
-                                        Buffer.BlockCopy(io, 2, io, 0, ip - 2);
-                                        ip -= 2;
-                                        Array.Clear(io, ip, io.Length - ip);
+                                        // envelopeRequestLength follows envelopeRequestCopy's shrinking length.
+                                        Buffer.BlockCopy(replyBuffer, 2, replyBuffer, 0, replyLength);
+                                        replyLength -= 2;
+                                        Array.Clear(replyBuffer, replyLength, replyBuffer.Length - replyLength);
+                                        Buffer.BlockCopy(envelopeRequestCopy, 2, envelopeRequestCopy, 0, envelopeRequestLength - 2);
+                                        envelopeRequestLength -= 2;
+                                        Array.Clear(envelopeRequestCopy, envelopeRequestLength, envelopeRequestCopy.Length - envelopeRequestLength);
                                     }
 
-                                    if (jc == 33920)
+                                    if (replyCode == 33920)
                                     {
-                                        if (ja == 1 || ja == 0 || (ja >= 3 && (ij[1] & 128) == 128))
+                                        if (replyLength == 1 || replyLength == 0 || (replyLength >= 3 && (replyBuffer[1] & 128) == 128))
                                         {
-                                            CheckError(ij, ja, jc);
-                                            if (ja >= 3 && (ij[1] & 128) == 128)
+                                            CheckError(replyBuffer, replyLength, replyCode);
+                                            if (replyLength >= 3 && (replyBuffer[1] & 128) == 128)
                                             {
                                                 // Exception code 6 waits 200 ms, reports
                                                 // TIMEOUTERROR and calls jy. Any other code is
                                                 // reported as MODBUS_PROBLEM.
-                                                if (ij[2] == 6)
+                                                if (replyBuffer[2] == 6)
                                                 {
                                                     Thread.Sleep(200);
                                                     TypChybyKomunikace = TYPEERRORCOMMUNICATION.TIMEOUTERROR;
-                                                    WriteDataPort(ii, jb);
+                                                    WriteDataPort(requestBuffer, sendFrameLength);
                                                 }
                                                 else
                                                 {
@@ -376,20 +376,20 @@ namespace GarvoTo
                                             break;
                                         }
                                         // Function 83 carries an inner frame. Other functions
-                                        // leave jc at 33920 and end the unwrapping.
-                                        if (ij[1] == 83)
+                                        // leave replyCode at 33920 and end the unwrapping.
+                                        if (replyBuffer[1] == 83)
                                         {
-                                            jc = (ushort)((ij[4] - 2) * 256 + ij[5]);
-                                            ja = (ushort)(BitConverter.ToUInt16(ij, 2) - 3);
-                                            if (!DelkaVRamci(7, ja)) return NeplatnaDelkaRamce();
-                                            Buffer.BlockCopy(ij, 7, ij, 0, ja);
-                                            if (jc == 33934)
+                                            replyCode = (ushort)((replyBuffer[4] - 2) * 256 + replyBuffer[5]);
+                                            replyLength = (ushort)(BitConverter.ToUInt16(replyBuffer, 2) - 3);
+                                            if (!DelkaVRamci(7, replyLength)) return NeplatnaDelkaRamce();
+                                            Buffer.BlockCopy(replyBuffer, 7, replyBuffer, 0, replyLength);
+                                            if (replyCode == 33934)
                                             {
-                                                // When the inner frame is 33934, io is realigned as
-                                                // well. Its length comes from io bytes 2 and 3 minus
+                                                // When the inner frame is 33934, envelopeRequestCopy is realigned as
+                                                // well. Its length comes from envelopeRequestCopy bytes 2 and 3 minus
                                                 // 13, and its content starts at offset 17.
-                                                ip = (ushort)(BitConverter.ToUInt16(io, 2) - 13);
-                                                Buffer.BlockCopy(io, 17, io, 0, ip);
+                                                envelopeRequestLength = (ushort)(BitConverter.ToUInt16(envelopeRequestCopy, 2) - 13);
+                                                Buffer.BlockCopy(envelopeRequestCopy, 17, envelopeRequestCopy, 0, envelopeRequestLength);
                                             }
                                         }
                                         else
@@ -397,67 +397,67 @@ namespace GarvoTo
                                             break;
                                         }
                                     }
-                                    if (jc == 33922)
+                                    if (replyCode == 33922)
                                     {
-                                        if (ja == 1 || ja == 0)
+                                        if (replyLength == 1 || replyLength == 0)
                                         {
-                                            CheckError(ij, ja, jc);
+                                            CheckError(replyBuffer, replyLength, replyCode);
                                             break;
                                         }
-                                        jc = (ushort)((ij[2] - 2) * 256 + ij[3]);
-                                        ja = (ushort)(BitConverter.ToUInt16(ij, 4) - 15);
-                                        if (!DelkaVRamci(12, ja)) return NeplatnaDelkaRamce();
-                                        Buffer.BlockCopy(ij, 12, ij, 0, ja);
+                                        replyCode = (ushort)((replyBuffer[2] - 2) * 256 + replyBuffer[3]);
+                                        replyLength = (ushort)(BitConverter.ToUInt16(replyBuffer, 4) - 15);
+                                        if (!DelkaVRamci(12, replyLength)) return NeplatnaDelkaRamce();
+                                        Buffer.BlockCopy(replyBuffer, 12, replyBuffer, 0, replyLength);
                                     }
-                                    if (jc == 33928)
+                                    if (replyCode == 33928)
                                     {
-                                        if (ja == 1 || ja == 0)
+                                        if (replyLength == 1 || replyLength == 0)
                                         {
-                                            CheckError(ij, ja, jc);
+                                            CheckError(replyBuffer, replyLength, replyCode);
                                             break;
                                         }
-                                        jc = (ushort)((ij[8] - 2) * 256 + ij[9]);
-                                        ja = (ushort)(BitConverter.ToUInt16(ij, 6) - 3);
-                                        if (!DelkaVRamci(11, ja)) return NeplatnaDelkaRamce();
-                                        Buffer.BlockCopy(ij, 11, ij, 0, ja);
+                                        replyCode = (ushort)((replyBuffer[8] - 2) * 256 + replyBuffer[9]);
+                                        replyLength = (ushort)(BitConverter.ToUInt16(replyBuffer, 6) - 3);
+                                        if (!DelkaVRamci(11, replyLength)) return NeplatnaDelkaRamce();
+                                        Buffer.BlockCopy(replyBuffer, 11, replyBuffer, 0, replyLength);
                                     }
                                 }
 
                                 // odpoved musi odpovidat odeslanemu pozadavku
                                 bool platnaOdpoved =
-                                    (jc != 33888 || BitConverter.ToUInt32(im, 0) == BitConverter.ToUInt32(ij, 0)) &&
-                                    (jc != 33889 || BitConverter.ToUInt32(im, 0) == BitConverter.ToUInt32(ij, 0)) &&
-                                    (jc != 33894 || it < 6 || BitConverter.ToUInt32(im, 0) == BitConverter.ToUInt32(ij, 0)) &&
-                                    (jc != 33904 || BitConverter.ToUInt16(im, 0) == BitConverter.ToUInt16(ij, 0)) &&
-                                    (jc != 33911 || (im[0] == ij[0] && (ij[0] != 3 || im[1] == ij[2])) || ja <= 1) &&
-                                    (jc != 33913 || (im[0] == ij[0] && (ij[0] != 3 || im[1] == ij[1])) || ja <= 1) &&
-                                    ((jc != 33895 && jc != 33915) || im[0] == ij[0]) &&
-                                    (jc != 33896 || (im[0] == ij[0] && BitConverter.ToUInt16(im, 1) == BitConverter.ToUInt16(ij, 1))) &&
-                                    (jc != 33916 || (im[0] == ij[0] && BitConverter.ToUInt32(im, 1) == BitConverter.ToUInt32(ij, 1))) &&
-                                    (jc != 33937 || ja <= 9 || (im[0] == ij[0] && !CompareTimeFromMaster(ij, 7, im, 3))) &&
-                                    (jc != 33917 || ja <= 11 || (im[0] == ij[0] && !CompareTimeFromMaster(ij, 9, im, 3))) &&
-                                    (jc != 33909 || (im[0] == ij[1] && (im[0] != 1 || BitConverter.ToUInt32(im, 1) == BitConverter.ToUInt32(ij, 2)))) &&
-                                    (jc != 101 || im[0] == ij[0]) &&
-                                    ((jc != 33929 && jc != 33930) || ja <= 7 || PARAM.PorovnejPole(im, 0, ij, 0, 7) || (ij[0] == 11 && ja == 263 && ij[9] * 100 + ij[10] < 307)) &&
-                                    (jc != 33810 || ja != 259 || BitConverter.ToUInt16(ij, 0) == BitConverter.ToUInt16(im, 1));
+                                    (replyCode != 33888 || BitConverter.ToUInt32(lastRequestData, 0) == BitConverter.ToUInt32(replyBuffer, 0)) &&
+                                    (replyCode != 33889 || BitConverter.ToUInt32(lastRequestData, 0) == BitConverter.ToUInt32(replyBuffer, 0)) &&
+                                    (replyCode != 33894 || lastRequestLength < 6 || BitConverter.ToUInt32(lastRequestData, 0) == BitConverter.ToUInt32(replyBuffer, 0)) &&
+                                    (replyCode != 33904 || BitConverter.ToUInt16(lastRequestData, 0) == BitConverter.ToUInt16(replyBuffer, 0)) &&
+                                    (replyCode != 33911 || (lastRequestData[0] == replyBuffer[0] && (replyBuffer[0] != 3 || lastRequestData[1] == replyBuffer[2])) || replyLength <= 1) &&
+                                    (replyCode != 33913 || (lastRequestData[0] == replyBuffer[0] && (replyBuffer[0] != 3 || lastRequestData[1] == replyBuffer[1])) || replyLength <= 1) &&
+                                    ((replyCode != 33895 && replyCode != 33915) || lastRequestData[0] == replyBuffer[0]) &&
+                                    (replyCode != 33896 || (lastRequestData[0] == replyBuffer[0] && BitConverter.ToUInt16(lastRequestData, 1) == BitConverter.ToUInt16(replyBuffer, 1))) &&
+                                    (replyCode != 33916 || (lastRequestData[0] == replyBuffer[0] && BitConverter.ToUInt32(lastRequestData, 1) == BitConverter.ToUInt32(replyBuffer, 1))) &&
+                                    (replyCode != 33937 || replyLength <= 9 || (lastRequestData[0] == replyBuffer[0] && !CompareTimeFromMaster(replyBuffer, 7, lastRequestData, 3))) &&
+                                    (replyCode != 33917 || replyLength <= 11 || (lastRequestData[0] == replyBuffer[0] && !CompareTimeFromMaster(replyBuffer, 9, lastRequestData, 3))) &&
+                                    (replyCode != 33909 || (lastRequestData[0] == replyBuffer[1] && (lastRequestData[0] != 1 || BitConverter.ToUInt32(lastRequestData, 1) == BitConverter.ToUInt32(replyBuffer, 2)))) &&
+                                    (replyCode != 101 || lastRequestData[0] == replyBuffer[0]) &&
+                                    ((replyCode != 33929 && replyCode != 33930) || replyLength <= 7 || PARAM.PorovnejPole(lastRequestData, 0, replyBuffer, 0, 7) || (replyBuffer[0] == 11 && replyLength == 263 && replyBuffer[9] * 100 + replyBuffer[10] < 307)) &&
+                                    (replyCode != 33810 || replyLength != 259 || BitConverter.ToUInt16(replyBuffer, 0) == BitConverter.ToUInt16(lastRequestData, 1));
 
                                 if (!platnaOdpoved)
                                 {
                                     // A mismatch clears the whole buffer and returns false. The
-                                    // error code is set only when hp is false.
-                                    Array.Clear(ij, 0, 16384);
-                                    ja = 0;
-                                    if (!hp)
+                                    // error code is set only when eventServerMode is false.
+                                    Array.Clear(replyBuffer, 0, 16384);
+                                    replyLength = 0;
+                                    if (!eventServerMode)
                                     {
                                         TypChybyKomunikace = TYPEERRORCOMMUNICATION.UNKNOWN_PROTOCOL;
                                     }
                                     return false;
                                 }
-                                // ih is reset only after a reply passes the request checks.
-                                ih = 0;
+                                // retriesLeft is reset only after a reply passes the request checks.
+                                retriesLeft = 0;
                             }
 
-                            switch (jc)
+                            switch (replyCode)
                             {
                                 case 33415:
                                 case 33792:
@@ -465,39 +465,39 @@ namespace GarvoTo
                                 case 33794:
                                 case 33795:
                                 case 33796:
-                                    CheckError(ij, ja, jc);
+                                    CheckError(replyBuffer, replyLength, replyCode);
                                     break;
                                 case 33891:
-                                    if (ja == 1)
+                                    if (replyLength == 1)
                                     {
-                                        CheckError(ij, ja, jc);
+                                        CheckError(replyBuffer, replyLength, replyCode);
                                         return false;
                                     }
                                     // Word bits other than 0x40 must all be zero for this test.
-                                    // With ij[0] of 1, a three- or five-byte reply whose only set
-                                    // flag is 0x40 in ij[1] is recorded as
+                                    // With replyBuffer[0] of 1, a three- or five-byte reply whose only set
+                                    // flag is 0x40 in replyBuffer[1] is recorded as
                                     // ERROR_COUNT_TABLE_COMPRESIBILTY.
-                                    if (ja == 3 && ij[0] == 1 && (BitConverter.ToUInt16(ij, 1) & 0xFFBF) == 0 ||
-                                        ja == 5 && ij[0] == 1 && (BitConverter.ToUInt32(ij, 1) & 0xFFFFFFBF) == 0)
+                                    if (replyLength == 3 && replyBuffer[0] == 1 && (BitConverter.ToUInt16(replyBuffer, 1) & 0xFFBF) == 0 ||
+                                        replyLength == 5 && replyBuffer[0] == 1 && (BitConverter.ToUInt32(replyBuffer, 1) & 0xFFFFFFBF) == 0)
                                     {
-                                        if ((ij[1] & 64) > 0)
+                                        if ((replyBuffer[1] & 64) > 0)
                                         {
                                             TypChybyKomunikace = TYPEERRORCOMMUNICATION.ERROR_COUNT_TABLE_COMPRESIBILTY;
                                         }
                                         return RetVal;
                                     }
-                                    if ((ja == 3 || ja == 5) && ij[0] == 0)
+                                    if ((replyLength == 3 || replyLength == 5) && replyBuffer[0] == 0)
                                     {
                                         TypChybyKomunikace = TYPEERRORCOMMUNICATION.REFUSED_EXECUTE;
                                         return false;
                                     }
                                     TypChybyKomunikace = TYPEERRORCOMMUNICATION.RECEIVED_YET_NO_EXECUTED;
-                                    // Bit 7 of ij[1] means the device is still busy. Bit 0x2000 of
-                                    // the word at offset 1, i.e. bit 0x20 of ij[2], selects the
+                                    // Bit 7 of replyBuffer[1] means the device is still busy. Bit 0x2000 of
+                                    // the word at offset 1, i.e. bit 0x20 of replyBuffer[2], selects the
                                     // longer wait. Either way RetVal stays true.
-                                    if ((ij[1] & 128) > 0)
+                                    if ((replyBuffer[1] & 128) > 0)
                                     {
-                                        if ((BitConverter.ToUInt16(ij, 1) & 8192) > 0)
+                                        if ((BitConverter.ToUInt16(replyBuffer, 1) & 8192) > 0)
                                         {
                                             Thread.Sleep(1000);
                                         }
@@ -507,29 +507,29 @@ namespace GarvoTo
                                         }
                                         return RetVal;
                                     }
-                                    if ((ij[1] & 32) > 0)
+                                    if ((replyBuffer[1] & 32) > 0)
                                     {
                                         TypChybyKomunikace = TYPEERRORCOMMUNICATION.PASSWORD_CPU_SWITCH;
                                     }
-                                    if ((ij[1] & 8) > 0)
+                                    if ((replyBuffer[1] & 8) > 0)
                                     {
                                         TypChybyKomunikace = TYPEERRORCOMMUNICATION.RECEIVED_REFUSED_FLASH;
                                     }
                                     return false;
                                 case 33890:
-                                    if (ja == 1)
+                                    if (replyLength == 1)
                                     {
-                                        CheckError(ij, ja, jc);
+                                        CheckError(replyBuffer, replyLength, replyCode);
                                         return false;
                                     }
                                     // Success here means a 2-, 4- or 7-byte reply whose flags,
                                     // apart from 0x40, are all clear. For 7 bytes only the first
                                     // four are tested.
-                                    if (ja == 2 && (BitConverter.ToUInt16(ij, 0) & 0xFFBF) == 0 ||
-                                        ja == 4 && (BitConverter.ToUInt32(ij, 0) & 0xFFFFFFBF) == 0 ||
-                                        ja == 7 && (BitConverter.ToUInt32(ij, 0) & 0xFFFFFFBF) == 0)
+                                    if (replyLength == 2 && (BitConverter.ToUInt16(replyBuffer, 0) & 0xFFBF) == 0 ||
+                                        replyLength == 4 && (BitConverter.ToUInt32(replyBuffer, 0) & 0xFFFFFFBF) == 0 ||
+                                        replyLength == 7 && (BitConverter.ToUInt32(replyBuffer, 0) & 0xFFFFFFBF) == 0)
                                     {
-                                        if ((ij[0] & 64) > 0)
+                                        if ((replyBuffer[0] & 64) > 0)
                                         {
                                             TypChybyKomunikace = TYPEERRORCOMMUNICATION.ERROR_COUNT_TABLE_COMPRESIBILTY;
                                         }
@@ -539,9 +539,9 @@ namespace GarvoTo
                                         TypChybyKomunikace = TYPEERRORCOMMUNICATION.RECEIVED_YET_NO_EXECUTED;
                                         // When the busy bit is set, RetVal is left true after the
                                         // wait. Only the other branch sets it false.
-                                        if ((ij[0] & 128) > 0)
+                                        if ((replyBuffer[0] & 128) > 0)
                                         {
-                                            if ((BitConverter.ToUInt16(ij, 0) & 8192) > 0)
+                                            if ((BitConverter.ToUInt16(replyBuffer, 0) & 8192) > 0)
                                             {
                                                 Thread.Sleep(1000);
                                             }
@@ -552,15 +552,15 @@ namespace GarvoTo
                                         }
                                         else
                                         {
-                                            if ((ij[0] & 32) > 0)
+                                            if ((replyBuffer[0] & 32) > 0)
                                             {
                                                 TypChybyKomunikace = TYPEERRORCOMMUNICATION.PASSWORD_CPU_SWITCH;
-                                                // With at least seven bytes, ij[6] of 1 narrows
+                                                // With at least seven bytes, replyBuffer[6] of 1 narrows
                                                 // PASSWORD_CPU_SWITCH to ERROR_SWITCH, and any other
                                                 // value narrows it to PASSWORD.
-                                                if (ja >= 7)
+                                                if (replyLength >= 7)
                                                 {
-                                                    if (ij[6] == 0x01)
+                                                    if (replyBuffer[6] == 0x01)
                                                     {
                                                         TypChybyKomunikace = TYPEERRORCOMMUNICATION.ERROR_SWITCH;
                                                     }
@@ -570,7 +570,7 @@ namespace GarvoTo
                                                     }
                                                 }
                                             }
-                                            if ((ij[0] & 8) > 0)
+                                            if ((replyBuffer[0] & 8) > 0)
                                             {
                                                 TypChybyKomunikace = TYPEERRORCOMMUNICATION.RECEIVED_REFUSED_FLASH;
                                             }
@@ -644,22 +644,22 @@ namespace GarvoTo
 
         /// <summary>
         /// Guards every in-place copy of delka bytes starting at zacatek, so the copy stays inside
-        /// ij.
+        /// replyBuffer.
         /// </summary>
         private bool DelkaVRamci(int zacatek, int delka)
         {
-            return delka >= 0 && zacatek + delka <= ij.Length;
+            return delka >= 0 && zacatek + delka <= replyBuffer.Length;
         }
 
         /// <summary>
         /// Clears the buffer and returns false so callers can write "return NeplatnaDelkaRamce();".
-        /// UNKNOWN_PROTOCOL is not set when hp is true.
+        /// UNKNOWN_PROTOCOL is not set when eventServerMode is true.
         /// </summary>
         private bool NeplatnaDelkaRamce()
         {
-            Array.Clear(ij, 0, ij.Length);
-            ja = 0;
-            if (!hp)
+            Array.Clear(replyBuffer, 0, replyBuffer.Length);
+            replyLength = 0;
+            if (!eventServerMode)
             {
                 TypChybyKomunikace = TYPEERRORCOMMUNICATION.UNKNOWN_PROTOCOL;
             }
@@ -735,7 +735,7 @@ namespace GarvoTo
                         TypChybyKomunikace = TYPEERRORCOMMUNICATION.ERROR_TRANSMITTER;
                         break;
                     case 33924:
-                        if (im[0] == 2)
+                        if (lastRequestData[0] == 2)
                         {
                             TypChybyKomunikace = TYPEERRORCOMMUNICATION.ERROR_TRANSMITTER;
                         }
@@ -751,14 +751,14 @@ namespace GarvoTo
             if (IDRESIV == 33909 &&
                 ((length == 2 && (dataPrijmu[1] == 2 || dataPrijmu[1] == 4 || dataPrijmu[1] == 3)) || (length == 6 && dataPrijmu[1] == 1)))
             {
-                // jd is set only for the states 3, 6 and 8, which also clear the error code.
+                // imageStatusOk is set only for the states 3, 6 and 8, which also clear the error code.
                 switch (dataPrijmu[0])
                 {
                     case 3:
                     case 6:
                     case 8:
                         TypChybyKomunikace = TYPEERRORCOMMUNICATION.NONE;
-                        jd = true;
+                        imageStatusOk = true;
                         break;
                     case 0:
                     case 9:
@@ -780,9 +780,9 @@ namespace GarvoTo
                 }
             }
             // For devices where PARAM.Umi_ELCOR3 is true, a 101 reply is refused unless it is one
-            // byte, or two bytes echoing im[0] followed by 1.
+            // byte, or two bytes echoing lastRequestData[0] followed by 1.
             if (IDRESIV == 101 && DataKonst != null && PARAM.Umi_ELCOR3(DataKonst.Typ) && length != 1 &&
-                !(length == 2 && dataPrijmu[1] == 1 && dataPrijmu[0] == im[0]))
+                !(length == 2 && dataPrijmu[1] == 1 && dataPrijmu[0] == lastRequestData[0]))
             {
                 TypChybyKomunikace = TYPEERRORCOMMUNICATION.REFUSED_EXECUTE;
             }

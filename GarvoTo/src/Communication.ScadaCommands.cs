@@ -25,14 +25,14 @@ namespace GarvoTo
 		/// <returns>true - funkce ok</returns>
 		private bool CmdSetTimeZone(byte intOffsetCesaRSTMin, MemoryStream streamDataSWSCADA)
 		{
-			ii[0] = 2;
-			ii[1] = intOffsetCesaRSTMin;
-			ii[2] = 0;
-			ii[3] = 0x37;	// 55
-			ii[4] = 0x09;	// 9
-			ii[5] = 0x84;	// 132
+			requestBuffer[0] = 2;
+			requestBuffer[1] = intOffsetCesaRSTMin;
+			requestBuffer[2] = 0;
+			requestBuffer[3] = 0x37;	// 55
+			requestBuffer[4] = 0x09;	// 9
+			requestBuffer[5] = 0x84;	// 132
 
-			bool bRet = SendCommand(33921, ii, 6, null);
+			bool bRet = SendCommand(33921, requestBuffer, 6, null);
 
 			return bRet;
 
@@ -51,11 +51,11 @@ namespace GarvoTo
 		/// <returns></returns>
 		private bool CmdDataDownload(Int32 typrodvypoctucrc, UInt64 datumZacatkuCasu, UInt16 pocetZaznamu, MemoryStream streamDataSWSCADA)
 		{
-			ii[0] = (byte)typrodvypoctucrc;
-			Buffer.BlockCopy(BitConverter.GetBytes(datumZacatkuCasu), 0, ii, 1, Marshal.SizeOf(datumZacatkuCasu));
-			Buffer.BlockCopy(BitConverter.GetBytes(pocetZaznamu), 0, ii, 5, Marshal.SizeOf(pocetZaznamu));
+			requestBuffer[0] = (byte)typrodvypoctucrc;
+			Buffer.BlockCopy(BitConverter.GetBytes(datumZacatkuCasu), 0, requestBuffer, 1, Marshal.SizeOf(datumZacatkuCasu));
+			Buffer.BlockCopy(BitConverter.GetBytes(pocetZaznamu), 0, requestBuffer, 5, Marshal.SizeOf(pocetZaznamu));
 
-			bool bRet = SendCommand(33929, ii, 7, null);
+			bool bRet = SendCommand(33929, requestBuffer, 7, null);
 
 			return bRet;
 		}
@@ -69,14 +69,14 @@ namespace GarvoTo
 		/// <returns></returns>
 		private bool CmdDataDownload(Int32 typrodvypoctucrc, UInt64 datumZacatkuCasu, byte[] infoZaznamu, UInt16 pocetZaznamu)
 		{
-			ii[0] = (byte)typrodvypoctucrc;
-			Buffer.BlockCopy(BitConverter.GetBytes(datumZacatkuCasu), 0, ii, 1, Marshal.SizeOf(datumZacatkuCasu));
-			Buffer.BlockCopy(BitConverter.GetBytes(pocetZaznamu), 0, ii, 5, Marshal.SizeOf(pocetZaznamu));
-			// infoZaznamu must hold at least pocetZaznamu bytes and ii at least 7 + pocetZaznamu,
+			requestBuffer[0] = (byte)typrodvypoctucrc;
+			Buffer.BlockCopy(BitConverter.GetBytes(datumZacatkuCasu), 0, requestBuffer, 1, Marshal.SizeOf(datumZacatkuCasu));
+			Buffer.BlockCopy(BitConverter.GetBytes(pocetZaznamu), 0, requestBuffer, 5, Marshal.SizeOf(pocetZaznamu));
+			// infoZaznamu must hold at least pocetZaznamu bytes and requestBuffer at least 7 + pocetZaznamu,
 			// or BlockCopy throws.
-			Buffer.BlockCopy(infoZaznamu, 0, ii, 7, pocetZaznamu);
+			Buffer.BlockCopy(infoZaznamu, 0, requestBuffer, 7, pocetZaznamu);
 
-			bool bRet = SendCommand(33930, ii, (UInt16)(7 + pocetZaznamu), null);
+			bool bRet = SendCommand(33930, requestBuffer, (UInt16)(7 + pocetZaznamu), null);
 
 			return bRet;
 		}
@@ -93,17 +93,17 @@ namespace GarvoTo
 		/// </summary>
 		private bool CmdStationInfo(MemoryStream streamDataSWSCADA, PARAM.TreeStructure TreeStructure)
 		{
-			hr = PARAM.resourceManager.GetString("mi_104");
+			progressText = PARAM.resourceManager.GetString("mi_104");
 			byte c;
-			// ja is cleared before the request. Afterwards it is used as the length of the reply
-			// in ij.
-			ja = 0;
+			// replyLength is cleared before the request. Afterwards it is used as the length of the reply
+			// in replyBuffer.
+			replyLength = 0;
 
-			bool bRet = SendCommand(33894, ii, 0, TreeStructure);
+			bool bRet = SendCommand(33894, requestBuffer, 0, TreeStructure);
 
 			if (bRet)
 			{
-				DataKonst = new PARAM.SYSTEMDATAKONST(ij);
+				DataKonst = new PARAM.SYSTEMDATAKONST(replyBuffer);
 
 				#region Test podporovaných přístrojů
 				c = DataKonst.Typ;
@@ -215,19 +215,19 @@ namespace GarvoTo
 				// second header.
 				if (streamDataSWSCADA != null && streamDataSWSCADA.Length == 0)
 				{
-					Buffer.BlockCopy(BitConverter.GetBytes(iy), 0, ix, 0, Marshal.SizeOf(iy));
-					streamDataSWSCADA.Write(ix, 0, Marshal.SizeOf(iy));
-					Buffer.BlockCopy(BitConverter.GetBytes((UInt16)1), 0, ix, 0, Marshal.SizeOf((UInt16)1));
-					streamDataSWSCADA.Write(ix, 0, Marshal.SizeOf((UInt16)1));
+					Buffer.BlockCopy(BitConverter.GetBytes(iy), 0, recordHeaderBuffer, 0, Marshal.SizeOf(iy));
+					streamDataSWSCADA.Write(recordHeaderBuffer, 0, Marshal.SizeOf(iy));
+					Buffer.BlockCopy(BitConverter.GetBytes((UInt16)1), 0, recordHeaderBuffer, 0, Marshal.SizeOf((UInt16)1));
+					streamDataSWSCADA.Write(recordHeaderBuffer, 0, Marshal.SizeOf((UInt16)1));
 					// The record length is the reply length plus 5 for the 4-byte length field and
 					// the tag byte. For example, 100 reply bytes give 105.
-					iz = (UInt32)(ja + 5);
-					Buffer.BlockCopy(BitConverter.GetBytes(iz), 0, ix, 0, Marshal.SizeOf(iz));
-					streamDataSWSCADA.Write(ix, 0, Marshal.SizeOf(iz));
-					Buffer.BlockCopy(BitConverter.GetBytes((UInt16)1), 0, ix, 0, Marshal.SizeOf((UInt16)1));	
-					ix[0] = 102;
-					streamDataSWSCADA.Write(ix, 0, 1);
-					streamDataSWSCADA.Write(ij, 0, ja);
+					streamRecordLength = (UInt32)(replyLength + 5);
+					Buffer.BlockCopy(BitConverter.GetBytes(streamRecordLength), 0, recordHeaderBuffer, 0, Marshal.SizeOf(streamRecordLength));
+					streamDataSWSCADA.Write(recordHeaderBuffer, 0, Marshal.SizeOf(streamRecordLength));
+					Buffer.BlockCopy(BitConverter.GetBytes((UInt16)1), 0, recordHeaderBuffer, 0, Marshal.SizeOf((UInt16)1));	
+					recordHeaderBuffer[0] = 102;
+					streamDataSWSCADA.Write(recordHeaderBuffer, 0, 1);
+					streamDataSWSCADA.Write(replyBuffer, 0, replyLength);
 				}
 
 				#endregion
@@ -300,24 +300,24 @@ namespace GarvoTo
 
 			while (intLength < 20)
 			{
-				ii[0] = 252;
-				Buffer.BlockCopy(BitConverter.GetBytes(intLength), 0, ii, 1, intHeader - 1);
-				Buffer.BlockCopy(BitConverter.GetBytes(intMaxPacketForReceive), 0, ii, intHeader, 2);
+				requestBuffer[0] = 252;
+				Buffer.BlockCopy(BitConverter.GetBytes(intLength), 0, requestBuffer, 1, intHeader - 1);
+				Buffer.BlockCopy(BitConverter.GetBytes(intMaxPacketForReceive), 0, requestBuffer, intHeader, 2);
 
 				// A reply counts only if it echoes tag 252 and the requested record index, read as
 				// 2 bytes in both modes.
 				if (bExtended)
-					bRet = SendCommand(33916, ii, (UInt16)(intHeader + 2), null) && ij[0] == 252 && intLength == BitConverter.ToUInt16(ij, 1);
+					bRet = SendCommand(33916, requestBuffer, (UInt16)(intHeader + 2), null) && replyBuffer[0] == 252 && intLength == BitConverter.ToUInt16(replyBuffer, 1);
 				else
-					bRet = SendCommand(33896, ii, (UInt16)(intHeader + 2), null) && ij[0] == 252 && intLength == BitConverter.ToUInt16(ij, 1);
+					bRet = SendCommand(33896, requestBuffer, (UInt16)(intHeader + 2), null) && replyBuffer[0] == 252 && intLength == BitConverter.ToUInt16(replyBuffer, 1);
 
-				if (bRet && ja - intHeader > 0)
+				if (bRet && replyLength - intHeader > 0)
 				{
 					// The copy is clipped to the space left in bufParameters. The index advances
 					// by whole records only, so a trailing partial record is overwritten by the
 					// next reply.
-					int intCopy = Math.Min(ja - intHeader, bufParameters.Length - intLength * 40);
-					Buffer.BlockCopy(ij, intHeader, bufParameters, intLength * 40, intCopy);
+					int intCopy = Math.Min(replyLength - intHeader, bufParameters.Length - intLength * 40);
+					Buffer.BlockCopy(replyBuffer, intHeader, bufParameters, intLength * 40, intCopy);
 					intLength += (UInt16)(intCopy / 40);
 				}
 				else
@@ -329,16 +329,16 @@ namespace GarvoTo
 				// The record length is 810: a 4-byte length, the tag byte, 252, a 4-byte buffer
 				// length and the 800-byte buffer. All 800 bytes are written even if fewer records
 				// arrived.
-				Buffer.BlockCopy(BitConverter.GetBytes((UInt32)(bufParameters.Length + 5 + 5)), 0, ix, 0, 4);
-				streamDataSWSCADA.Write(ix, 0, 4);
+				Buffer.BlockCopy(BitConverter.GetBytes((UInt32)(bufParameters.Length + 5 + 5)), 0, recordHeaderBuffer, 0, 4);
+				streamDataSWSCADA.Write(recordHeaderBuffer, 0, 4);
 
-				ix[0] = (byte)(bExtended ? 124 : 104);
-				streamDataSWSCADA.Write(ix, 0, 1);
+				recordHeaderBuffer[0] = (byte)(bExtended ? 124 : 104);
+				streamDataSWSCADA.Write(recordHeaderBuffer, 0, 1);
 
-				ix[0] = 252;
-				streamDataSWSCADA.Write(ix, 0, 1);
-				Buffer.BlockCopy(BitConverter.GetBytes(bufParameters.Length), 0, ix, 0, 4);
-				streamDataSWSCADA.Write(ix, 0, 4);
+				recordHeaderBuffer[0] = 252;
+				streamDataSWSCADA.Write(recordHeaderBuffer, 0, 1);
+				Buffer.BlockCopy(BitConverter.GetBytes(bufParameters.Length), 0, recordHeaderBuffer, 0, 4);
+				streamDataSWSCADA.Write(recordHeaderBuffer, 0, 4);
 
 				streamDataSWSCADA.Write(bufParameters, 0, bufParameters.Length);
 			}
@@ -365,17 +365,17 @@ namespace GarvoTo
 		/// <returns></returns>
 		private bool CmdParamDownload(MemoryStream streamDataSWSCADA, PARAM.TreeStructure TreeStructure)
 		{
-            hr = PARAM.resourceManager.GetString("mi_111");
-			hs = 0;
+            progressText = PARAM.resourceManager.GetString("mi_111");
+			progressPercent = 0;
 			bool bRet = true;
 			PARAM.SYSTEMDATAKONST DataKonstInPC = null;
 
 			UInt32 intRecLength = 0;
             bool bParameUpdateOrCompare = false;
 
-			Array.Clear(ii, 0, ii.Length);
-			Buffer.BlockCopy(BitConverter.GetBytes((UInt32)0), 0, ii, 0, 4);
-			Buffer.BlockCopy(BitConverter.GetBytes((UInt16)(Parameters.MaxPaket - 32)), 0, ii, 4, 2);
+			Array.Clear(requestBuffer, 0, requestBuffer.Length);
+			Buffer.BlockCopy(BitConverter.GetBytes((UInt32)0), 0, requestBuffer, 0, 4);
+			Buffer.BlockCopy(BitConverter.GetBytes((UInt16)(Parameters.MaxPaket - 32)), 0, requestBuffer, 4, 2);
 
 			if (Parameters.UseParametersDatabase)
 			{
@@ -403,10 +403,10 @@ namespace GarvoTo
 				{
 					byte[] arr = PARAM.CreateArrayParametersFromStreamDT(new MemoryStream(sql.First().Parameters, 0, sql.First().Parameters.Length));
 					// The first two bytes of the parameter block hold its length, and exactly that
-					// many bytes are copied, so iq must be at least that long.
-					Buffer.BlockCopy(arr, 0, iq, 0, BitConverter.ToUInt16(arr, 0));
+					// many bytes are copied, so deviceParameterImage must be at least that long.
+					Buffer.BlockCopy(arr, 0, deviceParameterImage, 0, BitConverter.ToUInt16(arr, 0));
 
-					if (PARAM.IsOkParametersCRCFromArray(iq))
+					if (PARAM.IsOkParametersCRCFromArray(deviceParameterImage))
 					{
 						bParameUpdateOrCompare = true;
 					}
@@ -414,52 +414,52 @@ namespace GarvoTo
 			}
 			while (bRet && bParameUpdateOrCompare == false)
 			{
-				ja = 0;
-				bRet = SendCommand(33888, ii, 6, TreeStructure);
+				replyLength = 0;
+				bRet = SendCommand(33888, requestBuffer, 6, TreeStructure);
 
 				if (bRet)
 				{
-					if (BitConverter.ToUInt32(ij, 0) == 0 && BitConverter.ToUInt16(ij, 4) == 0)
+					if (BitConverter.ToUInt32(replyBuffer, 0) == 0 && BitConverter.ToUInt16(replyBuffer, 4) == 0)
 						break;
 					else
 					{
 						// Only the reply at offset 0 carries the block's total length, in the
-						// block's first two bytes (ij bytes 6–7).
-						if (BitConverter.ToUInt32(ij, 0) == 0)
-							intRecLength = BitConverter.ToUInt16(ij, 6);
+						// block's first two bytes (replyBuffer bytes 6–7).
+						if (BitConverter.ToUInt32(replyBuffer, 0) == 0)
+							intRecLength = BitConverter.ToUInt16(replyBuffer, 6);
 
-						UInt32 offsetRx = BitConverter.ToUInt32(ij, 0);
-						UInt16 lengthRx = BitConverter.ToUInt16(ij, 4);
+						UInt32 offsetRx = BitConverter.ToUInt32(replyBuffer, 0);
+						UInt16 lengthRx = BitConverter.ToUInt16(replyBuffer, 4);
 						// This is checked before copying. A reply whose offset or length would run
-						// past ij or iq ends the download with ERROR_SHORT_BUFFER_FOR_PACKET
+						// past replyBuffer or deviceParameterImage ends the download with ERROR_SHORT_BUFFER_FOR_PACKET
 						// instead of an exception from BlockCopy.
-						if (6 + lengthRx > ij.Length || offsetRx > iq.Length || lengthRx > iq.Length - offsetRx)
+						if (6 + lengthRx > replyBuffer.Length || offsetRx > deviceParameterImage.Length || lengthRx > deviceParameterImage.Length - offsetRx)
 						{
 							TypChybyKomunikace = TYPEERRORCOMMUNICATION.ERROR_SHORT_BUFFER_FOR_PACKET;
 							bRet = false;
 							break;
 						}
 
-						Buffer.BlockCopy(ij, 6, iq,
-						                 (int)(BitConverter.ToUInt32(ij, 0)),
-						                 BitConverter.ToUInt16(ij, 4));
+						Buffer.BlockCopy(replyBuffer, 6, deviceParameterImage,
+						                 (int)(BitConverter.ToUInt32(replyBuffer, 0)),
+						                 BitConverter.ToUInt16(replyBuffer, 4));
 						// The next request starts where this reply ended. Reaching intRecLength
 						// breaks out before the progress line, so an intRecLength of 0 is never
 						// divided by.
-						if (BitConverter.ToUInt32(ij, 0) + BitConverter.ToUInt16(ij, 4) < intRecLength)
+						if (BitConverter.ToUInt32(replyBuffer, 0) + BitConverter.ToUInt16(replyBuffer, 4) < intRecLength)
 						{
-							Array.Clear(ii, 0, ii.Length);
-							Buffer.BlockCopy(BitConverter.GetBytes(BitConverter.ToUInt32(ij, 0) + BitConverter.ToUInt16(ij, 4)), 0, ii, 0, 4);
-							if (intRecLength - (BitConverter.ToUInt32(ij, 0) + BitConverter.ToUInt16(ij, 4)) < Parameters.MaxPaket - 32)
-								Buffer.BlockCopy(BitConverter.GetBytes((UInt16)(intRecLength - (BitConverter.ToUInt32(ij, 0) + BitConverter.ToUInt16(ij, 4)))), 0, ii, 4, 2);
+							Array.Clear(requestBuffer, 0, requestBuffer.Length);
+							Buffer.BlockCopy(BitConverter.GetBytes(BitConverter.ToUInt32(replyBuffer, 0) + BitConverter.ToUInt16(replyBuffer, 4)), 0, requestBuffer, 0, 4);
+							if (intRecLength - (BitConverter.ToUInt32(replyBuffer, 0) + BitConverter.ToUInt16(replyBuffer, 4)) < Parameters.MaxPaket - 32)
+								Buffer.BlockCopy(BitConverter.GetBytes((UInt16)(intRecLength - (BitConverter.ToUInt32(replyBuffer, 0) + BitConverter.ToUInt16(replyBuffer, 4)))), 0, requestBuffer, 4, 2);
 							else
-								Buffer.BlockCopy(BitConverter.GetBytes((UInt16)(Parameters.MaxPaket - 32)), 0, ii, 4, 2);
+								Buffer.BlockCopy(BitConverter.GetBytes((UInt16)(Parameters.MaxPaket - 32)), 0, requestBuffer, 4, 2);
 						}
 						else
 							break;
 						// Progress runs from 5 to 100. For example, 500 of 1000 bytes gives 5 +
 						// 47.5, truncated to 52.
-						hs = (int)(5.0 + (double)(BitConverter.ToUInt32(ij, 0) + BitConverter.ToUInt16(ij, 4)) * 95.0 / (double)intRecLength);
+						progressPercent = (int)(5.0 + (double)(BitConverter.ToUInt32(replyBuffer, 0) + BitConverter.ToUInt16(replyBuffer, 4)) * 95.0 / (double)intRecLength);
 					}
 				}
 				else
@@ -470,44 +470,44 @@ namespace GarvoTo
 			{
 				// The length again comes from the block's first two bytes. The record length adds
 				// 5 for the 4-byte length field and the tag byte.
-				iz = BitConverter.ToUInt16(iq, 0);
-				Buffer.BlockCopy(BitConverter.GetBytes(iz + 5), 0, ix, 0, 4);
-				StreamDat.Write(ix, 0, 4);
+				streamRecordLength = BitConverter.ToUInt16(deviceParameterImage, 0);
+				Buffer.BlockCopy(BitConverter.GetBytes(streamRecordLength + 5), 0, recordHeaderBuffer, 0, 4);
+				StreamDat.Write(recordHeaderBuffer, 0, 4);
 
-				ix[0] = 96;
-				StreamDat.Write(ix, 0, 1);
+				recordHeaderBuffer[0] = 96;
+				StreamDat.Write(recordHeaderBuffer, 0, 1);
 
 				if (streamDataSWSCADA != null)
-					streamDataSWSCADA.Write(iq, 0, (int)iz);
+					streamDataSWSCADA.Write(deviceParameterImage, 0, (int)streamRecordLength);
 
-				if ((bRet = PARAM.IsOkParametersCRCFromArray(iq)) == false)
+				if ((bRet = PARAM.IsOkParametersCRCFromArray(deviceParameterImage)) == false)
 					TypChybyKomunikace = TYPEERRORCOMMUNICATION.ERROR_CRC_PARAMETERS;
 
 				if (bRet)
 				{
 					int intPos2 = 0;
-					PARAM.STRKTPARAMETRU STRKTPARAMETRU = new PARAM.STRKTPARAMETRU(iq, ref intPos2, false);
+					PARAM.STRKTPARAMETRU STRKTPARAMETRU = new PARAM.STRKTPARAMETRU(deviceParameterImage, ref intPos2, false);
 					PARAM.SYSTEMDATAKONST DataKonstParam = new PARAM.SYSTEMDATAKONST(StreamDat);
-					PARAM.SYSTEMDATA SystemData = new PARAM.SYSTEMDATA(iq, DataKonstParam, STRKTPARAMETRU);
+					PARAM.SYSTEMDATA SystemData = new PARAM.SYSTEMDATA(deviceParameterImage, DataKonstParam, STRKTPARAMETRU);
 					NameStation = BuffToString(SystemData.NazevStanice, 0, SystemData.NazevStanice.Length);
 					int i = 0;
 					// These are record lengths per archive, most with 10 bytes added, and feature
 					// 42 adds 2 more. The sequence fills indexes 0 to 11, index 13 is set
 					// directly, and index 12 keeps its previous value.
-					ji[i++] = SystemData.DelkaZaznamuArchivuExtrem;
-					ji[i++] = (UInt16)(SystemData.DelkaZaznamuArchivuDat + 10);
-					ji[i++] = (UInt16)(STRKTPARAMETRU.OperaceSBinarnimArchivem.DelkaByteBinaruSetpointuVBin + STRKTPARAMETRU.OperaceSBinarnimArchivem.DelkaByteChybVBin + STRKTPARAMETRU.OperaceSBinarnimArchivem.DelkaByteKoduVstupu + 10 + (PARAM.Umi_Vlastnost(DataKonstParam, 42) ? 2 : 0));
-					ji[i++] = (UInt16)(SystemData.DelkaZaznamuArchivuDen + 10);
-					ji[i++] = (UInt16)(SystemData.DelkaZaznamuArchivuMesic + 10);
-					ji[i++] = 1;
-					ji[i++] = 650;
-					ji[i++] = 650;
-					ji[i++] = (UInt16)(SystemData.DelkaZaznamuArchivuStatusu + 10);
-					ji[i++] = (UInt16)(SystemData.DelkaZaznamuArchivuFakturacni + 10);
-					ji[i++] = (UInt16)(SystemData.DelkaZaznamuArchivuStatusu + 88 + 10);
-					ji[i++] = (UInt16)(100 + (PARAM.Umi_Vlastnost(DataKonstParam, 42) ? 2 : 0));
-					ji[13] = (UInt16)(18 + (PARAM.Umi_Vlastnost(DataKonstParam, 42) ? 2 : 0));
-					jj = PARAM.GetVersionFW(DataKonst);
+					archiveRecordLengths[i++] = SystemData.DelkaZaznamuArchivuExtrem;
+					archiveRecordLengths[i++] = (UInt16)(SystemData.DelkaZaznamuArchivuDat + 10);
+					archiveRecordLengths[i++] = (UInt16)(STRKTPARAMETRU.OperaceSBinarnimArchivem.DelkaByteBinaruSetpointuVBin + STRKTPARAMETRU.OperaceSBinarnimArchivem.DelkaByteChybVBin + STRKTPARAMETRU.OperaceSBinarnimArchivem.DelkaByteKoduVstupu + 10 + (PARAM.Umi_Vlastnost(DataKonstParam, 42) ? 2 : 0));
+					archiveRecordLengths[i++] = (UInt16)(SystemData.DelkaZaznamuArchivuDen + 10);
+					archiveRecordLengths[i++] = (UInt16)(SystemData.DelkaZaznamuArchivuMesic + 10);
+					archiveRecordLengths[i++] = 1;
+					archiveRecordLengths[i++] = 650;
+					archiveRecordLengths[i++] = 650;
+					archiveRecordLengths[i++] = (UInt16)(SystemData.DelkaZaznamuArchivuStatusu + 10);
+					archiveRecordLengths[i++] = (UInt16)(SystemData.DelkaZaznamuArchivuFakturacni + 10);
+					archiveRecordLengths[i++] = (UInt16)(SystemData.DelkaZaznamuArchivuStatusu + 88 + 10);
+					archiveRecordLengths[i++] = (UInt16)(100 + (PARAM.Umi_Vlastnost(DataKonstParam, 42) ? 2 : 0));
+					archiveRecordLengths[13] = (UInt16)(18 + (PARAM.Umi_Vlastnost(DataKonstParam, 42) ? 2 : 0));
+					firmwareVersion = PARAM.GetVersionFW(DataKonst);
 					BackgroundUserRequest(backgroundWorker1, 10, new PARAM.MyProgressChangedEventArgs(TYPEMESSAGE.SAVE_INFO_TO_DATABASE,
 						TYPEERRORCOMMUNICATION.PARAMETERS_INFO_STATION, StreamDat, NameStation));
 				}
@@ -535,8 +535,8 @@ namespace GarvoTo
 		/// <returns></returns>
 		private bool CmdParamUpdate(byte[] Data, uint intLength, PARAM.TreeStructure TreeStructure, uint _featureOfData)
 		{
-			hr = PARAM.resourceManager.GetString("mi_113");
-			hs = 0;
+			progressText = PARAM.resourceManager.GetString("mi_113");
+			progressPercent = 0;
 			bool bRet = true;
 
 			uint intPositionSend = 0;
@@ -549,14 +549,14 @@ namespace GarvoTo
 			if (!bGo)
 			{
 				Buffer.BlockCopy(BitConverter.GetBytes(_featureOfData & 131074u), 0,
-				    ii, 0, 4);
+				    requestBuffer, 0, 4);
 				bRet = SendCellCommand();
 			}
 
 			while (bRet && intPositionSend < intLength)
 			{
-				Array.Clear(ii, 0, ii.Length);
-				Buffer.BlockCopy(BitConverter.GetBytes(intPositionSend), 0, ii, 0, 4);
+				Array.Clear(requestBuffer, 0, requestBuffer.Length);
+				Buffer.BlockCopy(BitConverter.GetBytes(intPositionSend), 0, requestBuffer, 0, 4);
 				// Data goes out in chunks of at most MaxPaket - 32 bytes, each behind a 6-byte
 				// offset and length header. For example, 1000 bytes with MaxPaket 256 go as four
 				// 224-byte packets and one of 104.
@@ -564,17 +564,17 @@ namespace GarvoTo
 				    intDataLength = intLength - intPositionSend;
 				else
 				    intDataLength = (uint)(Parameters.MaxPaket - 32);
-				Buffer.BlockCopy(BitConverter.GetBytes((UInt16)intDataLength), 0, ii, 4, 2);
-				Buffer.BlockCopy(Data, (int)intPositionSend, ii, 6, (int)intDataLength);
+				Buffer.BlockCopy(BitConverter.GetBytes((UInt16)intDataLength), 0, requestBuffer, 4, 2);
+				Buffer.BlockCopy(Data, (int)intPositionSend, requestBuffer, 6, (int)intDataLength);
 
-				bRet = SendCommand(33889, ii, (UInt16)(intDataLength + 6), null); 
+				bRet = SendCommand(33889, requestBuffer, (UInt16)(intDataLength + 6), null); 
 
 				if (!bRet)
 					break;
 				else
 					intPositionSend += intDataLength;
 				// Upload progress stops at 85, and the closing commands raise it to 95.
-				hs = (int)(5.0 + intPositionSend * 80.0 / intLength);
+				progressPercent = (int)(5.0 + intPositionSend * 80.0 / intLength);
 
 			}
             if (bRet)
@@ -583,25 +583,25 @@ namespace GarvoTo
                         PARAM.Umi_ELCOR3(TreeStructure.KonstParametry.Typ);
                 if (!bGo)
                 {
-                    Buffer.BlockCopy(BitConverter.GetBytes(74u | _featureOfData), 0, ii, 0, 4);
+                    Buffer.BlockCopy(BitConverter.GetBytes(74u | _featureOfData), 0, requestBuffer, 0, 4);
                 }
                 else
                 {
                     bGo = PARAM.Umi_ELCOR3(TreeStructure.KonstParametry.Typ);
                     if (bGo)
                     {
-                        Buffer.BlockCopy(BitConverter.GetBytes(72u | _featureOfData), 0, ii, 0, 4);
+                        Buffer.BlockCopy(BitConverter.GetBytes(72u | _featureOfData), 0, requestBuffer, 0, 4);
                     }
                     else
                     {
                         // & binds tighter than |, so this is 72 | (feature & 4294836221). The mask
                         // is ~131074, so it clears exactly bits 1 and 17, which the leading and
                         // closing steps send on their own.
-                        Buffer.BlockCopy(BitConverter.GetBytes(72u | _featureOfData & 4294836221), 0, ii, 0, 4);
+                        Buffer.BlockCopy(BitConverter.GetBytes(72u | _featureOfData & 4294836221), 0, requestBuffer, 0, 4);
                     }
                 }
                 bRet = SendCellCommand();
-                hs = (int)(5.0 + intPositionSend * 85.0 / intLength);
+                progressPercent = (int)(5.0 + intPositionSend * 85.0 / intLength);
 
                 // This is the same condition as before the upload, and a failed final command also
                 // skips it. When it holds, the masked bits are sent again after the data.
@@ -611,7 +611,7 @@ namespace GarvoTo
                         (DataKonst.Typ != 21 && DataKonst.Typ != 106 && DataKonst.Typ != 115 && DataKonst.Typ != 119 && DataKonst.Typ != 122 && DataKonst.Typ != 144);
                 if (!bGo)
                 {
-                    Buffer.BlockCopy(BitConverter.GetBytes(_featureOfData & 131074u), 0, ii, 0, 4);
+                    Buffer.BlockCopy(BitConverter.GetBytes(_featureOfData & 131074u), 0, requestBuffer, 0, 4);
                     // If the protocol in Parameters.DataObject differs from the uploaded tree's,
                     // Parameters.Protokol is switched before the closing command. A default target
                     // address is replaced by the default for the new protocol, and a user-set
@@ -634,7 +634,7 @@ namespace GarvoTo
                     }
                 }
 
-                hs = (int)(5.0 + intPositionSend * 95.0 / intLength);
+                progressPercent = (int)(5.0 + intPositionSend * 95.0 / intLength);
             }
 			return bRet;
 		}
@@ -646,8 +646,8 @@ namespace GarvoTo
 		/// <returns></returns>
 		private bool CmdBufferDownload(UInt32 position, UInt16 lengthRecord)
 		{
-			hr = "";
-			hs = 0;
+			progressText = "";
+			progressPercent = 0;
 
 			bool bRet = true;
 			List<byte> lstBuffView = new List<byte>();
@@ -656,33 +656,33 @@ namespace GarvoTo
 			UInt16 aa;
 			while (bRet && pos < lengthRecord)
 			{
-				Array.Clear(ii, 0, ii.Length);
+				Array.Clear(requestBuffer, 0, requestBuffer.Length);
 				// Each request asks for the rest of the range, up to MaxPaket - 32 bytes.
-				Buffer.BlockCopy(BitConverter.GetBytes((UInt32)(position + pos)), 0, ii, 0, 4);
+				Buffer.BlockCopy(BitConverter.GetBytes((UInt32)(position + pos)), 0, requestBuffer, 0, 4);
 				if (lengthRecord - pos < Parameters.MaxPaket - 32)
-					Buffer.BlockCopy(BitConverter.GetBytes((UInt16)(lengthRecord - pos)), 0, ii, 4, 2);
+					Buffer.BlockCopy(BitConverter.GetBytes((UInt16)(lengthRecord - pos)), 0, requestBuffer, 4, 2);
 				else
-					Buffer.BlockCopy(BitConverter.GetBytes((UInt16)(Parameters.MaxPaket - 32)), 0, ii, 4, 2);
+					Buffer.BlockCopy(BitConverter.GetBytes((UInt16)(Parameters.MaxPaket - 32)), 0, requestBuffer, 4, 2);
 
-				if (bRet = SendCommand(33795, ii, 6))
+				if (bRet = SendCommand(33795, requestBuffer, 6))
 				{
-					for (aa = 0; aa < ja; aa++)
-						lstBuffView.Add(ij[aa]);
-					pos += ja;
+					for (aa = 0; aa < replyLength; aa++)
+						lstBuffView.Add(replyBuffer[aa]);
+					pos += replyLength;
 				}
 			}
 			// Whatever arrived is written, even after a failed read, and bRet reports the failure.
 			if (StreamDat != null)
 			{
-				iz = (UInt32)lstBuffView.Count();
+				streamRecordLength = (UInt32)lstBuffView.Count();
 				// The record length is the data plus 9: a 4-byte length, tag byte 254 and the
 				// 4-byte start position. For example, 300 bytes give 309.
-				Buffer.BlockCopy(BitConverter.GetBytes(iz + 5 + 4), 0, ix, 0, 4);
-				StreamDat.Write(ix, 0, 4);
-                ix[0] = 254;
-				StreamDat.Write(ix, 0, 1);
+				Buffer.BlockCopy(BitConverter.GetBytes(streamRecordLength + 5 + 4), 0, recordHeaderBuffer, 0, 4);
+				StreamDat.Write(recordHeaderBuffer, 0, 4);
+                recordHeaderBuffer[0] = 254;
+				StreamDat.Write(recordHeaderBuffer, 0, 1);
 				StreamDat.Write(BitConverter.GetBytes(position), 0, 4);
-				StreamDat.Write(lstBuffView.ToArray(), 0, (int)iz);
+				StreamDat.Write(lstBuffView.ToArray(), 0, (int)streamRecordLength);
 			}
 
 			return bRet;
@@ -694,8 +694,8 @@ namespace GarvoTo
 		/// <returns></returns>
 		private bool CmdNameDownload(MemoryStream streamDataSWSCADA)
 		{
-            hr = PARAM.resourceManager.GetString("mi_120");
-			hs = 0;
+            progressText = PARAM.resourceManager.GetString("mi_120");
+			progressPercent = 0;
             byte[] buferData = new byte[16384];
 			bool bRet = true;
 			  
@@ -703,58 +703,58 @@ namespace GarvoTo
             int intLengthBufer=0;
 			do
 			{
-				Array.Clear(ii, 0, ii.Length);
+				Array.Clear(requestBuffer, 0, requestBuffer.Length);
 
-				Buffer.BlockCopy(BitConverter.GetBytes((UInt16)position), 0, ii, 0, 2);
-				Buffer.BlockCopy(BitConverter.GetBytes((UInt16)(Parameters.MaxPaket - 32)), 0, ii, 2, 2);
+				Buffer.BlockCopy(BitConverter.GetBytes((UInt16)position), 0, requestBuffer, 0, 2);
+				Buffer.BlockCopy(BitConverter.GetBytes((UInt16)(Parameters.MaxPaket - 32)), 0, requestBuffer, 2, 2);
 
-				ja = 0;
+				replyLength = 0;
 				// The reply holds a 2-byte echoed position, a 2-byte data length, one flag byte
 				// that is 1 on the last packet, and data from byte 5.
-				if (bRet = SendCommand(33904, ii, 4, null))
+				if (bRet = SendCommand(33904, requestBuffer, 4, null))
 				{
 				    // A reply for another position is ignored and the same request is sent again,
 				    // because continue goes to the while test with bRet still true.
-				    if (BitConverter.ToUInt16(ij, 0) != position)
+				    if (BitConverter.ToUInt16(replyBuffer, 0) != position)
 				        continue;
-				    else if (BitConverter.ToUInt16(ij, 2) == 0 && ij[4] == 0)    //chyba CRC/komunikace
+				    else if (BitConverter.ToUInt16(replyBuffer, 2) == 0 && replyBuffer[4] == 0)    //chyba CRC/komunikace
 				    {
 				        TypChybyKomunikace = TYPEERRORCOMMUNICATION.ERROR_SHORT_BUFFER_FOR_PACKET;
 				        bRet = false;
 				    }
-				    else if (ja < 5 || intLengthBufer + (ja - 5) + 7 > buferData.Length)
+				    else if (replyLength < 5 || intLengthBufer + (replyLength - 5) + 7 > buferData.Length)
 				    {
 				        TypChybyKomunikace = TYPEERRORCOMMUNICATION.ERROR_SHORT_BUFFER_FOR_PACKET;
 				        bRet = false;
 				    }
 				    else
 				    {
-				        Buffer.BlockCopy(ij, 5, buferData, intLengthBufer, ja - 5);
-				        intLengthBufer += ja - 5;
-				        position += BitConverter.ToUInt16(ij, 2);
+				        Buffer.BlockCopy(replyBuffer, 5, buferData, intLengthBufer, replyLength - 5);
+				        intLengthBufer += replyLength - 5;
+				        position += BitConverter.ToUInt16(replyBuffer, 2);
 
 				        // This progress value wraps at 101 instead of being scaled.
-				        hs = (5 + position) % 101;
-				        if (ij[4] == 1)
+				        progressPercent = (5 + position) % 101;
+				        if (replyBuffer[4] == 1)
 				        {
 				            // The fixed offsets in the block are read only when its byte 2 is 0.
 				            if (buferData[2] == 0x00)
 				            {
-				                ji[0] = 1;
-				                ji[1] = BitConverter.ToUInt16(buferData, 139);
-				                ji[2] = BitConverter.ToUInt16(buferData, 141);
-				                ji[3] = BitConverter.ToUInt16(buferData, 143);
-				                ji[4] = BitConverter.ToUInt16(buferData, 145);
-				                ji[5] = 1;
-				                ji[6] = 640;
-				                ji[7] = 640;
-				                ji[8] = BitConverter.ToUInt16(buferData, 191);
-				                ji[9] = BitConverter.ToUInt16(buferData, 231);
-				                ji[10] = (UInt16)(BitConverter.ToUInt16(buferData, 191) + 88);
-				                ji[11] = 100;
-				                ji[13] = 18;
+				                archiveRecordLengths[0] = 1;
+				                archiveRecordLengths[1] = BitConverter.ToUInt16(buferData, 139);
+				                archiveRecordLengths[2] = BitConverter.ToUInt16(buferData, 141);
+				                archiveRecordLengths[3] = BitConverter.ToUInt16(buferData, 143);
+				                archiveRecordLengths[4] = BitConverter.ToUInt16(buferData, 145);
+				                archiveRecordLengths[5] = 1;
+				                archiveRecordLengths[6] = 640;
+				                archiveRecordLengths[7] = 640;
+				                archiveRecordLengths[8] = BitConverter.ToUInt16(buferData, 191);
+				                archiveRecordLengths[9] = BitConverter.ToUInt16(buferData, 231);
+				                archiveRecordLengths[10] = (UInt16)(BitConverter.ToUInt16(buferData, 191) + 88);
+				                archiveRecordLengths[11] = 100;
+				                archiveRecordLengths[13] = 18;
 				                NameStation = BuffToString(buferData, 15, 17);
-				                jj = Convert.ToDouble(System.Text.Encoding.Default.GetString(buferData, 8, 5), new CultureInfo(string.Empty));
+				                firmwareVersion = Convert.ToDouble(System.Text.Encoding.Default.GetString(buferData, 8, 5), new CultureInfo(string.Empty));
 				            }
 				            Buffer.BlockCopy(buferData, 0, buferData, 7, intLengthBufer);
 				            // The header is a 4-byte length that includes the 7 header bytes, tag

@@ -25,7 +25,7 @@ namespace GarvoTo
             byte[] iv2 = new byte[16];
             byte[] iv3 = new byte[16];
             byte[] key1 = new byte[16];
-            ll(key, ref iv2, ref iv3);
+            GenerateCmacSubkeys(key, ref iv2, ref iv3);
 
             // The checksum covers ceil(lenght / 16) blocks of 16 bytes. For example, lenght 35
             // gives count 3 with a 3-byte partial last block starting at byte 32, and lenght 32
@@ -58,12 +58,12 @@ namespace GarvoTo
             // an unpadded one.
             if (cbytes > 0)
             {
-                lj(add, iv2, ref iv);
+                XorBlocks(add, iv2, ref iv);
             }
             else
             {
-                lm(add, ref keyc, (ushort)(lenght % 16));
-                lj(keyc, iv3, ref iv);
+                PadCmacBlock(add, ref keyc, (ushort)(lenght % 16));
+                XorBlocks(keyc, iv3, ref iv);
             }
 
             for (ushort i = 0; i < 16; i++)
@@ -77,11 +77,11 @@ namespace GarvoTo
             {
                 add = new byte[buffer.Length - 16 * i - offset];
                 Buffer.BlockCopy(buffer, 16 * i + offset, add, 0, add.Length);
-                lj(ivc, add, ref key1);
-                li(key, key1, ref ivc);
+                XorBlocks(ivc, add, ref key1);
+                AesEncryptBlock(key, key1, ref ivc);
             }
-            lj(ivc, iv, ref key1);
-            li(key, key1, ref ivc);
+            XorBlocks(ivc, iv, ref key1);
+            AesEncryptBlock(key, key1, ref ivc);
 
             // Only the first 16 bytes of bufferout are written, so the caller must supply at least
             // 16.
@@ -276,7 +276,7 @@ namespace GarvoTo
             // be set before it starts.
             if (backgroundWorker1 != null && backgroundWorker1.IsBusy)
                 return;
-            hp = serverUdalosti;
+            eventServerMode = serverUdalosti;
             Command = command;
             SubCommand = subCommand;
             // Without a BackgroundWorker, every call starts a new thread.
@@ -307,7 +307,7 @@ namespace GarvoTo
         /// <param name="subCommand"></param>
         public bool ProvedOperaciSynchr(bool serverUdalosti, COMMAND command, SUB_COMMAND subCommand)
         {
-            hp = serverUdalosti;
+            eventServerMode = serverUdalosti;
             Command = command;
             SubCommand = subCommand;
             bool result = ProvedOperaceKomunikace();
@@ -332,10 +332,10 @@ namespace GarvoTo
             bool ok = true;
             int canConnect = -1;
             byte[] bytePass = PARAM.GetAnsiStringFromUnicode(Parameters.PasswordDevice);
-            // At most 6 bytes of the password are copied. The first 6 bytes of ir are cleared
+            // At most 6 bytes of the password are copied. The first 6 bytes of devicePassword are cleared
             // first, so those past the password length are zero.
-            Array.Clear(ir, 0, 6);
-            System.Buffer.BlockCopy(bytePass, 0, ir, 0, Parameters.PasswordDevice.Length > 6 ? 6 : Parameters.PasswordDevice.Length);
+            Array.Clear(devicePassword, 0, 6);
+            System.Buffer.BlockCopy(bytePass, 0, devicePassword, 0, Parameters.PasswordDevice.Length > 6 ? 6 : Parameters.PasswordDevice.Length);
             try
             {
                 // The hardware key is decoded once and kept in a static field for all sessions.
@@ -409,7 +409,7 @@ namespace GarvoTo
                         #region Comuniction TCP IP
                         case 1:
                             {
-                                if (hp)
+                                if (eventServerMode)
                                 {
                                     ok = serverStartTcpIp();
                                 }
@@ -425,12 +425,12 @@ namespace GarvoTo
                         #region Comuniction HayesModem
                         case 2:
                             {
-                                // A return value of 0 means the dial succeeded. jn is passed to
+                                // A return value of 0 means the dial succeeded. rasConnectionHandle is passed to
                                 // PripojeniHangup in the finally block.
-                                ok = (PripojeniDial(out jn) == 0);
+                                ok = (PripojeniDial(out rasConnectionHandle) == 0);
                                 if (ok)
                                 {
-                                    if (hp)
+                                    if (eventServerMode)
                                     {
                                         BackgroundUserRequest(backgroundWorker1, 10, new
                                                   PARAM.MyProgressChangedEventArgs(TYPEMESSAGE.OPEN, TYPEERRORCOMMUNICATION.NONE, null, null));
@@ -464,7 +464,7 @@ namespace GarvoTo
                             {
                                 if (Parameters.Asynchronous)
                                 {
-                                    if (hp)
+                                    if (eventServerMode)
                                     {
                                         BackgroundUserRequest(backgroundWorker1, 10, new
                                                   PARAM.MyProgressChangedEventArgs(TYPEMESSAGE.OPEN, TYPEERRORCOMMUNICATION.NONE, null, null));
@@ -487,7 +487,7 @@ namespace GarvoTo
                                 }
                                 else//pokud je to něco jiného
                                 {
-                                    if (!hp)// pokud se jedná o modem GPRS v normálním módu
+                                    if (!eventServerMode)// pokud se jedná o modem GPRS v normálním módu
                                     {
                                         ClosePort();  // zavřeme připojení pokud je po předchozím testu
                                         ok = ConneceCom();
@@ -521,20 +521,20 @@ namespace GarvoTo
                         {
                             #region Handling Data Příjímaní a odesílaní dat
 
-                            if (hp)
+                            if (eventServerMode)
                             {
                                 if (!_Stop)// uživatel kompletně nepřerušil komunikaci
                                 {
                                     // Protocols 12 and 16 go straight to MyCommunication2016.
                                     // Other protocols use it only when StartReceiveSetTCP fails.
                                     if ((Parameters.Protokol == 12) || (Parameters.Protokol == 16))
-                                        ok = nt(StreamDat);
+                                        ok = ReadRegistrationRecord(StreamDat);
                                     else
                                     {
                                         if (StartReceiveSetTCP(canConnect))
                                             ok = true;
                                         else
-                                            ok = nt(StreamDat);
+                                            ok = ReadRegistrationRecord(StreamDat);
                                     }
 
 
@@ -545,9 +545,9 @@ namespace GarvoTo
                                         // target address, port, protocol and serial number. That
                                         // way, the RewriteBuffer32KB call below talks to the
                                         // device that registered.
-                                        registrGprsData = PARAM.CreateRegistraceGprsDataFromArray(ij);
+                                        registrGprsData = PARAM.CreateRegistraceGprsDataFromArray(replyBuffer);
                                         OnUserRequest(this, new PARAM.MyProgressChangedEventArgs(TYPEMESSAGE.ALARM_RECEIVED,
-                                             TypChybyKomunikace, StreamDat, ij));
+                                             TypChybyKomunikace, StreamDat, replyBuffer));
                                         Thread.Sleep(500);
                                         Parameters.AdresaCile = registrGprsData.Adresa1;
                                         Parameters.PortCile = registrGprsData.Adresa2;
@@ -642,7 +642,7 @@ namespace GarvoTo
                 if ((Parameters.TypKomunikacnihoKanalu == 2) &&//telefon. modem
                        (Parameters.KdyOdpojit == KDYODPOJIT.Directly))// po dokončení se odpojit přímo bez čekaní na odpovědi od zařízení
                 {
-                    PripojeniHangup(jn);
+                    PripojeniHangup(rasConnectionHandle);
                 }
                 Thread.Sleep(100);
                 if (Parameters.SocketNoClose)
@@ -741,7 +741,7 @@ namespace GarvoTo
             // The non-blocking mode must be set first, because the DataKonst values checked below
             // are read only after it succeeds.
             ret = CmdStationInfo(null);
-            ja = 0;
+            replyLength = 0;
             if (ret)
             {
                 double FWVirsionFW = PARAM.GetVersionFW(DataKonst);
@@ -765,13 +765,13 @@ namespace GarvoTo
                     if (((FW & 0x00000002) != 0)// naložení FW
                         && ((FWVirsionFW < 2) || (DataKonst.Typ != 21 && DataKonst.Typ != 106 && DataKonst.Typ != 115)))
                     {
-                        // The four bytes are written into ii in machine byte order.
+                        // The four bytes are written into requestBuffer in machine byte order.
                         // SendCellCommand sends exactly these four bytes.
-                        System.Buffer.BlockCopy(BitConverter.GetBytes((uint)(FW & 0xFFFFFFFD)), 0, ii, 0, 4);
+                        System.Buffer.BlockCopy(BitConverter.GetBytes((uint)(FW & 0xFFFFFFFD)), 0, requestBuffer, 0, 4);
                     }
                     else
                     {
-                        System.Buffer.BlockCopy(BitConverter.GetBytes(FW), 0, ii, 0, 4);
+                        System.Buffer.BlockCopy(BitConverter.GetBytes(FW), 0, requestBuffer, 0, 4);
                     }
                     ret = SendCellCommand();
                 }
@@ -787,7 +787,7 @@ namespace GarvoTo
         {
             // If the device answers RECEIVED_YET_NO_EXECUTED, the command is sent again in the
             // older form 0x8462, with no data bytes.
-            bool ret = SendCommand(0x8463, ii, 4, null);
+            bool ret = SendCommand(0x8463, requestBuffer, 4, null);
             System.Threading.Thread.Sleep(1000);
             if (ret && (TypChybyKomunikace == TYPEERRORCOMMUNICATION.RECEIVED_YET_NO_EXECUTED))
             {
@@ -803,7 +803,7 @@ namespace GarvoTo
         /// <returns></returns>
         private bool SendCellCommand_old()
         {
-            bool ret = SendCommand(0x8462, ii, 0, null);
+            bool ret = SendCommand(0x8462, requestBuffer, 0, null);
             System.Threading.Thread.Sleep(1000);
             if (ret && (TypChybyKomunikace == TYPEERRORCOMMUNICATION.RECEIVED_YET_NO_EXECUTED))
             {

@@ -23,44 +23,44 @@ namespace GarvoTo
 
             // The status text is saved here and restored before returning, on success and on
             // failure alike.
-            string StaryTextStavovegoRadku = hr;
+            string StaryTextStavovegoRadku = progressText;
 
-            hr = PARAM.resourceManager.GetString("TextStavovegoRadkuNacitamYear");
+            progressText = PARAM.resourceManager.GetString("TextStavovegoRadkuNacitamYear");
 
-            hs = 0;
+            progressPercent = 0;
 
             Vysledek = true;
 
-            ja = 0;
+            replyLength = 0;
 
-            Vysledek = SendCommand(0x846C, ii, 0, STruktura);
+            Vysledek = SendCommand(0x846C, requestBuffer, 0, STruktura);
 
             if (Vysledek)
             {
-                hz = LoadDateTimeFromArray(ref hx, ij, 0);
+                dstFlagByte = LoadDateTimeFromArray(ref deviceDateTime, replyBuffer, 0);
 
                 // převod
-                byte RokHex = PARAM.BcdToHex(hx.Year);
+                byte RokHex = PARAM.BcdToHex(deviceDateTime.Year);
 
                 // kontrola rozsahu hodnot
-                if (hx.Year > 99 || hx.Month > 12 || hx.Month == 0 || hx.Day > 31 || hx.Day == 0 ||
-                    hx.Hour > 23 || hx.Minute > 59 || hx.Second > 59)
+                if (deviceDateTime.Year > 99 || deviceDateTime.Month > 12 || deviceDateTime.Month == 0 || deviceDateTime.Day > 31 || deviceDateTime.Day == 0 ||
+                    deviceDateTime.Hour > 23 || deviceDateTime.Minute > 59 || deviceDateTime.Second > 59)
                 {
                     // Any field out of range replaces the whole time with year 0, 1 January,
                     // 00:00:00, so a partly valid time is never kept.
-                    hx.Year = 0;
-                    hx.Month = 1;
-                    hx.Day = 1;
-                    hx.Hour = 0;
-                    hx.Minute = 0;
-                    hx.Second = 0;
+                    deviceDateTime.Year = 0;
+                    deviceDateTime.Month = 1;
+                    deviceDateTime.Day = 1;
+                    deviceDateTime.Hour = 0;
+                    deviceDateTime.Minute = 0;
+                    deviceDateTime.Second = 0;
                 }
 
                 // sekundy z času čtečky od 0r
-                uint SekundyPoctaniNacteneCasuCTECKY = ToDeviceSeconds(hx);
+                uint SekundyPoctaniNacteneCasuCTECKY = ToDeviceSeconds(deviceDateTime);
 
-                // When bit 0x80 of hz is set, one hour (3600 s) is taken off the seconds count.
-                if ((hz & 0x80) != 0)
+                // When bit 0x80 of dstFlagByte is set, one hour (3600 s) is taken off the seconds count.
+                if ((dstFlagByte & 0x80) != 0)
                 {
                     SekundyPoctaniNacteneCasuCTECKY -= 3600;  // odečítání 3600 sec
                 }
@@ -70,7 +70,7 @@ namespace GarvoTo
                 DateTime CasCteni = DateTime.Now;
 
                 // Results go to the parent's selected node when a parent exists, to this
-                // structure's own node otherwise, and to hw, hy and ia when no structure is
+                // structure's own node otherwise, and to lastTimeReadPcTime, lastDeviceSeconds and ia when no structure is
                 // passed.
                 if (STruktura != null)
                 {
@@ -89,33 +89,33 @@ namespace GarvoTo
                 }
                 else
                 {
-                    hw = CasCteni;
-                    hy = SekundyPoctaniNacteneCasuCTECKY;
+                    lastTimeReadPcTime = CasCteni;
+                    lastDeviceSeconds = SekundyPoctaniNacteneCasuCTECKY;
                     ia = RokHex;
                 }
 
                 // Nothing is logged when the read fails.
                 if (ms != null)
                 {
-                    // Log record layout: a four-byte length of ja + 5, one marker byte, then ja
-                    // bytes of ij. The length covers the whole record; for example, ja = 20 gives
+                    // Log record layout: a four-byte length of replyLength + 5, one marker byte, then replyLength
+                    // bytes of replyBuffer. The length covers the whole record; for example, replyLength = 20 gives
                     // 25, written as 4 + 1 + 20 bytes.
-                    iz = ja + 5u;
+                    streamRecordLength = replyLength + 5u;
 
-                    System.Buffer.BlockCopy(BitConverter.GetBytes(iz), 0,
-                        ix, 0, 4);
-                    ms.Write(ix, 0, 4);
+                    System.Buffer.BlockCopy(BitConverter.GetBytes(streamRecordLength), 0,
+                        recordHeaderBuffer, 0, 4);
+                    ms.Write(recordHeaderBuffer, 0, 4);
 
                     System.Buffer.BlockCopy(BitConverter.GetBytes((ushort)1), 0,
-                        ix, 0, 2);
+                        recordHeaderBuffer, 0, 2);
                     // 0x6C marks this record; ReadAllData uses 0x64 instead.
-                    ix[0] = 0x6C;
-                    ms.Write(ix, 0, 1);
-                    ms.Write(ij, 0, ja);
+                    recordHeaderBuffer[0] = 0x6C;
+                    ms.Write(recordHeaderBuffer, 0, 1);
+                    ms.Write(replyBuffer, 0, replyLength);
                 }
             }
 
-            hr = StaryTextStavovegoRadku;
+            progressText = StaryTextStavovegoRadku;
 
             return Vysledek;
         }
@@ -128,32 +128,32 @@ namespace GarvoTo
         /// <returns>Úspěch operace</returns>
         private bool WriteTime(MemoryStream ms, DateTime dtLocalNow)
         {
-            hr = PARAM.resourceManager.GetString("TextStavovegoRadkuZapisujiDatum");
+            progressText = PARAM.resourceManager.GetString("TextStavovegoRadkuZapisujiDatum");
 
-            hs = 0;
+            progressPercent = 0;
 
-            PackDateTimeToArray(ii, 0, dtLocalNow, hz);
+            PackDateTimeToArray(requestBuffer, 0, dtLocalNow, dstFlagByte);
 
-            // Six bytes of ii are sent, starting at offset 0.
-            bool Vysledek = SendCommand(0x8469, ii, 6, null);
+            // Six bytes of requestBuffer are sent, starting at offset 0.
+            bool Vysledek = SendCommand(0x8469, requestBuffer, 6, null);
 
-            // hw is reset after every attempt, whether or not the write succeeded.
-            hw = PARAM.KONST.MinTimeValue;
+            // lastTimeReadPcTime is reset after every attempt, whether or not the write succeeded.
+            lastTimeReadPcTime = PARAM.KONST.MinTimeValue;
 
             // Unlike in ReadTime, the packet is logged even when the write fails.
             if (ms != null)
             {
-                iz = ja + 5u;
+                streamRecordLength = replyLength + 5u;
 
-                System.Buffer.BlockCopy(BitConverter.GetBytes(iz), 0,
-                    ix, 0, 4);
-                ms.Write(ix, 0, 4);
+                System.Buffer.BlockCopy(BitConverter.GetBytes(streamRecordLength), 0,
+                    recordHeaderBuffer, 0, 4);
+                ms.Write(recordHeaderBuffer, 0, 4);
 
                 System.Buffer.BlockCopy(BitConverter.GetBytes((ushort)1), 0,
-                    ix, 0, 2);
-                ix[0] = 0x6C;
-                ms.Write(ix, 0, 1);
-                ms.Write(ij, 0, ja);
+                    recordHeaderBuffer, 0, 2);
+                recordHeaderBuffer[0] = 0x6C;
+                ms.Write(recordHeaderBuffer, 0, 1);
+                ms.Write(replyBuffer, 0, replyLength);
             }
 
             return Vysledek;
@@ -167,21 +167,21 @@ namespace GarvoTo
         private bool ReloadConfiguration(MemoryStream ms)
         {
             // No payload bytes are sent, and the record is logged whatever the result.
-            bool Vysledek = SendCommand(0x846B, ii, 0, null);
+            bool Vysledek = SendCommand(0x846B, requestBuffer, 0, null);
 
             if (ms != null)
             {
-                iz = ja + 5u;
+                streamRecordLength = replyLength + 5u;
 
-                System.Buffer.BlockCopy(BitConverter.GetBytes(iz), 0,
-                    ix, 0, 4);
-                ms.Write(ix, 0, 4);
+                System.Buffer.BlockCopy(BitConverter.GetBytes(streamRecordLength), 0,
+                    recordHeaderBuffer, 0, 4);
+                ms.Write(recordHeaderBuffer, 0, 4);
 
                 System.Buffer.BlockCopy(BitConverter.GetBytes((ushort)1), 0,
-                    ix, 0, 2);
-                ix[0] = 0x6C;
-                ms.Write(ix, 0, 1);
-                ms.Write(ij, 0, ja);
+                    recordHeaderBuffer, 0, 2);
+                recordHeaderBuffer[0] = 0x6C;
+                ms.Write(recordHeaderBuffer, 0, 1);
+                ms.Write(replyBuffer, 0, replyLength);
             }
 
             return Vysledek;
@@ -195,17 +195,17 @@ namespace GarvoTo
         /// <returns>Úspěch operace</returns>
         private bool SetPcTime(DateTime dtPcTime, bool WeatherNowMode)
         {
-            PackDateTimeToArray(ii, 0, dtPcTime, hz);
+            PackDateTimeToArray(requestBuffer, 0, dtPcTime, dstFlagByte);
 
             // nastavení příznaku letního času
             if (WeatherNowMode)
             {
-                // This must follow the lq call so the flag is ORed into ii[2] last; the other bits
+                // This must follow the lq call so the flag is ORed into requestBuffer[2] last; the other bits
                 // of that byte are kept.
-                ii[2] = (byte)(ii[2] | 0x80);
+                requestBuffer[2] = (byte)(requestBuffer[2] | 0x80);
             }
 
-            bool Vysledek = SendCommand(0x8478, ii, 6, null);
+            bool Vysledek = SendCommand(0x8478, requestBuffer, 6, null);
 
             return Vysledek;
         }
@@ -231,7 +231,7 @@ namespace GarvoTo
                 // type returns false without calling kh.
                 if (FuelTypeValue == 0)
                 {
-                    Vysledek = SendCommand(0x8472, ii, 0, null);
+                    Vysledek = SendCommand(0x8472, requestBuffer, 0, null);
                 }
             }
             else
@@ -240,26 +240,26 @@ namespace GarvoTo
                 {
                     // Type 2 sends two bytes: the type and AfterCallStartValue.
                     case 2:
-                        ii[0] = FuelTypeValue;
-                        ii[1] = AfterCallStartValue;
-                        Vysledek = SendCommand(0x8472, ii, 2, null);
+                        requestBuffer[0] = FuelTypeValue;
+                        requestBuffer[1] = AfterCallStartValue;
+                        Vysledek = SendCommand(0x8472, requestBuffer, 2, null);
                         break;
 
-                    // For types 3, 4 and 5, the payload bytes of ii are sent as they stand, so
+                    // For types 3, 4 and 5, the payload bytes of requestBuffer are sent as they stand, so
                     // they must be filled before this call. Only the length differs: 15 or 36
                     // bytes.
                     case 3:
                     case 5:
-                        Vysledek = SendCommand(0x8472, ii, 15, null);
+                        Vysledek = SendCommand(0x8472, requestBuffer, 15, null);
                         break;
 
                     case 4:
-                        Vysledek = SendCommand(0x8472, ii, 36, null);
+                        Vysledek = SendCommand(0x8472, requestBuffer, 36, null);
                         break;
 
                     default:
-                        ii[0] = FuelTypeValue;
-                        Vysledek = SendCommand(0x8472, ii, 1, null);
+                        requestBuffer[0] = FuelTypeValue;
+                        Vysledek = SendCommand(0x8472, requestBuffer, 1, null);
                         break;
                 }
             }
@@ -267,17 +267,17 @@ namespace GarvoTo
             // The packet is logged whatever the outcome.
             if (ms != null)
             {
-                iz = ja + 5u;
+                streamRecordLength = replyLength + 5u;
 
-                System.Buffer.BlockCopy(BitConverter.GetBytes(iz), 0,
-                    ix, 0, 4);
-                ms.Write(ix, 0, 4);
+                System.Buffer.BlockCopy(BitConverter.GetBytes(streamRecordLength), 0,
+                    recordHeaderBuffer, 0, 4);
+                ms.Write(recordHeaderBuffer, 0, 4);
 
                 System.Buffer.BlockCopy(BitConverter.GetBytes((ushort)1), 0,
-                    ix, 0, 2);
-                ix[0] = 0x6C;
-                ms.Write(ix, 0, 1);
-                ms.Write(ij, 0, ja);
+                    recordHeaderBuffer, 0, 2);
+                recordHeaderBuffer[0] = 0x6C;
+                ms.Write(recordHeaderBuffer, 0, 1);
+                ms.Write(replyBuffer, 0, replyLength);
             }
 
             return Vysledek;
@@ -299,24 +299,24 @@ namespace GarvoTo
             {
                 // převod adresy do bloku pro UMI
                 System.Buffer.BlockCopy(BitConverter.GetBytes(Adress), 0,
-                    ii, 0, 4);
+                    requestBuffer, 0, 4);
 
-                // ii[0..3] hold the address as four bytes in BitConverter order at this point.
+                // requestBuffer[0..3] hold the address as four bytes in BitConverter order at this point.
                 Vysledek = SendCellCommand();
 
                 if (ms != null)
                 {
-                    iz = ja + 5u;
+                    streamRecordLength = replyLength + 5u;
 
-                    System.Buffer.BlockCopy(BitConverter.GetBytes(iz), 0,
-                        ix, 0, 4);
-                    ms.Write(ix, 0, 4);
+                    System.Buffer.BlockCopy(BitConverter.GetBytes(streamRecordLength), 0,
+                        recordHeaderBuffer, 0, 4);
+                    ms.Write(recordHeaderBuffer, 0, 4);
 
                     System.Buffer.BlockCopy(BitConverter.GetBytes((ushort)1), 0,
-                        ix, 0, 2);
-                    ix[0] = 0x6C;
-                    ms.Write(ix, 0, 1);
-                    ms.Write(ij, 0, ja);
+                        recordHeaderBuffer, 0, 2);
+                    recordHeaderBuffer[0] = 0x6C;
+                    ms.Write(recordHeaderBuffer, 0, 1);
+                    ms.Write(replyBuffer, 0, replyLength);
                 }
             }
 
@@ -343,35 +343,35 @@ namespace GarvoTo
         /// <returns>Úspěch operace</returns>
         private bool ReadAllData(MemoryStream ms, PARAM.TreeStructure STruktura)
         {
-            hr = PARAM.resourceManager.GetString("TextStavovegoRadkuNacitamKonfiguraci");
+            progressText = PARAM.resourceManager.GetString("TextStavovegoRadkuNacitamKonfiguraci");
 
-            hs = 0;
+            progressPercent = 0;
 
             bool Vysledek = true;
 
-            ja = 0;
+            replyLength = 0;
 
             // načtení všech dat
-            Vysledek = SendCommand(0x8464, ii, 0, STruktura);
+            Vysledek = SendCommand(0x8464, requestBuffer, 0, STruktura);
 
             if (Vysledek)
             {
-                iz = ja + 5u;
+                streamRecordLength = replyLength + 5u;
 
-                System.Buffer.BlockCopy(BitConverter.GetBytes(iz), 0,
-                    ix, 0, 4);
+                System.Buffer.BlockCopy(BitConverter.GetBytes(streamRecordLength), 0,
+                    recordHeaderBuffer, 0, 4);
 
                 // ms must not be null here. The record is appended at the end of the stream
                 // whatever its current position, and only after a successful read.
                 ms.Position = ms.Length;
-                ms.Write(ix, 0, 4);
+                ms.Write(recordHeaderBuffer, 0, 4);
 
                 System.Buffer.BlockCopy(BitConverter.GetBytes((ushort)1), 0,
-                    ix, 0, 2);
+                    recordHeaderBuffer, 0, 2);
                 // 0x64 marks a full-configuration record instead of 0x6C.
-                ix[0] = 0x64;
-                ms.Write(ix, 0, 1);
-                ms.Write(ij, 0, ja);
+                recordHeaderBuffer[0] = 0x64;
+                ms.Write(recordHeaderBuffer, 0, 1);
+                ms.Write(replyBuffer, 0, replyLength);
             }
 
             return Vysledek;
@@ -386,9 +386,9 @@ namespace GarvoTo
         /// <returns>Úspěch operace</returns>
         private bool WriteActualValues(MemoryStream ms, PARAM.TreeStructure STruktura, PARAM.ActualValueSetup[] ListAtualValueSetup)
         {
-            hr = PARAM.resourceManager.GetString("TextStavovegoRadkuZapisujiParametry");
+            progressText = PARAM.resourceManager.GetString("TextStavovegoRadkuZapisujiParametry");
 
-            hs = 0;
+            progressPercent = 0;
 
             bool Vysledek = true;
 
@@ -597,18 +597,18 @@ namespace GarvoTo
 
                         // Byte 0 varies from write to write. The remainder of division by 255
                         // keeps it in 0 to 254, so it never takes the value 255.
-                        ii[0] = (byte)(DateTime.Now.Ticks % 255);
+                        requestBuffer[0] = (byte)(DateTime.Now.Ticks % 255);
 
                         // Byte 1 carries the chosen ImageIndex, which selects how the bytes from
                         // offset 5 are encoded. Only non-negative values reach this point, and all
                         // of them fit in a byte.
-                        ii[1] = (byte)ImageIndex;
-                        ii[2] = ActualValueSetup.Cislo;
+                        requestBuffer[1] = (byte)ImageIndex;
+                        requestBuffer[2] = ActualValueSetup.Cislo;
 
                         // The value payload always starts at offset 5, so AdrOkam must occupy at
                         // most the two bytes at offsets 3 and 4.
                         System.Buffer.BlockCopy(BitConverter.GetBytes(((PARAM.VELICINADATA)TN.Tag).AdrOkam), 0,
-                            ii, 3, Marshal.SizeOf(((PARAM.VELICINADATA)TN.Tag).AdrOkam));
+                            requestBuffer, 3, Marshal.SizeOf(((PARAM.VELICINADATA)TN.Tag).AdrOkam));
 
                         // Payload lengths are 5 header bytes plus the value: 7 with a ushort, 9
                         // with a uint, 13 with a double and 6 with a single switch byte.
@@ -627,7 +627,7 @@ namespace GarvoTo
                             if (ValueWithoutOffset >= 0 && ValueWithoutOffset < 65536)
                             {
                                 System.Buffer.BlockCopy(BitConverter.GetBytes(ThisValue), 0,
-                                    ii, 5, Marshal.SizeOf(ThisValue));
+                                    requestBuffer, 5, Marshal.SizeOf(ThisValue));
                             }
                             else
                             {
@@ -656,7 +656,7 @@ namespace GarvoTo
                             if (ValueNotRound >= 0 && ValueNotRound <= 9.999999999e8)
                             {
                                 System.Buffer.BlockCopy(BitConverter.GetBytes(ThisValue), 0,
-                                    ii, 5, Marshal.SizeOf(ThisValue));
+                                    requestBuffer, 5, Marshal.SizeOf(ThisValue));
                             }
                             else
                             {
@@ -722,7 +722,7 @@ namespace GarvoTo
                             if (ValueNotRound >= 0 && ValueNotRound <= MaximalValue)
                             {
                                 System.Buffer.BlockCopy(BitConverter.GetBytes(ValueNotRound), 0,
-                                    ii, 5, Marshal.SizeOf(ValueNotRound));
+                                    requestBuffer, 5, Marshal.SizeOf(ValueNotRound));
                             }
                             else
                             {
@@ -738,7 +738,7 @@ namespace GarvoTo
 
                             // The value divided by Digit is sent as a double with no range check.
                             System.Buffer.BlockCopy(BitConverter.GetBytes(ValueNotRound), 0,
-                                ii, 5, Marshal.SizeOf(ValueNotRound));
+                                requestBuffer, 5, Marshal.SizeOf(ValueNotRound));
                         }
 
                         // slider - energie
@@ -755,7 +755,7 @@ namespace GarvoTo
                             if (ValueNotRound >= 0 && ValueNotRound < (((PARAM.CITACDATA)TN.Tag).Pretoceni + 0.1))
                             {
                                 System.Buffer.BlockCopy(BitConverter.GetBytes(ThisValue), 0,
-                                    ii, 5, Marshal.SizeOf(ThisValue));
+                                    requestBuffer, 5, Marshal.SizeOf(ThisValue));
                             }
                             else
                             {
@@ -778,7 +778,7 @@ namespace GarvoTo
                             if (ValueNotRound >= 0 && ValueNotRound < (((PARAM.CITACTARIFDATA)TN.Tag).Pretoceni + 0.1))
                             {
                                 System.Buffer.BlockCopy(BitConverter.GetBytes(ThisValue), 0,
-                                    ii, 5, Marshal.SizeOf(ThisValue));
+                                    requestBuffer, 5, Marshal.SizeOf(ThisValue));
                             }
                             else
                             {
@@ -796,11 +796,11 @@ namespace GarvoTo
                             // Any non-zero value is sent as 1.
                             if (ActualValueSetup.Value == 0)
                             {
-                                ii[5] = 0;
+                                requestBuffer[5] = 0;
                             }
                             else
                             {
-                                ii[5] = 1;
+                                requestBuffer[5] = 1;
                             }
                         }
 
@@ -831,7 +831,7 @@ namespace GarvoTo
                             else
                             {
                                 System.Buffer.BlockCopy(BitConverter.GetBytes(ThisValue), 0,
-                                    ii, 5, Marshal.SizeOf(ThisValue));
+                                    requestBuffer, 5, Marshal.SizeOf(ThisValue));
                             }
                         }
 
@@ -848,7 +848,7 @@ namespace GarvoTo
                             if (ValueNotRound >= 0 && ValueNotRound <= 9.999999999e8)
                             {
                                 System.Buffer.BlockCopy(BitConverter.GetBytes(ThisValue), 0,
-                                    ii, 5, Marshal.SizeOf(ThisValue));
+                                    requestBuffer, 5, Marshal.SizeOf(ThisValue));
                             }
                             else
                             {
@@ -868,7 +868,7 @@ namespace GarvoTo
                             if (ValueNotRound >= 0 && ValueNotRound <= 9.999999999e8)
                             {
                                 System.Buffer.BlockCopy(BitConverter.GetBytes(ThisValue), 0,
-                                    ii, 5, Marshal.SizeOf(ThisValue));
+                                    requestBuffer, 5, Marshal.SizeOf(ThisValue));
                             }
                             else
                             {
@@ -901,7 +901,7 @@ namespace GarvoTo
                             if (ActualValueSetup.Value >= 0 && ActualValueSetup.Value < (Limit + 0.1))
                             {
                                 System.Buffer.BlockCopy(BitConverter.GetBytes(ValueNotRound), 0,
-                                    ii, 5, Marshal.SizeOf(ValueNotRound));
+                                    requestBuffer, 5, Marshal.SizeOf(ValueNotRound));
                             }
                             else
                             {
@@ -930,7 +930,7 @@ namespace GarvoTo
                             if (ActualValueSetup.Value >= 0 && ActualValueSetup.Value < (Limit + 0.1))
                             {
                                 System.Buffer.BlockCopy(BitConverter.GetBytes(ValueNotRound), 0,
-                                    ii, 5, Marshal.SizeOf(ValueNotRound));
+                                    requestBuffer, 5, Marshal.SizeOf(ValueNotRound));
                             }
                             else
                             {
@@ -951,7 +951,7 @@ namespace GarvoTo
 
                         // A write counts as successful only if kh returns true and
                         // TypChybyKomunikace is not ERROR_SETUP_DATA afterwards.
-                        Vysledek = SendCommand(0x8465, ii, DataLength, null) &&
+                        Vysledek = SendCommand(0x8465, requestBuffer, DataLength, null) &&
                                    TypChybyKomunikace != TYPEERRORCOMMUNICATION.ERROR_SETUP_DATA;
 
                         // This break leaves only the node loop. The check after the loop stops the
@@ -981,21 +981,21 @@ namespace GarvoTo
         /// <returns>Úspěch operace</returns>
         private bool RestoreUmi(MemoryStream ms, uint Adress)
         {
-            bool Vysledek = SendCommand(0x8474, ii, 0, null);
+            bool Vysledek = SendCommand(0x8474, requestBuffer, 0, null);
 
             if (ms != null)
             {
-                iz = ja + 5u;
+                streamRecordLength = replyLength + 5u;
 
-                System.Buffer.BlockCopy(BitConverter.GetBytes(iz), 0,
-                    ix, 0, 4);
-                ms.Write(ix, 0, 4);
+                System.Buffer.BlockCopy(BitConverter.GetBytes(streamRecordLength), 0,
+                    recordHeaderBuffer, 0, 4);
+                ms.Write(recordHeaderBuffer, 0, 4);
 
                 System.Buffer.BlockCopy(BitConverter.GetBytes((ushort)1), 0,
-                    ix, 0, 2);
-                ix[0] = 0x6C;
-                ms.Write(ix, 0, 1);
-                ms.Write(ij, 0, ja);
+                    recordHeaderBuffer, 0, 2);
+                recordHeaderBuffer[0] = 0x6C;
+                ms.Write(recordHeaderBuffer, 0, 1);
+                ms.Write(replyBuffer, 0, replyLength);
             }
 
             return Vysledek;

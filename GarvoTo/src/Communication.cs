@@ -67,7 +67,7 @@ public partial class Communication : IDisposable
     uint ID;
     byte chDestAddress;
     byte chRegistr;
-    UInt16 ib;
+    UInt16 receivedChunkLength;
     UInt16 iReadIndex = 0;
 
     // Port, socket
@@ -84,58 +84,58 @@ public partial class Communication : IDisposable
     PARAM param_param = new PARAM();
 
     object sender = null;
-    int ih;
+    int retriesLeft;
     byte[] byBuffer;
     private byte[][] byarrKey = new byte[8][];
 
     internal PARAM.SYSTEMDATAKONST DataKonst = null;
     PARAM.SYSTEMDATA systemData = null;
     PARAM.PARAMDIO8 paramDio8 = new PARAM.PARAMDIO8();
-    PARAM.DATETIME hx = new PARAM.DATETIME();
+    PARAM.DATETIME deviceDateTime = new PARAM.DATETIME();
     IAsyncResult asyncResult = null;
 
     int iIndex = 0;
 
-    byte[] ii;
-    byte[] ik;
+    byte[] requestBuffer;
+    byte[] receiveChunk;
     byte[] mem20Buffer;
 
     byte[] msgBuffer = new byte[MAXDANIELDATALEN];
     byte[] workBuffer = new byte[MAXDANIELDATALEN];
     byte[] blockBuffer = new byte[MAXDANIELDATALEN];
-    byte[] ir = new byte[6];
+    byte[] devicePassword = new byte[6];
 
-    int it;
-    UInt16 iu = 0;
+    int lastRequestLength;
+    UInt16 peerAddress = 0;
     byte iv = 0;
     byte iw;
-    byte[] ix = new byte[1024];
+    byte[] recordHeaderBuffer = new byte[1024];
     UInt16 iy = 0;
-    uint iz = 0;
-    UInt16 ja;
+    uint streamRecordLength = 0;
+    UInt16 replyLength;
 
-    int jb;             // celkový počet dat    
-    UInt16 jc;           // kód přijaté odpovědi                   
+    int sendFrameLength;             // celkový počet dat    
+    UInt16 replyCode;           // kód přijaté odpovědi                   
 
-    bool jd;
-    byte je;
+    bool imageStatusOk;
+    byte pendingEscapeByte;
 
     StreamWriter swZalranex = null;
     StreamWriter swCommZalranex = null;
     string strOut = String.Empty;
-    UInt16[] ji = new UInt16[14];
+    UInt16[] archiveRecordLengths = new UInt16[14];
 
     public MemoryStream StreamDat;
 
     // pro odesílání - přijímání 485 nastavení
-    double jj;
+    double firmwareVersion;
 
     // typ chyby komunikace
     public TYPEERRORCOMMUNICATION TypChybyKomunikace;
 
     // Proměnné KontolerProtokolu
     // vytvoří objekt AesCryptoServiceProvider
-    AesCryptoServiceProvider jk;
+    AesCryptoServiceProvider aesProvider;
 
     // handler pro sériový port
     SerialDataReceivedEventHandler handler;
@@ -148,7 +148,7 @@ public partial class Communication : IDisposable
 
     public event PARAM.UserRequest OnUserRequest;
 
-    IntPtr jn;
+    IntPtr rasConnectionHandle;
 
     public string NameStation = String.Empty;
     public PARAM.REGISTRACEGPRSDATA registrGprsData = null;
@@ -224,8 +224,8 @@ public partial class Communication : IDisposable
         Parameters = new PARAMETERS();
         ParamServerMaster = new PARAMSERVERMASTER(); ;
 
-        ii = new byte[MAXDANIELDATALEN];
-        ik = new byte[MAXDANIELDATALEN];
+        requestBuffer = new byte[MAXDANIELDATALEN];
+        receiveChunk = new byte[MAXDANIELDATALEN];
         mem20Buffer = new byte[MAXDANIELDATALEN];
         byBuffer = new byte[MAXDANIELDATALEN];
 
@@ -358,13 +358,13 @@ public partial class Communication : IDisposable
 
         if (Parameters.Kryptovat == true)
         {
-            jk = new AesCryptoServiceProvider();
+            aesProvider = new AesCryptoServiceProvider();
             //Set Cipher Mode  ECB
-            jk.Mode = System.Security.Cryptography.CipherMode.ECB;
+            aesProvider.Mode = System.Security.Cryptography.CipherMode.ECB;
             //Padding Mode PaddingMode.None
-            jk.Padding = System.Security.Cryptography.PaddingMode.None;
+            aesProvider.Padding = System.Security.Cryptography.PaddingMode.None;
             //Hex Key
-            jk.Key = byarrKey[Parameters.IDKryptovacihoKlice];
+            aesProvider.Key = byarrKey[Parameters.IDKryptovacihoKlice];
         }
     }
 
@@ -537,8 +537,8 @@ public partial class Communication : IDisposable
             if (sender == null || !((SerialPort)sender).IsOpen || ((SerialPort)sender).BytesToRead <= 0)
                 return;
 
-            ib = (ushort)((SerialPort)sender).Read(ik, 0, ((SerialPort)sender).BytesToRead);
-            if (ib > 0)
+            receivedChunkLength = (ushort)((SerialPort)sender).Read(receiveChunk, 0, ((SerialPort)sender).BytesToRead);
+            if (receivedChunkLength > 0)
                 ((AutoResetEvent)waitHandles[0]).Set();
         }
     }
@@ -550,14 +550,14 @@ public partial class Communication : IDisposable
             if (SocketTCP == null || !SocketTCP.Connected)
                 return;
 
-            ib = (ushort)SocketTCP.EndReceive(asyncResult);
-            if (ib > 0)
+            receivedChunkLength = (ushort)SocketTCP.EndReceive(asyncResult);
+            if (receivedChunkLength > 0)
                 ((AutoResetEvent)waitHandles[0]).Set();
         }
         catch (System.Net.Sockets.SocketException e)
         {
-            ib = 0;
-            ih = 0;
+            receivedChunkLength = 0;
+            retriesLeft = 0;
             ((AutoResetEvent)waitHandles[0]).Set();
             BackgroundUserRequest(backgroundWorker1, 10, new PARAM.MyProgressChangedEventArgs(TYPEMESSAGE.ERROR_YES_NO, TYPEERRORCOMMUNICATION.ERROR_EXCEPTION,
                                                                    (MemoryStream)null, (object)e));
@@ -651,7 +651,7 @@ public partial class Communication : IDisposable
         // must be here every time after disconnecting!
         if (!OpenCommunicationPort())
         {
-            ih = -1;
+            retriesLeft = -1;
             return false;
         }
 
@@ -673,7 +673,7 @@ public partial class Communication : IDisposable
                     catch (System.Net.Sockets.SocketException e)
                     {
                         Result = false;
-                        ih = -1;
+                        retriesLeft = -1;
                         BackgroundUserRequest(backgroundWorker1, 10, new PARAM.MyProgressChangedEventArgs(TYPEMESSAGE.ERROR_YES_NO, TYPEERRORCOMMUNICATION.ERROR_EXCEPTION,
                                                                 (MemoryStream)null, (object)e));
                     }
@@ -687,7 +687,7 @@ public partial class Communication : IDisposable
                     catch (IOException e)
                     {
                         Result = false;
-                        ih = -1;
+                        retriesLeft = -1;
                         BackgroundUserRequest(backgroundWorker1, 10, new PARAM.MyProgressChangedEventArgs(TYPEMESSAGE.ERROR_YES_NO, TYPEERRORCOMMUNICATION.ERROR_EXCEPTION,
                                                                 (MemoryStream)null, (object)e));
                     }

@@ -241,20 +241,20 @@ namespace GarvoTo
                                         // the start word. For ad 270 and pocetByt 60 the reads ask
                                         // for 30 words at words 0, 30, 60 and 90, then 15 words at
                                         // word 120.
-                                        bBillOcc = no(((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).Adresa, (byte)(p1 / 2), (byte)((ad - p1 + 1) / 2));
+                                        bBillOcc = ModbusReadHoldingRegisters(((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).Adresa, (byte)(p1 / 2), (byte)((ad - p1 + 1) / 2));
                                     }
                                     else
                                     {
-                                        bBillOcc = no(((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).Adresa, (byte)(p1 / 2), (byte)(pocetByt / 2));
+                                        bBillOcc = ModbusReadHoldingRegisters(((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).Adresa, (byte)(p1 / 2), (byte)(pocetByt / 2));
                                     }
 
                                     if (bBillOcc)
                                     {
-                                        // The reply carries its data length in ij[2] and its data
-                                        // from ij[3]. p1 advances by what the device returned, not
+                                        // The reply carries its data length in replyBuffer[2] and its data
+                                        // from replyBuffer[3]. p1 advances by what the device returned, not
                                         // by what was asked.
-                                        Buffer.BlockCopy(ij, 3, sRamModulKopie, p1, ij[2]);
-                                        p1 += ij[2];
+                                        Buffer.BlockCopy(replyBuffer, 3, sRamModulKopie, p1, replyBuffer[2]);
+                                        p1 += replyBuffer[2];
                                     }
                                     else
                                     {
@@ -304,7 +304,7 @@ namespace GarvoTo
                                     // example, 1 and 7 give 1.07. Type 98 is excluded because it
                                     // already got RamEncoderGWF above. If the chunk read failed,
                                     // those bytes are 0 and this read is skipped.
-                                    bBillOcc = no(((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).Adresa, 2048, 30);
+                                    bBillOcc = ModbusReadHoldingRegisters(((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).Adresa, 2048, 30);
                                     // A failure here returns false at once, without asking the
                                     // user.
                                     if (!bBillOcc)
@@ -315,9 +315,9 @@ namespace GarvoTo
                                     ((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).RamEncoderGWF = new byte[60];
                                     for (int i = 0; i < 30; i++)
                                     {
-                                        // The data of this reply starts at ij[3], as it does for
+                                        // The data of this reply starts at replyBuffer[3], as it does for
                                         // the chunk reads.
-                                        Buffer.BlockCopy(BitConverter.GetBytes(PARAM.ProhodShort(BitConverter.ToUInt16(ij, 3 + i * 2))), 0, ((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).RamEncoderGWF, i * 2, 2);
+                                        Buffer.BlockCopy(BitConverter.GetBytes(PARAM.ProhodShort(BitConverter.ToUInt16(replyBuffer, 3 + i * 2))), 0, ((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).RamEncoderGWF, i * 2, 2);
                                     }
                                 }
 
@@ -348,41 +348,41 @@ namespace GarvoTo
                                                 // two 128-byte reads.
                                                 if (Parameters.Protokol != 8)
                                                 {
-                                                    // A reply counts only if its data length, ja minus
+                                                    // A reply counts only if its data length, replyLength minus
                                                     // the 7 bytes before the data, equals the request.
-                                                    // For 256 bytes that means a ja of 263. Type 107
+                                                    // For 256 bytes that means a replyLength of 263. Type 107
                                                     // reads bank 2 instead of bank 0.
-                                                    bSwitch = CmdDataDownload(((OBJEKTDATA)e.Nodes[0].Nodes[n].Tag).Typ == 107 ? (byte)2 : (byte)0, 0, 256, StreamDat) && (ja - 7) == 256;
+                                                    bSwitch = CmdDataDownload(((OBJEKTDATA)e.Nodes[0].Nodes[n].Tag).Typ == 107 ? (byte)2 : (byte)0, 0, 256, StreamDat) && (replyLength - 7) == 256;
                                                     if (TypChybyKomunikace == TYPEERRORCOMMUNICATION.PASSWORD_CPU_SWITCH ||
                                                             TypChybyKomunikace == TYPEERRORCOMMUNICATION.ERROR_ARCHIVE_SETUP)
                                                         return false;
                                                 }
                                                 else
                                                 {
-                                                    bSwitch = CmdDataDownload(((OBJEKTDATA)e.Nodes[0].Nodes[n].Tag).Typ == 107 ? (byte)2 : (byte)0, 0, 128, StreamDat) && (ja - 7) == 128;
+                                                    bSwitch = CmdDataDownload(((OBJEKTDATA)e.Nodes[0].Nodes[n].Tag).Typ == 107 ? (byte)2 : (byte)0, 0, 128, StreamDat) && (replyLength - 7) == 128;
                                                     if (TypChybyKomunikace == TYPEERRORCOMMUNICATION.PASSWORD_CPU_SWITCH ||
                                                             TypChybyKomunikace == TYPEERRORCOMMUNICATION.ERROR_ARCHIVE_SETUP)
                                                         return false;
                                                     if (bSwitch)
                                                     {
-                                                        // The next mr call refills ij, so the first 128
-                                                        // bytes are kept in ix until the second half has
+                                                        // The next mr call refills replyBuffer, so the first 128
+                                                        // bytes are kept in recordHeaderBuffer until the second half has
                                                         // arrived.
-                                                        Buffer.BlockCopy(ij, 7, ix, 0, 128);
-                                                        bSwitch = CmdDataDownload(((OBJEKTDATA)e.Nodes[0].Nodes[n].Tag).Typ == 107 ? (byte)2 : (byte)0, 128, 128, StreamDat) && (ja - 7) == 128;
+                                                        Buffer.BlockCopy(replyBuffer, 7, recordHeaderBuffer, 0, 128);
+                                                        bSwitch = CmdDataDownload(((OBJEKTDATA)e.Nodes[0].Nodes[n].Tag).Typ == 107 ? (byte)2 : (byte)0, 128, 128, StreamDat) && (replyLength - 7) == 128;
                                                         if (TypChybyKomunikace == TYPEERRORCOMMUNICATION.PASSWORD_CPU_SWITCH ||
                                                             TypChybyKomunikace == TYPEERRORCOMMUNICATION.ERROR_ARCHIVE_SETUP)
                                                             return false;
                                                         if (bSwitch)
                                                         {
-                                                            // The second half is moved to ij[135], right after
-                                                            // the first half's 128 bytes from ij[7], before the
-                                                            // first half is restored from ix. In the other order
-                                                            // the restore would be overwritten. Afterwards ij
+                                                            // The second half is moved to replyBuffer[135], right after
+                                                            // the first half's 128 bytes from replyBuffer[7], before the
+                                                            // first half is restored from recordHeaderBuffer. In the other order
+                                                            // the restore would be overwritten. Afterwards replyBuffer
                                                             // reads like one 256-byte reply whose data starts at
-                                                            // ij[7].
-                                                            Buffer.BlockCopy(ij, 7, ij, 135, 128);
-                                                            Buffer.BlockCopy(ix, 0, ij, 7, 128);
+                                                            // replyBuffer[7].
+                                                            Buffer.BlockCopy(replyBuffer, 7, replyBuffer, 135, 128);
+                                                            Buffer.BlockCopy(recordHeaderBuffer, 0, replyBuffer, 7, 128);
                                                         }
                                                     }                                                    
                                                 }
@@ -395,7 +395,7 @@ namespace GarvoTo
                                                      && TypChybyKomunikace != TYPEERRORCOMMUNICATION.ERROR_ARCHIVE_SETUP)
                                                 {
 
-                                                    ((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).AnalogEepromTlak = new ANALOGEEPROMTLAK(ij, 5);
+                                                    ((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).AnalogEepromTlak = new ANALOGEEPROMTLAK(replyBuffer, 5);
                                                     ((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).AnalogEepromTlak.AdresaOkamzitychHodnot = ((ANALOGDATA)e.Nodes[0].Nodes[n].Nodes[g].Tag).AdrOkam;
                                                 }
                                                 else
@@ -425,7 +425,7 @@ namespace GarvoTo
                                             {
                                                 // Temperature comes from bank 1, or bank 3 for type
                                                 // 107, as 56 data bytes.
-                                                bBillOcc = CmdDataDownload((byte)(1 + (((OBJEKTDATA)e.Nodes[0].Nodes[n].Tag).Typ == 107 ? 2 : 0)), 0, 56, StreamDat) && (ja - 7) == 56;
+                                                bBillOcc = CmdDataDownload((byte)(1 + (((OBJEKTDATA)e.Nodes[0].Nodes[n].Tag).Typ == 107 ? 2 : 0)), 0, 56, StreamDat) && (replyLength - 7) == 56;
                                                 if (TypChybyKomunikace == TYPEERRORCOMMUNICATION.PASSWORD_CPU_SWITCH ||
                                                             TypChybyKomunikace == TYPEERRORCOMMUNICATION.ERROR_ARCHIVE_SETUP)
                                                     return false;
@@ -434,7 +434,7 @@ namespace GarvoTo
                                                     && TypChybyKomunikace != TYPEERRORCOMMUNICATION.PASSWORD && TypChybyKomunikace != TYPEERRORCOMMUNICATION.PASSWORD_CPU_SWITCH
                                                     && TypChybyKomunikace != TYPEERRORCOMMUNICATION.ERROR_ARCHIVE_SETUP)
                                                 {
-                                                    ((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).AnalogFlashTeplota = new FLASHTEPLOTYMELCOR2(ij, 5);
+                                                    ((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).AnalogFlashTeplota = new FLASHTEPLOTYMELCOR2(replyBuffer, 5);
                                                     ((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).AnalogFlashTeplota.AdresaOkamzitychHodnot = ((ANALOGDATA)e.Nodes[0].Nodes[n].Nodes[g].Tag).AdrOkam;
                                                     if (((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).AnalogFlashTeplota.TabulkaPlatna != 0xA5)
                                                     {
@@ -479,14 +479,14 @@ namespace GarvoTo
                                                     // reply is accepted as well.
                                                     if (PARAM.DejTypSW(k.KonstParametry) == 14)
                                                     {
-                                                        bSwitch = CmdDataDownload(11, 0, 320, StreamDat) && (ja - 7) == 320;
+                                                        bSwitch = CmdDataDownload(11, 0, 320, StreamDat) && (replyLength - 7) == 320;
                                                         if (TypChybyKomunikace == TYPEERRORCOMMUNICATION.PASSWORD_CPU_SWITCH ||
                                                             TypChybyKomunikace == TYPEERRORCOMMUNICATION.ERROR_ARCHIVE_SETUP)
                                                             return false;
                                                     }
                                                     else
                                                     {
-                                                        bSwitch = CmdDataDownload(11, 0, 284, StreamDat) && ((ja - 7) == 284 || (ja - 7) == 256);
+                                                        bSwitch = CmdDataDownload(11, 0, 284, StreamDat) && ((replyLength - 7) == 284 || (replyLength - 7) == 256);
                                                         if (TypChybyKomunikace == TYPEERRORCOMMUNICATION.PASSWORD_CPU_SWITCH ||
                                                                 TypChybyKomunikace == TYPEERRORCOMMUNICATION.ERROR_ARCHIVE_SETUP)
                                                             return false;
@@ -511,11 +511,11 @@ namespace GarvoTo
                                                     }
                                                     else
                                                     {
-                                                        // Bytes 9 and 10 of the reply combine as ij[9] * 100
-                                                        // + ij[10]; for example, 3 and 7 give 307, which
+                                                        // Bytes 9 and 10 of the reply combine as replyBuffer[9] * 100
+                                                        // + replyBuffer[10]; for example, 3 and 7 give 307, which
                                                         // sets the flag. Software type 14 always sets it.
-                                                        flag_mereni_cteni_tlaku = ((ij[9] * 100 + ij[10]) >= 307) || (PARAM.DejTypSW(k.KonstParametry) == 14);
-                                                        ((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).AnalogEepromTlakTeplota = new ANALOGEEPROMTLAKTEPLOTA(ij, 5, flag_mereni_cteni_tlaku); //odecteni dat od ID
+                                                        flag_mereni_cteni_tlaku = ((replyBuffer[9] * 100 + replyBuffer[10]) >= 307) || (PARAM.DejTypSW(k.KonstParametry) == 14);
+                                                        ((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).AnalogEepromTlakTeplota = new ANALOGEEPROMTLAKTEPLOTA(replyBuffer, 5, flag_mereni_cteni_tlaku); //odecteni dat od ID
                                                     }
                                                 }
 
@@ -550,7 +550,7 @@ namespace GarvoTo
                                             if ((((OBJEKTDATA)e.Nodes[0].Nodes[n].Nodes[g].Tag).Typ == 30) && ((((ANALOGDATA)e.Nodes[0].Nodes[n].Nodes[g].Tag).Vstup) ==
                                                 PARAM.DejVlastnostiZarizeni(((OBJEKTDATA)e.Nodes[0].Nodes[n].Tag).Typ).BarTlak))
                                             {
-                                                bBillOcc = CmdDataDownload(8, 0, 30, StreamDat) && (ja - 7) == 30;
+                                                bBillOcc = CmdDataDownload(8, 0, 30, StreamDat) && (replyLength - 7) == 30;
 
                                                 if (!bBillOcc)
                                                 {
@@ -567,7 +567,7 @@ namespace GarvoTo
                                                 }
                                                 else
                                                 {
-                                                    ((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).FlashBaromTlak = new FLASHBAROM(ij, 5);
+                                                    ((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).FlashBaromTlak = new FLASHBAROM(replyBuffer, 5);
                                                     ((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).FlashBaromTlak.AdresaOkamzitychHodnot = ((ANALOGDATA)e.Nodes[0].Nodes[n].Nodes[g].Tag).AdrOkam;
                                                 }
                                                 // Only the first matching barometric input is
@@ -587,7 +587,7 @@ namespace GarvoTo
                                         {
                                             if ((((OBJEKTDATA)e.Nodes[0].Nodes[n].Nodes[g].Tag).Typ == 30) && ((((ANALOGDATA)e.Nodes[0].Nodes[n].Nodes[g].Tag).Vstup) == 0))
                                             {
-                                                bBillOcc = CmdDataDownload(9, 0, 20, StreamDat) && (ja - 7) == 20;
+                                                bBillOcc = CmdDataDownload(9, 0, 20, StreamDat) && (replyLength - 7) == 20;
 
                                                 if (!bBillOcc)
                                                 {
@@ -604,14 +604,14 @@ namespace GarvoTo
                                                 }
                                                 else
                                                 {
-                                                    ((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).AnalogFlashProud3 = new FLASHPROUDMELCOR2(ij, 5);
+                                                    ((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).AnalogFlashProud3 = new FLASHPROUDMELCOR2(replyBuffer, 5);
                                                     ((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).AnalogFlashProud3.AdresaOkamzitychHodnot = ((ANALOGDATA)e.Nodes[0].Nodes[n].Nodes[g].Tag).AdrOkam;
                                                 }
                                             }
 
                                             if ((((OBJEKTDATA)e.Nodes[0].Nodes[n].Nodes[g].Tag).Typ == 30) && ((((ANALOGDATA)e.Nodes[0].Nodes[n].Nodes[g].Tag).Vstup) == 1))
                                             {
-                                                bBillOcc = CmdDataDownload(10, 0, 20, StreamDat) && (ja - 7) == 20;
+                                                bBillOcc = CmdDataDownload(10, 0, 20, StreamDat) && (replyLength - 7) == 20;
 
                                                 if (!bBillOcc)
                                                 {
@@ -628,7 +628,7 @@ namespace GarvoTo
                                                 }
                                                 else
                                                 {
-                                                    ((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).AnalogFlashProud4 = new FLASHPROUDMELCOR2(ij, 5);
+                                                    ((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).AnalogFlashProud4 = new FLASHPROUDMELCOR2(replyBuffer, 5);
                                                     ((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).AnalogFlashProud4.AdresaOkamzitychHodnot = ((ANALOGDATA)e.Nodes[0].Nodes[n].Nodes[g].Tag).AdrOkam;
                                                 }
                                             }
@@ -646,7 +646,7 @@ namespace GarvoTo
                                         {
                                             if ((((OBJEKTDATA)e.Nodes[0].Nodes[n].Nodes[g].Tag).Typ == 30) && ((((ANALOGDATA)e.Nodes[0].Nodes[n].Nodes[g].Tag).Vstup) == 2))
                                             {
-                                                bBillOcc = CmdDataDownload(4, 0, 20, StreamDat) && (ja - 7) == 20;
+                                                bBillOcc = CmdDataDownload(4, 0, 20, StreamDat) && (replyLength - 7) == 20;
 
                                                 if (!bBillOcc)
                                                 {
@@ -663,14 +663,14 @@ namespace GarvoTo
                                                 }
                                                 else
                                                 {
-                                                    ((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).AnalogFlashProud1 = new FLASHPROUDMELCOR2(ij, 5);
+                                                    ((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).AnalogFlashProud1 = new FLASHPROUDMELCOR2(replyBuffer, 5);
                                                     ((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).AnalogFlashProud1.AdresaOkamzitychHodnot = ((ANALOGDATA)e.Nodes[0].Nodes[n].Nodes[g].Tag).AdrOkam;
                                                 }
                                             }
 
                                             if ((((OBJEKTDATA)e.Nodes[0].Nodes[n].Nodes[g].Tag).Typ == 30) && ((((ANALOGDATA)e.Nodes[0].Nodes[n].Nodes[g].Tag).Vstup) == 3))
                                             {
-                                                bBillOcc = CmdDataDownload(5, 0, 20, StreamDat) && (ja - 7) == 20;
+                                                bBillOcc = CmdDataDownload(5, 0, 20, StreamDat) && (replyLength - 7) == 20;
 
                                                 if (!bBillOcc)
                                                 {
@@ -687,7 +687,7 @@ namespace GarvoTo
                                                 }
                                                 else
                                                 {
-                                                    ((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).AnalogFlashProud2 = new FLASHPROUDMELCOR2(ij, 5);
+                                                    ((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).AnalogFlashProud2 = new FLASHPROUDMELCOR2(replyBuffer, 5);
                                                     ((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).AnalogFlashProud2.AdresaOkamzitychHodnot = ((ANALOGDATA)e.Nodes[0].Nodes[n].Nodes[g].Tag).AdrOkam;
                                                 }
                                             }
@@ -698,23 +698,23 @@ namespace GarvoTo
                                     if ( e.VlastnostiParametru.JeKorekcniCitac1 || e.VlastnostiParametru.JeCitacPlynomeru1)
                                     {
                                         // The first counter is bank 6, 256 bytes. Under protocol 8
-                                        // it is split into two 128-byte reads and rejoined in ij,
+                                        // it is split into two 128-byte reads and rejoined in replyBuffer,
                                         // as for pressure.
                                         if (Parameters.Protokol != 8)
                                         {
-                                            bBillOcc = CmdDataDownload(6, 0, 256, StreamDat) && (ja - 7) == 256;
+                                            bBillOcc = CmdDataDownload(6, 0, 256, StreamDat) && (replyLength - 7) == 256;
                                         }
                                         else
                                         {
-                                            bBillOcc = CmdDataDownload(6, 0, 128, StreamDat) && (ja - 7) == 128;
+                                            bBillOcc = CmdDataDownload(6, 0, 128, StreamDat) && (replyLength - 7) == 128;
                                             if (bBillOcc)
                                             {                                                    
-                                                Buffer.BlockCopy(ij, 7, ix, 0, 128);
-                                                bBillOcc = CmdDataDownload(6, 128, 128, StreamDat) && (ja - 7) == 128;
+                                                Buffer.BlockCopy(replyBuffer, 7, recordHeaderBuffer, 0, 128);
+                                                bBillOcc = CmdDataDownload(6, 128, 128, StreamDat) && (replyLength - 7) == 128;
                                                 if (bBillOcc)
                                                 {
-                                                    Buffer.BlockCopy(ij, 7, ij, 135, 128);
-                                                    Buffer.BlockCopy(ix, 0, ij, 7, 128);
+                                                    Buffer.BlockCopy(replyBuffer, 7, replyBuffer, 135, 128);
+                                                    Buffer.BlockCopy(recordHeaderBuffer, 0, replyBuffer, 7, 128);
                                                 }
                                             }  
                                         }
@@ -735,11 +735,11 @@ namespace GarvoTo
                                             //je korekcni citac
                                             if (e.KonstParametry.PocetBituVlastnostiPristroje > 23 && ((e.KonstParametry.VlastnostiPristroje[2] & 128) > 0))
                                             {
-                                                ((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).FlashKorekcniCitac1 = new FLASHKOREKCEPLYNOMERU_2(ij, 7, ja - 7);
+                                                ((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).FlashKorekcniCitac1 = new FLASHKOREKCEPLYNOMERU_2(replyBuffer, 7, replyLength - 7);
                                             }
                                             else
                                             {
-                                                ((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).FlashKorekcniCitac1 = new FLASHKOREKCEPLYNOMERU_1(ij, 7, ja - 7);
+                                                ((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).FlashKorekcniCitac1 = new FLASHKOREKCEPLYNOMERU_1(replyBuffer, 7, replyLength - 7);
                                             }
 #region test Qmin                                 
                                             // Checks the flow quantity on input 0 (node type 34)
@@ -791,19 +791,19 @@ namespace GarvoTo
                                         // same protocol 8 split as bank 6.
                                         if (Parameters.Protokol != 8)
                                         {
-                                            bBillOcc = CmdDataDownload(7, 0, 256, StreamDat) && (ja - 7) == 256;
+                                            bBillOcc = CmdDataDownload(7, 0, 256, StreamDat) && (replyLength - 7) == 256;
                                         }
                                         else
                                         {
-                                            bBillOcc = CmdDataDownload(7, 0, 128, StreamDat) && (ja - 7) == 128;
+                                            bBillOcc = CmdDataDownload(7, 0, 128, StreamDat) && (replyLength - 7) == 128;
                                             if (bBillOcc)
                                             {
-                                                Buffer.BlockCopy(ij, 7, ix, 0, 128);
-                                                bBillOcc = CmdDataDownload(7, 128, 128, StreamDat) && (ja - 7) == 128;
+                                                Buffer.BlockCopy(replyBuffer, 7, recordHeaderBuffer, 0, 128);
+                                                bBillOcc = CmdDataDownload(7, 128, 128, StreamDat) && (replyLength - 7) == 128;
                                                 if (bBillOcc)
                                                 {
-                                                    Buffer.BlockCopy(ij, 7, ij, 135, 128);
-                                                    Buffer.BlockCopy(ix, 0, ij, 7, 128);
+                                                    Buffer.BlockCopy(replyBuffer, 7, replyBuffer, 135, 128);
+                                                    Buffer.BlockCopy(recordHeaderBuffer, 0, replyBuffer, 7, 128);
                                                 }
                                             }  
                                         }
@@ -818,11 +818,11 @@ namespace GarvoTo
                                             //je korekcni citac
                                             if (e.KonstParametry.PocetBituVlastnostiPristroje > 23 && ((e.KonstParametry.VlastnostiPristroje[2] & 128) > 0))
                                             {
-                                                ((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).FlashKorekcniCitac2 = new FLASHKOREKCEPLYNOMERU_2(ij, 7, ja - 7);
+                                                ((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).FlashKorekcniCitac2 = new FLASHKOREKCEPLYNOMERU_2(replyBuffer, 7, replyLength - 7);
                                             }
                                             else
                                             {
-                                                ((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).FlashKorekcniCitac2 = new FLASHKOREKCEPLYNOMERU_1(ij, 7, ja - 7);
+                                                ((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).FlashKorekcniCitac2 = new FLASHKOREKCEPLYNOMERU_1(replyBuffer, 7, replyLength - 7);
                                             }
 #region test Qmin                                 
                                             for (g = 0; (g < e.Nodes[0].Nodes[n].Nodes.Count); g++)
@@ -863,7 +863,7 @@ namespace GarvoTo
 
                         case 8:
                             // Type 8 reads its whole memory in one call. Only a reply of exactly
-                            // 167 bytes is accepted, and it is stored from ij[0], so RamModulu
+                            // 167 bytes is accepted, and it is stored from replyBuffer[0], so RamModulu
                             // holds the reply as received. Any failure returns false without
                             // asking the user.
                             bBillOcc = CmdSetTimeZone(((ELCOR94DATA)e.Nodes[0].Nodes[n].Tag).Adresa, StreamDat);
@@ -872,10 +872,10 @@ namespace GarvoTo
                                 return false;
                             if (bBillOcc && TypChybyKomunikace != TYPEERRORCOMMUNICATION.ERROR_TRANSMITTER
                                 && TypChybyKomunikace != TYPEERRORCOMMUNICATION.PASSWORD && TypChybyKomunikace != TYPEERRORCOMMUNICATION.PASSWORD_CPU_SWITCH
-                                && TypChybyKomunikace != TYPEERRORCOMMUNICATION.ERROR_ARCHIVE_SETUP && ja == 167)
+                                && TypChybyKomunikace != TYPEERRORCOMMUNICATION.ERROR_ARCHIVE_SETUP && replyLength == 167)
                             {
-                                ((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).RamModulu = new byte[ja];
-                                Buffer.BlockCopy(ij, 0, ((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).RamModulu, 0, (int)ja);
+                                ((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).RamModulu = new byte[replyLength];
+                                Buffer.BlockCopy(replyBuffer, 0, ((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).RamModulu, 0, (int)replyLength);
                             }
                             else
                             {
@@ -885,7 +885,7 @@ namespace GarvoTo
 
                         case 18:
                             // Type 18 needs Adresa1, Adresa and Heslo. A reply of any length is
-                            // accepted and stored whole from ij[0]. Any failure returns false
+                            // accepted and stored whole from replyBuffer[0]. Any failure returns false
                             // without asking the user.
                             bBillOcc = CmdSWSCADADataDownload(((DATCOMDATA)e.Nodes[0].Nodes[n].Tag).Adresa1, ((DATCOMDATA)e.Nodes[0].Nodes[n].Tag).Adresa, ((DATCOMDATA)e.Nodes[0].Nodes[n].Tag).Heslo, StreamDat);
                             if (TypChybyKomunikace == TYPEERRORCOMMUNICATION.PASSWORD_CPU_SWITCH ||
@@ -895,8 +895,8 @@ namespace GarvoTo
                                 && TypChybyKomunikace != TYPEERRORCOMMUNICATION.PASSWORD && TypChybyKomunikace != TYPEERRORCOMMUNICATION.PASSWORD_CPU_SWITCH
                                 && TypChybyKomunikace != TYPEERRORCOMMUNICATION.ERROR_ARCHIVE_SETUP)
                             {
-                                ((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).RamModulu = new byte[ja];
-                                Buffer.BlockCopy(ij, 0, ((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).RamModulu, 0, (int)ja);
+                                ((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).RamModulu = new byte[replyLength];
+                                Buffer.BlockCopy(replyBuffer, 0, ((ZARIZENIDATA)e.Nodes[0].Nodes[n].Tag).RamModulu, 0, (int)replyLength);
                             }
                             else
                             {

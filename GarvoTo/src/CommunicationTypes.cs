@@ -25,7 +25,7 @@ namespace GarvoTo
                 DOWNLOAD_DATA = 33794,
                 /// <summary>Hlavicka obrazu, adresa a cas aktivace (36 B); odezva 0x5AA5 = remote loader</summary>
                 DOWNLOAD_INFO = 33805,
-                /// <summary>Remote loader: IMAGE_CMD_* v ii[0], odezva se stavem IMAGE_*</summary>
+                /// <summary>Remote loader: IMAGE_CMD_* v requestBuffer[0], odezva se stavem IMAGE_*</summary>
                 DOWNLOAD_STATUS = 33909,
                 /// <summary>Hlavicka obrazu (26 B) pro zavadec bez ochrany pameti</summary>
                 DOWNLOAD_VERIFY = 33796,
