@@ -310,8 +310,8 @@ namespace Tests
             Assert.True(new FTP_Repository().Get_FTP_data().IsExist);
             var normy = new CompressStandardRepository_List();
             Assert.Equal(8, normy.GetCompressStandardsBySystemType(sys).Count());
-            sys.RegionPouziti = 200;
-            Assert.Empty(normy.GetCompressStandardsBySystemType(sys));
+            sys.RegionPouziti = 200;                                            // a region it does not know: only the none entry
+            Assert.Equal(new[] { 9 }, normy.GetCompressStandardsBySystemType(sys).Select(n => n.CompressStandardID));
             Assert.Equal(9, normy.GetCompressStandardsBySystemType(null).First().CompressStandardID);
 
             List<int> periody = new PeriodRepository().GetPeriods("measurementPeriod").Select(p => p.PeriodValue).ToList();

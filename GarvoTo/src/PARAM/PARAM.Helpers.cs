@@ -680,12 +680,13 @@ namespace GarvoTo
         }
 
         /// <summary>
-        /// Whether the system's region of use (REGIONPOUZITI) is one the program knows and its FW
-        /// takes: SMU on a system of type 3 needs FW 2.22.
+        /// Whether the standard may be used in the system's region of use (REGIONPOUZITI): the
+        /// none entry always; another one in a region the program knows and its FW takes (SMU on a
+        /// system of type 3 needs FW 2.22).
         /// </summary>
-        public static bool JeMoznaKombinaceRegionNorma(SYSTEMDATA system)
+        public static bool JeMoznaKombinaceRegionNorma(SYSTEMDATA system, COMPRESSIBILITYSTANDARD norma)
         {
-            if (system == null) return true;
+            if (system == null || norma == COMPRESSIBILITYSTANDARD.ZADNA) return true;
             byte region = system.RegionPouziti;
             if (region > (byte)REGIONPOUZITI.SMU) return false;
             if (system.Typ == 3 && region == (byte)REGIONPOUZITI.SMU && GetVersionFW(system.KonstParametry) < 2.22) return false;

@@ -31,14 +31,13 @@ namespace Telemetry.Classes
             IList<CompressStandard> compressStandardsForRemove = new List<CompressStandard>();
             var compressStandards = (GetCompressStandards()).ToList();
 
-            // The test reads only systemData, never row, so the result is all or nothing. Every
-            // standard is removed when the region/standard combination is not allowed, and all are
-            // kept when systemData is null.
+            // A standard is removed when its combination with the device's region is not allowed;
+            // all are kept when systemData is null.
             foreach (CompressStandard row in compressStandards)
             {
                 //8-10-2013 Pokud je zařízení nastaveno na standard 0 - tedy žádný, pak je proměnná systemData=null, protože 
                 //neumím načítat metodou GarvoTo.PARAM.GetSystemData.
-                if (systemData!=null && (GarvoTo.PARAM.JeMoznaKombinaceRegionNorma(systemData) == false))
+                if (systemData!=null && (GarvoTo.PARAM.JeMoznaKombinaceRegionNorma(systemData, (COMPRESSIBILITYSTANDARD)row.CompressStandardValue) == false))
                 {
                     compressStandardsForRemove.Add(row);
                 }
