@@ -95,6 +95,17 @@ namespace Tests
             k = Spojeni();
             Assert.True(k.ProvedOperaciSynchr(false, COMMAND.READ_PARAMETERS_KONST));
             Assert.Equal(91.25f, ((PARAM.SYSTEMDATA)Strom(k).Nodes[0].Tag).C1H4);
+
+            k = Spojeni();                                   // a module of type 27: the 112 bytes of its memory go back as constants in seven batches
+            strom = zarizeni.Zarizeni.StromParametru;
+            var modul = (PARAM.ZARIZENIDATA)strom.Nodes[0].Nodes[0].Tag;
+            modul.Typ = 27;
+            var registry = zarizeni.Zarizeni.Registry[modul.Adresa];
+            for (int i = 2; i < 56; i++) registry[i] = (ushort)(i * 257);
+            var konstanty = registry.Take(56).ToArray();
+            k.Parameters.DataObject = strom;
+            Assert.True(k.ProvedOperaciSynchr(false, COMMAND.WRITE_PARAMETERS));
+            Assert.Equal(konstanty, registry.Skip(32).Take(56));
         }
 
         [Fact]

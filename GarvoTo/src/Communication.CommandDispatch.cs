@@ -2131,10 +2131,10 @@ namespace GarvoTo
                                     case 39:
                                         for (Int32 j = 0; j < 7; j++) // Davkami po 16 registrech
                                         {
-                                            Buffer.BlockCopy(nparam.DanielData[i], 0, requestBuffer, 0, 16);
-                                            // The target register steps by 8 over the seven
-                                            // passes: 32, 40, 48, 56, 64, 72, 80.
-                                            success &= ModbusWriteRegistersWithPassword(typModulu, ((PARAM.ZARIZENIDATA)strom.Nodes[0].Nodes[i].Tag).Adresa, (UInt16)(32 + j * 16 / 2), 2);
+                                            Buffer.BlockCopy(nparam.DanielData[i], j * 16, requestBuffer, 0, 16);
+                                            // Each pass writes the next 16 bytes (8 registers), so
+                                            // the target register steps by 8: 32, 40, 48, 56, 64, 72, 80.
+                                            success &= ModbusWriteRegistersWithPassword(typModulu, ((PARAM.ZARIZENIDATA)strom.Nodes[0].Nodes[i].Tag).Adresa, (UInt16)(32 + j * 16 / 2), 16);
                                         }
                                         if (success && TypChybyKomunikace != TYPEERRORCOMMUNICATION.ERROR_TRANSMITTER && TypChybyKomunikace != TYPEERRORCOMMUNICATION.PASSWORD && TypChybyKomunikace != TYPEERRORCOMMUNICATION.ERROR_ARCHIVE_SETUP)
                                         {
