@@ -117,12 +117,14 @@ namespace GarvoTo
                     if (((DataKonst.PristupNaData & PARAM.PR_DOWNLOAD_SW) == PARAM.PR_DOWNLOAD_SW) && (((int)Parameters.TypKomunikacnihoKanalu == (int)KOMUNIKACNI_KANAL.TCP) || ((int)Parameters.TypKomunikacnihoKanalu == (int)KOMUNIKACNI_KANAL.RTU)))
                     {
                         TypChybyKomunikace = TYPEERRORCOMMUNICATION.DOWNNLOAD_THROUGH_TCP;
+                        bOK = false;
                         goto endOFprogram;
                     }
 
                     if (((DataKonst.PristupNaData & PARAM.PR_DOWNLOAD_SW) == PARAM.PR_DOWNLOAD_SW) && (DataKonst.oem == 14))
                     {
                         TypChybyKomunikace = TYPEERRORCOMMUNICATION.DOWNLOAD_FW_DENIED;
+                        bOK = false;
                         goto endOFprogram;
                     }
 
@@ -1065,8 +1067,9 @@ namespace GarvoTo
             }
 
             // Compatibility-check loaders receive a record holding a length code, the old
-            // 5-character version from VerzeSW offset 19, the old CRC, and 7 bytes from the new
-            // image.
+            // 5-character version from VerzeSW offset 19, the old CRC, and the new version and CRC
+            // (7 bytes): from the image (where its kind keeps them), or the old ones again when no
+            // application is downloaded.
             if (((InformaceDownloadu.TypLoaderu == (int)TYPELOADERVERSION.FW_COMPATIBILITY_CHECK)
                 || (InformaceDownloadu.TypLoaderu == (int)TYPELOADERVERSION.FW_COMPATIBILITY_CHECK_PLUS))
                 && (bOK))
@@ -1080,8 +1083,11 @@ namespace GarvoTo
                 requestBuffer[0] = pomByte;
                 Buffer.BlockCopy(DataKonst.VerzeSW, 19, requestBuffer, 1, 5);
                 Buffer.BlockCopy(BitConverter.GetBytes(DataKonst.CRCSW), 0, requestBuffer, 6, 2);
-                Buffer.BlockCopy(InformaceDownloadu.ProgramBuffer, (Int32)((-14) + (0xFFFFFF & BitConverter.ToUInt32(InformaceDownloadu.ProgramBuffer, 0xC001 + ((InformaceDownloadu.TypLoaderu <= (int)TYPELOADERVERSION.WITH_PGFEATURE_MAIN) ? 0x500 : 0)))), requestBuffer, 8, 7);
-                Buffer.BlockCopy(InformaceDownloadu.ProgramBuffer, InformaceDownloadu.MinimalniAdresaAplikacni + 0x100 + 67, requestBuffer, 8, 7);
+                if (!InformaceDownloadu.JeAplikacniSW) Buffer.BlockCopy(requestBuffer, 1, requestBuffer, 8, 7);
+                else if (!InformaceDownloadu.FWproPicoELCOR)
+                    Buffer.BlockCopy(InformaceDownloadu.ProgramBuffer, (Int32)((-14) + (0xFFFFFF & BitConverter.ToUInt32(InformaceDownloadu.ProgramBuffer, 0xC001 + ((InformaceDownloadu.TypLoaderu <= (int)TYPELOADERVERSION.WITH_PGFEATURE_MAIN) ? 0x500 : 0)))), requestBuffer, 8, 7);
+                else
+                    Buffer.BlockCopy(InformaceDownloadu.ProgramBuffer, InformaceDownloadu.MinimalniAdresaAplikacni + 0x100 + 67, requestBuffer, 8, 7);
                 bOK = CommandRD(TreeStructureData, pomByte, 0);
             }
 
