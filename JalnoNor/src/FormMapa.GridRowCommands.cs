@@ -68,11 +68,11 @@ namespace JalnoNor {
                         switch (DeviceType)
                         {
                             case 0x30:
-                                sql = string.Format("DELETE FROM SinController WHERE IdCirkuit = {0} ", 0);
+                                sql = string.Format("INSERT INTO OKNO (Enable) VALUES ({0})", 0);
                                 break;
 
                             case 0x43:
-                                sql = string.Format("INSERT INTO tlgcommTR (IdChanell, TlgProtocol, IPaddress, PrefixOrPort, " + "Baudrate, Bits, StopBits, Parity) VALUES ({0}, {1}, '{2}', {3}, {5}, {6}, " + "{7}, {8})", gridIndex, 0, 1);
+                                sql = string.Format("INSERT INTO OKNO_TARIF (IdGroup, Enable, Period) VALUES ({0}, {1}, {2})", gridIndex, 0, 1);
                                 break;
 
                             case 0x5f:
@@ -81,23 +81,23 @@ namespace JalnoNor {
                                 valueText = string.Empty;
                                 if (DeviceType != 0x7e)
                                 {
-                                    tableName = "ValueArchiv";
-                                    dateCondition = "AND HalfDate={2}";
+                                    tableName = "QUICK_BUTTON";
+                                    dateCondition = "NamePage";
                                     valueText = ValueBoxes[gridIndex].Text;
                                 }
                                 else
                                 {
-                                    tableName = "PulsArchiv";
-                                    dateCondition = "AND MonthDate = CONVERT(SMALLDATETIME, {2}, 0)";
+                                    tableName = "SMS_TXT";
+                                    dateCondition = "TelephoneNumber";
                                 }
                                 if ((DeviceType == 0x7e) && (gridIndex > 0))
                                 {
                                     parts = new string[] {
     "INSERT INTO ",
     tableName,
-    " (IdCirkuit, IdLink, ValueDate, ObjectType, ObjectNumber, ParameterNumber, ",
+    " (IdGroup, ",
     dateCondition,
-    "ArchivValue) VALUES ({0},{1},'@val','{3}','{4}',{5},{6})"
+    ") VALUES ({0},'{1}')"
 };
                                     sql = string.Format(string.Concat(parts), new object[] { gridIndex << 5, String.Empty });
                                     break;
@@ -109,9 +109,9 @@ namespace JalnoNor {
                                         parts = new string[] {
     "INSERT INTO ",
     tableName,
-    " (IdCirkuit, IdLink, ValueDate, ObjectType, ObjectNumber, ParameterNumber, ",
+    " (IdGroup, [Group], Mark, Name, TypeMeasurand, NumberMeasurand, ",
     dateCondition,
-    "ArchivValue) VALUES ({0},{1},'@val','{3}','{4}',{5},{6})"
+    ") VALUES ({0},'{1}','{2}','{3}',{4},{5},'{6}')"
 };
                                         sql = string.Format(string.Concat(parts), new object[] { dialog.returnObjekt.IdGroupPrvku, GarvoTo.PARAM.resourceManager.GetString(GarvoTo.PARAM.KONST.TxtPoleModbusGroup[(int)dialog.returnObjekt.IdGroupPrvku & 0x1f]), GarvoTo.PARAM.DejCelouZnackuPromennych(GarvoTo.PARAM.CreateClassData((byte)dialog.returnObjekt.IdTypPrvku), (GarvoTo.MODDEJCELOUZNACKUPROMENNYCH)0, null, true) + (dialog.returnObjekt.IdNumberPrvku + 1), GarvoTo.PARAM.resourceManager.GetString("TxtPoleModbusIdNazevPrvku"), dialog.returnObjekt.IdTypPrvku, dialog.returnObjekt.IdNumberPrvku, valueText });
                                         break;
@@ -121,9 +121,9 @@ namespace JalnoNor {
                                         parts = new string[] {
     "INSERT INTO ",
     tableName,
-    " (IdCirkuit, IdLink, ValueDate, ObjectType, ObjectNumber, ParameterNumber, ",
+    " (IdGroup, [Group], Name, NumberMeasurand, ",
     dateCondition,
-    "ArchivValue) VALUES ({0},{1},'@val','{2}','{3}','{4}',{5})"
+    ") VALUES ({0},'{1}','{2}',{3},'{4}')"
 };
                                         sql = string.Format(string.Concat(parts), new object[] { dialog.returnObjekt.IdGroupPrvku, GarvoTo.PARAM.resourceManager.GetString(GarvoTo.PARAM.KONST.TxtPoleModbusGroup[(int)dialog.returnObjekt.IdGroupPrvku & 0x1f]), GarvoTo.PARAM.resourceManager.GetString("TxtPoleModbusIdNazevPrvku"), dialog.returnObjekt.IdNumberPrvku, valueText });
                                         break;
@@ -132,9 +132,9 @@ namespace JalnoNor {
                                         parts = new string[] {
     "INSERT INTO ",
     tableName,
-    " (IdCirkuit, IdLink, ValueDate, ObjectType, ObjectNumber, ParameterNumber, ",
+    " (IdGroup, [Group], Mark, Name, TypeMeasurand, NumberMeasurand, IdParameter, ",
     dateCondition,
-    "ArchivValue) VALUES ({0},{1},'@val','{2}','{3}','{4}',{5},{6})"
+    ") VALUES ({0},'{1}','{2}','{3}',{4},{5},{6},'{7}')"
 };
                                         sql = string.Format(string.Concat(parts), new object[] { dialog.returnObjekt.IdGroupPrvku, GarvoTo.PARAM.resourceManager.GetString(GarvoTo.PARAM.KONST.TxtPoleModbusGroup[(int)dialog.returnObjekt.IdGroupPrvku & 0x1f]), GarvoTo.PARAM.DejCelouZnackuPromennych(GarvoTo.PARAM.CreateClassData((byte)dialog.returnObjekt.IdTypPrvku), (GarvoTo.MODDEJCELOUZNACKUPROMENNYCH)0, null, true) + (dialog.returnObjekt.IdNumberPrvku + 1), GarvoTo.PARAM.resourceManager.GetString(GarvoTo.PARAM.KONST.TxtPoleModbusIdParamVeliciny[dialog.returnObjekt.IdParametr]), dialog.returnObjekt.IdTypPrvku, dialog.returnObjekt.IdNumberPrvku, dialog.returnObjekt.IdParametr, valueText });
                                         break;
@@ -143,9 +143,9 @@ namespace JalnoNor {
                                         parts = new string[] {
     "INSERT INTO ",
     tableName,
-    " (IdCirkuit, IdLink, ValueDate, ObjectType, ObjectNumber, ParameterNumber, ",
+    " (IdGroup, [Group], Name, NumberMeasurand, IdParameter, ",
     dateCondition,
-    "ArchivValue) VALUES ({0},{1},'@val','{2}','{3}','{4}',{5},{6})"
+    ") VALUES ({0},'{1}','{2}',{3},{4},'{5}')"
 };
                                         sql = string.Format(string.Concat(parts), new object[] { dialog.returnObjekt.IdGroupPrvku, GarvoTo.PARAM.resourceManager.GetString(GarvoTo.PARAM.KONST.TxtPoleModbusGroup[(int)dialog.returnObjekt.IdGroupPrvku & 0x1f]), GarvoTo.PARAM.resourceManager.GetString(GarvoTo.PARAM.KONST.TxtPoleModbusIdParamVeliciny[dialog.returnObjekt.IdParametr]), dialog.returnObjekt.IdNumberPrvku, dialog.returnObjekt.IdParametr, valueText });
                                         break;
@@ -154,9 +154,9 @@ namespace JalnoNor {
                                         parts = new string[] {
     "INSERT INTO ",
     tableName,
-    " (IdCirkuit, IdLink, ValueDate, ObjectType, ObjectNumber, ParameterNumber, ",
+    " (IdGroup, [Group], Name, IdParameter, ",
     dateCondition,
-    "ArchivValue) VALUES ({0},{1},'@val','{2}','{3}','{4}',{5})"
+    ") VALUES ({0},'{1}','{2}',{3},'{4}')"
 };
                                         sql = string.Format(string.Concat(parts), new object[] { dialog.returnObjekt.IdGroupPrvku, GarvoTo.PARAM.resourceManager.GetString(GarvoTo.PARAM.KONST.TxtPoleModbusGroup[(int)dialog.returnObjekt.IdGroupPrvku & 0x1f]), GarvoTo.PARAM.resourceManager.GetString(GarvoTo.PARAM.KONST.TxtPoleModbusSysVeliciny[dialog.returnObjekt.IdParametr]), dialog.returnObjekt.IdParametr, valueText });
                                         break;
@@ -165,9 +165,9 @@ namespace JalnoNor {
                                         parts = new string[] {
     "INSERT INTO ",
     tableName,
-    " (IdCirkuit, IdLink, ValueDate, ObjectType, ObjectNumber, ParameterNumber, ",
+    " (IdGroup, [Group], Name, IdParameter, ",
     dateCondition,
-    "ArchivValue) VALUES ({0},{1},'@val','{2}','{3}','{4}',{5})"
+    ") VALUES ({0},'{1}','{2}',{3},'{4}')"
 };
                                         sql = string.Format(string.Concat(parts), new object[] { dialog.returnObjekt.IdGroupPrvku, GarvoTo.PARAM.resourceManager.GetString(GarvoTo.PARAM.KONST.TxtPoleModbusGroup[(int)dialog.returnObjekt.IdGroupPrvku & 0x1f]), GarvoTo.PARAM.resourceManager.GetString(GarvoTo.PARAM.KONST.TxtPoleModbusIdParamSystem[dialog.returnObjekt.IdParametr]), dialog.returnObjekt.IdParametr, valueText });
                                         break;
@@ -176,11 +176,11 @@ namespace JalnoNor {
                                         parts = new string[] {
     "INSERT INTO ",
     tableName,
-    " (IdCirkuit, IdLink, ValueDate, ObjectType, ObjectNumber, ParameterNumber, ",
+    " (IdGroup, [Group], Name, Value, ",
     dateCondition,
-    "ArchivValue) VALUES ({0},{1},'@val','{2}','{3}','{4}',{5})"
+    ") VALUES ({0},'{1}','{2}',{3},'{4}')"
 };
-                                        sql = string.Format(string.Concat(parts), new object[] { dialog.returnObjekt.IdGroupPrvku, GarvoTo.PARAM.resourceManager.GetString(GarvoTo.PARAM.KONST.TxtPoleModbusGroup[(int)dialog.returnObjekt.IdGroupPrvku & 0x1f]), GarvoTo.PARAM.resourceManager.GetString("TxtPoleModbusIdNazevUzivatelsky"), dialog.returnObjekt.Konstanta, ValueBoxes[gridIndex].Text });
+                                        sql = string.Format(string.Concat(parts), new object[] { dialog.returnObjekt.IdGroupPrvku, GarvoTo.PARAM.resourceManager.GetString(GarvoTo.PARAM.KONST.TxtPoleModbusGroup[(int)dialog.returnObjekt.IdGroupPrvku & 0x1f]), GarvoTo.PARAM.resourceManager.GetString("TxtPoleModbusIdNazevUzivatelsky"), dialog.returnObjekt.Konstanta, valueText });
                                         break;
 
                                     case 10:
@@ -189,9 +189,9 @@ namespace JalnoNor {
                                             parts = new string[] {
     "INSERT INTO ",
     tableName,
-    " (IdCirkuit, IdLink, ValueDate, ObjectType, ObjectNumber, ParameterNumber, ",
+    " (IdGroup, [Group], Mark, Name, IdParameter, TypeMeasurand, ",
     dateCondition,
-    "ArchivValue) VALUES ({0},{1},'@val','{2}','{4}',{5},{6})"
+    ") VALUES ({0},'{1}','{2}','{3}',{4},{5},'{6}')"
 };
                                             sql = string.Format(string.Concat(parts), new object[] { dialog.returnObjekt.IdGroupPrvku, GarvoTo.PARAM.resourceManager.GetString(GarvoTo.PARAM.KONST.TxtPoleModbusGroup[(int)dialog.returnObjekt.IdGroupPrvku & 0x1f]), (dialog.returnObjekt.ObjektCTRText), GarvoTo.PARAM.CTR_List[(int)GarvoTo.PARAM.ctrFindInd((ushort)dialog.returnObjekt.IdParametr)]._Name, dialog.returnObjekt.IdParametr, dialog.returnObjekt.IdTypPrvku, valueText });
                                         }
@@ -200,16 +200,16 @@ namespace JalnoNor {
                                             parts = new string[] {
     "INSERT INTO ",
     tableName,
-    " (IdCirkuit, IdLink, ValueDate, ObjectType, ObjectNumber, ParameterNumber, ",
+    " (IdGroup, [Group], Mark, Name, IdParameter, TypeMeasurand, ",
     dateCondition,
-    "ArchivValue) VALUES ({0},{1},'@val','{2}','{4}',{5},{6})"
+    ") VALUES ({0},'{1}','{2}','{3}',{4},{5},'{6}')"
 };
                                             sql = string.Format(string.Concat(parts), new object[] { dialog.returnObjekt.IdGroupPrvku, GarvoTo.PARAM.resourceManager.GetString(GarvoTo.PARAM.KONST.TxtPoleModbusGroup[(int)dialog.returnObjekt.IdGroupPrvku & 0x1f]), (dialog.returnObjekt.ObjektCTRText), dialog.returnObjekt.NazevCTR, dialog.returnObjekt.IdParametr, dialog.returnObjekt.IdTypPrvku, valueText });
                                         }
                                         break;
 
                                     default:
-                                        sql = string.Format("INSERT INTO " + tableName + " (IdCirkuit, IdLink, ValueDate, ObjectType, ObjectNumber, " + "ParameterNumber, ArchivValue) VALUES ({0},{1},'@val','{2}')", dialog.returnObjekt.IdGroupPrvku, GarvoTo.PARAM.resourceManager.GetString(GarvoTo.PARAM.KONST.TxtPoleModbusGroup[(int)dialog.returnObjekt.IdGroupPrvku & 0x1f]));
+                                        sql = string.Format("INSERT INTO " + tableName + " (IdGroup, [Group]) VALUES ({0},'{1}')", dialog.returnObjekt.IdGroupPrvku, GarvoTo.PARAM.resourceManager.GetString(GarvoTo.PARAM.KONST.TxtPoleModbusGroup[(int)dialog.returnObjekt.IdGroupPrvku & 0x1f]));
                                         break;
 
                                 }
@@ -260,22 +260,22 @@ namespace JalnoNor {
                                 break;
 
                             case 0x59:
-                                sql = string.Format("DELETE FROM SinControllerArchiv WHERE IdCirkuit = {0} ", (gridIndex << 5));
+                                sql = string.Format("INSERT INTO CALL_MAP (IdGroup) VALUES ({0})", (gridIndex << 5));
                                 break;
 
                             case 0x7d:
                                 if (gridIndex < 5)
                                 {
-                                    sql = string.Format("INSERT INTO {0} (IdCirkuit, LinkConnect, TypLC,Proxy,CalcType) VALUES ({0},{1}," + "{2},'{3}',{4})", gridIndex, 0, 0, 255, 0);
+                                    sql = string.Format("INSERT INTO SMS_CTR (Profile, Type, Object, Frequency, Attribute) VALUES ({0},{1}," + "{2},'{3}',{4})", gridIndex, 0, 0, 255, 0);
                                 }
                                 else
                                 {
-                                    sql = string.Format("INSERT INTO {0} (IdCirkuit, LinkConnect, TypLC,Proxy,CalcType) VALUES ({0},{1}," + "{2},'{3}',{4})", gridIndex, 1, 0, 255, 0);
+                                    sql = string.Format("INSERT INTO SMS_CTR (Profile, Type, Object, Frequency, Attribute) VALUES ({0},{1}," + "{2},'{3}',{4})", gridIndex, 1, 0, 255, 0);
                                 }
                                 break;
 
                             case 0x5b:
-                                sql = string.Format("INSERT INTO {0}RTX (ID) " + "VALUES (ident_current('{0}RTX'))", gridIndex);
+                                sql = string.Format("INSERT INTO PRISTROJ_MODBUS (IdGroup) " + "VALUES ({0})", gridIndex);
                                 break;
 
                         }
