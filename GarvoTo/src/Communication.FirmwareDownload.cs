@@ -1083,7 +1083,8 @@ namespace GarvoTo
                 requestBuffer[0] = pomByte;
                 Buffer.BlockCopy(DataKonst.VerzeSW, 19, requestBuffer, 1, 5);
                 Buffer.BlockCopy(BitConverter.GetBytes(DataKonst.CRCSW), 0, requestBuffer, 6, 2);
-                if (!InformaceDownloadu.JeAplikacniSW) Buffer.BlockCopy(requestBuffer, 1, requestBuffer, 8, 7);
+                if (!InformaceDownloadu.JeAplikacniSW)
+                    Buffer.BlockCopy(requestBuffer, 1, requestBuffer, 8, 7);
                 else if (!InformaceDownloadu.FWproPicoELCOR)
                     Buffer.BlockCopy(InformaceDownloadu.ProgramBuffer, (Int32)((-14) + (0xFFFFFF & BitConverter.ToUInt32(InformaceDownloadu.ProgramBuffer, 0xC001 + ((InformaceDownloadu.TypLoaderu <= (int)TYPELOADERVERSION.WITH_PGFEATURE_MAIN) ? 0x500 : 0)))), requestBuffer, 8, 7);
                 else

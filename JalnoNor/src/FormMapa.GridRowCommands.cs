@@ -33,7 +33,7 @@ namespace JalnoNor {
                         int columnIndex;
                         int rowIndex;
                         string tableName;
-                        string dateCondition;
+                        string lastColumn;
                         string valueText;
                         int row;
                         int col;
@@ -77,18 +77,18 @@ namespace JalnoNor {
 
                             case 0x5f:
                             case 0x7e:
-                                dateCondition = string.Empty;
+                                lastColumn = string.Empty;
                                 valueText = string.Empty;
                                 if (DeviceType != 0x7e)
                                 {
                                     tableName = "QUICK_BUTTON";
-                                    dateCondition = "NamePage";
+                                    lastColumn = "NamePage";
                                     valueText = ValueBoxes[gridIndex].Text;
                                 }
                                 else
                                 {
                                     tableName = "SMS_TXT";
-                                    dateCondition = "TelephoneNumber";
+                                    lastColumn = "TelephoneNumber";
                                 }
                                 if ((DeviceType == 0x7e) && (gridIndex > 0))
                                 {
@@ -96,7 +96,7 @@ namespace JalnoNor {
     "INSERT INTO ",
     tableName,
     " (IdGroup, ",
-    dateCondition,
+    lastColumn,
     ") VALUES ({0},'{1}')"
 };
                                     sql = string.Format(string.Concat(parts), new object[] { gridIndex << 5, String.Empty });
@@ -110,7 +110,7 @@ namespace JalnoNor {
     "INSERT INTO ",
     tableName,
     " (IdGroup, [Group], Mark, Name, TypeMeasurand, NumberMeasurand, ",
-    dateCondition,
+    lastColumn,
     ") VALUES ({0},'{1}','{2}','{3}',{4},{5},'{6}')"
 };
                                         sql = string.Format(string.Concat(parts), new object[] { dialog.returnObjekt.IdGroupPrvku, GarvoTo.PARAM.resourceManager.GetString(GarvoTo.PARAM.KONST.TxtPoleModbusGroup[(int)dialog.returnObjekt.IdGroupPrvku & 0x1f]), GarvoTo.PARAM.DejCelouZnackuPromennych(GarvoTo.PARAM.CreateClassData((byte)dialog.returnObjekt.IdTypPrvku), (GarvoTo.MODDEJCELOUZNACKUPROMENNYCH)0, null, true) + (dialog.returnObjekt.IdNumberPrvku + 1), GarvoTo.PARAM.resourceManager.GetString("TxtPoleModbusIdNazevPrvku"), dialog.returnObjekt.IdTypPrvku, dialog.returnObjekt.IdNumberPrvku, valueText });
@@ -122,7 +122,7 @@ namespace JalnoNor {
     "INSERT INTO ",
     tableName,
     " (IdGroup, [Group], Name, NumberMeasurand, ",
-    dateCondition,
+    lastColumn,
     ") VALUES ({0},'{1}','{2}',{3},'{4}')"
 };
                                         sql = string.Format(string.Concat(parts), new object[] { dialog.returnObjekt.IdGroupPrvku, GarvoTo.PARAM.resourceManager.GetString(GarvoTo.PARAM.KONST.TxtPoleModbusGroup[(int)dialog.returnObjekt.IdGroupPrvku & 0x1f]), GarvoTo.PARAM.resourceManager.GetString("TxtPoleModbusIdNazevPrvku"), dialog.returnObjekt.IdNumberPrvku, valueText });
@@ -133,7 +133,7 @@ namespace JalnoNor {
     "INSERT INTO ",
     tableName,
     " (IdGroup, [Group], Mark, Name, TypeMeasurand, NumberMeasurand, IdParameter, ",
-    dateCondition,
+    lastColumn,
     ") VALUES ({0},'{1}','{2}','{3}',{4},{5},{6},'{7}')"
 };
                                         sql = string.Format(string.Concat(parts), new object[] { dialog.returnObjekt.IdGroupPrvku, GarvoTo.PARAM.resourceManager.GetString(GarvoTo.PARAM.KONST.TxtPoleModbusGroup[(int)dialog.returnObjekt.IdGroupPrvku & 0x1f]), GarvoTo.PARAM.DejCelouZnackuPromennych(GarvoTo.PARAM.CreateClassData((byte)dialog.returnObjekt.IdTypPrvku), (GarvoTo.MODDEJCELOUZNACKUPROMENNYCH)0, null, true) + (dialog.returnObjekt.IdNumberPrvku + 1), GarvoTo.PARAM.resourceManager.GetString(GarvoTo.PARAM.KONST.TxtPoleModbusIdParamVeliciny[dialog.returnObjekt.IdParametr]), dialog.returnObjekt.IdTypPrvku, dialog.returnObjekt.IdNumberPrvku, dialog.returnObjekt.IdParametr, valueText });
@@ -144,7 +144,7 @@ namespace JalnoNor {
     "INSERT INTO ",
     tableName,
     " (IdGroup, [Group], Name, NumberMeasurand, IdParameter, ",
-    dateCondition,
+    lastColumn,
     ") VALUES ({0},'{1}','{2}',{3},{4},'{5}')"
 };
                                         sql = string.Format(string.Concat(parts), new object[] { dialog.returnObjekt.IdGroupPrvku, GarvoTo.PARAM.resourceManager.GetString(GarvoTo.PARAM.KONST.TxtPoleModbusGroup[(int)dialog.returnObjekt.IdGroupPrvku & 0x1f]), GarvoTo.PARAM.resourceManager.GetString(GarvoTo.PARAM.KONST.TxtPoleModbusIdParamVeliciny[dialog.returnObjekt.IdParametr]), dialog.returnObjekt.IdNumberPrvku, dialog.returnObjekt.IdParametr, valueText });
@@ -155,7 +155,7 @@ namespace JalnoNor {
     "INSERT INTO ",
     tableName,
     " (IdGroup, [Group], Name, IdParameter, ",
-    dateCondition,
+    lastColumn,
     ") VALUES ({0},'{1}','{2}',{3},'{4}')"
 };
                                         sql = string.Format(string.Concat(parts), new object[] { dialog.returnObjekt.IdGroupPrvku, GarvoTo.PARAM.resourceManager.GetString(GarvoTo.PARAM.KONST.TxtPoleModbusGroup[(int)dialog.returnObjekt.IdGroupPrvku & 0x1f]), GarvoTo.PARAM.resourceManager.GetString(GarvoTo.PARAM.KONST.TxtPoleModbusSysVeliciny[dialog.returnObjekt.IdParametr]), dialog.returnObjekt.IdParametr, valueText });
@@ -166,7 +166,7 @@ namespace JalnoNor {
     "INSERT INTO ",
     tableName,
     " (IdGroup, [Group], Name, IdParameter, ",
-    dateCondition,
+    lastColumn,
     ") VALUES ({0},'{1}','{2}',{3},'{4}')"
 };
                                         sql = string.Format(string.Concat(parts), new object[] { dialog.returnObjekt.IdGroupPrvku, GarvoTo.PARAM.resourceManager.GetString(GarvoTo.PARAM.KONST.TxtPoleModbusGroup[(int)dialog.returnObjekt.IdGroupPrvku & 0x1f]), GarvoTo.PARAM.resourceManager.GetString(GarvoTo.PARAM.KONST.TxtPoleModbusIdParamSystem[dialog.returnObjekt.IdParametr]), dialog.returnObjekt.IdParametr, valueText });
@@ -177,7 +177,7 @@ namespace JalnoNor {
     "INSERT INTO ",
     tableName,
     " (IdGroup, [Group], Name, Value, ",
-    dateCondition,
+    lastColumn,
     ") VALUES ({0},'{1}','{2}',{3},'{4}')"
 };
                                         sql = string.Format(string.Concat(parts), new object[] { dialog.returnObjekt.IdGroupPrvku, GarvoTo.PARAM.resourceManager.GetString(GarvoTo.PARAM.KONST.TxtPoleModbusGroup[(int)dialog.returnObjekt.IdGroupPrvku & 0x1f]), GarvoTo.PARAM.resourceManager.GetString("TxtPoleModbusIdNazevUzivatelsky"), dialog.returnObjekt.Konstanta, valueText });
@@ -190,7 +190,7 @@ namespace JalnoNor {
     "INSERT INTO ",
     tableName,
     " (IdGroup, [Group], Mark, Name, IdParameter, TypeMeasurand, ",
-    dateCondition,
+    lastColumn,
     ") VALUES ({0},'{1}','{2}','{3}',{4},{5},'{6}')"
 };
                                             sql = string.Format(string.Concat(parts), new object[] { dialog.returnObjekt.IdGroupPrvku, GarvoTo.PARAM.resourceManager.GetString(GarvoTo.PARAM.KONST.TxtPoleModbusGroup[(int)dialog.returnObjekt.IdGroupPrvku & 0x1f]), (dialog.returnObjekt.ObjektCTRText), GarvoTo.PARAM.CTR_List[(int)GarvoTo.PARAM.ctrFindInd((ushort)dialog.returnObjekt.IdParametr)]._Name, dialog.returnObjekt.IdParametr, dialog.returnObjekt.IdTypPrvku, valueText });
@@ -201,7 +201,7 @@ namespace JalnoNor {
     "INSERT INTO ",
     tableName,
     " (IdGroup, [Group], Mark, Name, IdParameter, TypeMeasurand, ",
-    dateCondition,
+    lastColumn,
     ") VALUES ({0},'{1}','{2}','{3}',{4},{5},'{6}')"
 };
                                             sql = string.Format(string.Concat(parts), new object[] { dialog.returnObjekt.IdGroupPrvku, GarvoTo.PARAM.resourceManager.GetString(GarvoTo.PARAM.KONST.TxtPoleModbusGroup[(int)dialog.returnObjekt.IdGroupPrvku & 0x1f]), (dialog.returnObjekt.ObjektCTRText), dialog.returnObjekt.NazevCTR, dialog.returnObjekt.IdParametr, dialog.returnObjekt.IdTypPrvku, valueText });
